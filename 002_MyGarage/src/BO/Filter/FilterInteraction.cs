@@ -1,0 +1,7 @@
+namespace MyGarage.BO.Filter
+{
+    /// <summary>
+    /// A filter has changed parameters
+    /// </summary>
+    public delegate void FilterChanged_EventHandler(object source);
+}

@@ -1,0 +1,7 @@
+namespace MyGarage.BO
+{
+    /// <summary>
+    /// Carries only the sender; listeners re-read the filter themselves.
+    /// </summary>
+    public delegate void FuelFilterChanged_EventHandler(object source);
+}

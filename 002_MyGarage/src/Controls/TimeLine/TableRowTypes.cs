@@ -1,0 +1,12 @@
+namespace MyGarage.Controls.TimeLine
+{
+    /// <summary>
+    /// Explicit numbers keep each timeline row type fixed if members are reordered.
+    /// </summary>
+    public enum TableRowTypes
+    {
+        CAR = 0, 
+        SCALE = 1, 
+        KEY = 2
+    }
+}

@@ -1,0 +1,11 @@
+namespace MyGarage.General
+{
+    /// <summary>
+    /// Stored option; zero keeps the current date as the default.
+    /// </summary>
+    public enum SysOp_Costs_DefaultDate
+    {
+        CurrentDate = 0, 
+        TaskStartDate = 1
+    }
+}
