@@ -14,6 +14,10 @@ namespace CalvoVex
 		RED = 1,
 		GREEN = 2,
 		YELLOW = 3,
-		BLUE = 4
+		BLUE = 4,
+		Off = OFF,
+		Red = RED,
+		Green = GREEN,
+		Amber = YELLOW
 	}
 }

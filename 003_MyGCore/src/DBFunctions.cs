@@ -12,7 +12,7 @@ namespace MyGCore
         /// </summary>
         /// <param name="dc"></param>
         /// <returns></returns>
-        public static DateTime GetField_DateTime(object dc)
+        public static DateTime GetField_DateTime(this object dc)
         {
             // A null, an empty value, or any value that fails to parse gives 1 Jan 1900, so
             // callers see that date as "no date".
@@ -31,7 +31,7 @@ namespace MyGCore
         /// </summary>
         /// <param name="dc"></param>
         /// <returns></returns>
-        public static string GetField_String(object dc)
+        public static string GetField_String(this object dc)
         {
             if (dc != null)
                 return dc.ToString();
@@ -39,7 +39,7 @@ namespace MyGCore
                 return "";
         }
 
-        public static long GetField_long(object dc)
+        public static long GetField_long(this object dc)
         {
             // This parses as Int32 with no try, so a value beyond the Int32 range or a non-numeric
             // text throws even though the result is a long.
@@ -50,7 +50,7 @@ namespace MyGCore
 
         }
 
-        public static Int32 GetField_Int32(object dc)
+        public static Int32 GetField_Int32(this object dc)
         {
             try
             {
@@ -63,7 +63,7 @@ namespace MyGCore
             catch { return 0; }
         }
 
-        public static decimal GetField_Decimal(object dc)
+        public static decimal GetField_Decimal(this object dc)
         {
             // The parse uses the current culture's number format, and bad text throws.
             if (dc != null && dc.ToString() != "")
@@ -72,7 +72,7 @@ namespace MyGCore
                 return 0;
         }
 
-        public static float GetField_Single(object dc)
+        public static float GetField_Single(this object dc)
         {
             if (dc != null && dc.ToString() != "")
                 return Convert.ToSingle(dc.ToString());
@@ -80,13 +80,13 @@ namespace MyGCore
                 return 0;
         }
 
-        public static bool GetField_Bool(object dc)
+        public static bool GetField_Bool(this object dc)
         {
             // Empty or null gives false, but text other than "True" or "False" throws.
             return ((dc != null) && (dc.ToString() != "") && (Convert.ToBoolean(dc.ToString())));
         }
 
-        public static Image GetField_Image(object dc)
+        public static Image GetField_Image(this object dc)
         {
 
             if (dc != null && dc.ToString() != "")

@@ -10,7 +10,9 @@ namespace MyGCore
         {
             MILES = 0,
             KMS = 1,
-            NOTSELECTED=2
+            NOTSELECTED=2,
+            Miles = MILES,
+            DISTANCE_TYPE_MILES = MILES
         }
 
         /// <summary>
@@ -23,7 +25,18 @@ namespace MyGCore
             LitrePer100K = 2,
             KPL = 3,
             MPG_US = 4,
-            NOTSELECTED=5
+            NOTSELECTED=5,
+            KiloPerLitre = KPL,
+            MilesPerUkGallon = MPG,
+            MilesPerUKGal = MPG,
+            MilesPerUsGallon = MPG_US,
+            MilesPerUkLitre = MPL,
+            MpgEquivalent = LitrePer100K,
+            EUROPEAN_LITRES = LitrePer100K,
+            /// <summary>
+            /// Not a unit: stands for the unit the vehicle itself is set to.
+            /// </summary>
+            VehicleDefault = 6
 
         }
 
@@ -34,7 +47,10 @@ namespace MyGCore
         { 
             KGS = 0,
             LBS = 1,
-            NOTSELECTED=2
+            NOTSELECTED=2,
+            Imperial = LBS,
+            Metric = KGS,
+            Kilograms = KGS
         }
 
         /// <summary>
@@ -48,6 +64,9 @@ namespace MyGCore
             LITRES = 0,
             IMPGALLONS = 1,
             USGALLONS = 2,
+            GALLONS = IMPGALLONS,
+            VOLTS = USGALLONS,
+            LITRE = LITRES
         }
 
 
@@ -58,7 +77,18 @@ namespace MyGCore
             EXPIRED = 2,
             CANCELLED = 3,
             RENEWED = 4,
-            EXPIRED_NOTRENEWED=5
+            EXPIRED_NOTRENEWED=5,
+            CURRENT = ONRISK,
+            ACTIVE = ONRISK,
+            INSURANCE_STATUS_CURRENT = ONRISK,
+            INSURANCE_STATUS_EXPIRED = EXPIRED,
+            // How far a vehicle's insurance has been arranged.
+            DOESNT_HAVE_INSURANCE = 6,
+            QUOTE_REQUIRED = 7,
+            QUOTE_REQUESTED = 8,
+            QUOTE_SELECTED = 9,
+            ARRANGED = 10,
+            HAVE_POLICY = 11
         }
 
         

@@ -133,6 +133,24 @@ namespace MyGCore
                 case Enums.INSURANCE_STATUS.EXPIRED_NOTRENEWED:
                     return "Expired - not renewed";
 
+                case Enums.INSURANCE_STATUS.DOESNT_HAVE_INSURANCE:
+                    return "Doesn't have insurance";
+
+                case Enums.INSURANCE_STATUS.QUOTE_REQUIRED:
+                    return "Quote required";
+
+                case Enums.INSURANCE_STATUS.QUOTE_REQUESTED:
+                    return "Quote requested";
+
+                case Enums.INSURANCE_STATUS.QUOTE_SELECTED:
+                    return "Quote selected";
+
+                case Enums.INSURANCE_STATUS.ARRANGED:
+                    return "Arranged";
+
+                case Enums.INSURANCE_STATUS.HAVE_POLICY:
+                    return "Have policy";
+
                 default:
                     return "~";
             }

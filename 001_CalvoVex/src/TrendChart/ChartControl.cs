@@ -675,6 +675,16 @@ namespace CalvoVex.TrendChart
                     Start.Y += this.Font.Height + 3;
                 }
             }
+            else if (this.KeyPosition == KeyPositions.TOP)
+            {
+                // Captions side by side along the top edge.
+                float X = Margin_Left;
+                foreach (TrendDataSet tds in this.TrendDataSets)
+                {
+                    o_Graphics.DrawString(tds.Caption, this.Font, tds.Pen.Brush, X, 2);
+                    X += o_Graphics.MeasureString(tds.Caption, this.Font).Width + 10;
+                }
+            }
         }
 
         private void PaintCaption(Graphics o_Graphics)

@@ -7,6 +7,8 @@ namespace CalvoVex.TrendChart
 	{
 		public static int HIDDEN=0;
 		public static int RIGHT=1;
+		public static int NONE=HIDDEN;
+		public static int TOP=2;
 		public KeyPositions()
 		{
 		}

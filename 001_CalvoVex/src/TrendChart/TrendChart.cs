@@ -9,7 +9,9 @@ namespace CalvoVex.TrendChart
 	public enum ChartStyles
 	{
 		LINE_CHART = 0,
-		BAR_CHART = 1
+		BAR_CHART = 1,
+		LINE = LINE_CHART,
+		ZERO_TO_Y_MIN_LINEAR = LINE_CHART
 	}
 
 	public enum MarkerTypes
@@ -17,7 +19,12 @@ namespace CalvoVex.TrendChart
 		NONE = 0,
 		CROSS = 1,
 		FULL_LINE = 2,
-		SHORT_LINE = 3
+		SHORT_LINE = 3,
+		DIAMOND = 4,
+		TRIANGLE = 5,
+		SQUARE = 6,
+		Square = SQUARE,
+		Circle = 7
 	}
 
     /// <summary>

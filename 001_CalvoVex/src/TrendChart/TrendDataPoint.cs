@@ -184,6 +184,12 @@ namespace CalvoVex.TrendChart
 					case MarkerTypes.SHORT_LINE:
 						PaintMarkerLine(o_Graphics,10);
 						break;
+					case MarkerTypes.DIAMOND:
+					case MarkerTypes.TRIANGLE:
+					case MarkerTypes.SQUARE:
+					case MarkerTypes.Circle:
+						PaintMarkerShape(o_Graphics);
+						break;
 
 				}//End switch
 
@@ -237,6 +243,33 @@ namespace CalvoVex.TrendChart
 			 p2=new PointF(mo_ScreenPoint.X - _TextBorder,mo_ScreenPoint.Y + _TextBorder);
 			o_Graphics.DrawLine(o_Pen,p1,p2);
 
+			o_Pen.Dispose();
+		}
+		/// <summary>
+		/// Outlines a small diamond, triangle, square or circle round the point.
+		/// </summary>
+		private void PaintMarkerShape(Graphics o_Graphics)
+		{
+			int _Size = 4;
+			float x = mo_ScreenPoint.X;
+			float y = mo_ScreenPoint.Y;
+			Pen o_Pen=(Pen) MarkerPen.Clone();
+			o_Pen.Width = HighLight ? 3 : 1;
+			switch(MarkerType)
+			{
+				case MarkerTypes.DIAMOND:
+					o_Graphics.DrawPolygon(o_Pen, new PointF[]{new PointF(x, y - _Size), new PointF(x + _Size, y), new PointF(x, y + _Size), new PointF(x - _Size, y)});
+					break;
+				case MarkerTypes.TRIANGLE:
+					o_Graphics.DrawPolygon(o_Pen, new PointF[]{new PointF(x, y - _Size), new PointF(x + _Size, y + _Size), new PointF(x - _Size, y + _Size)});
+					break;
+				case MarkerTypes.SQUARE:
+					o_Graphics.DrawRectangle(o_Pen, x - _Size, y - _Size, _Size * 2, _Size * 2);
+					break;
+				case MarkerTypes.Circle:
+					o_Graphics.DrawEllipse(o_Pen, x - _Size, y - _Size, _Size * 2, _Size * 2);
+					break;
+			}
 			o_Pen.Dispose();
 		}
 		private void PaintMarkerFullLine(Graphics o_Graphics)

@@ -4,7 +4,7 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using MyGCore;
-using MyGCore.Enums;
+using static MyGCore.Enums;
 using MyGarage.DC;
 
 namespace MyGarage.BO

@@ -2,7 +2,7 @@ using System.Data.SqlClient;
 using System.Data;
 using MyGarage.Props;
 using MyGarage.Utilities;
-using MyGCore.Enums;
+using static MyGCore.Enums;
 
 namespace MyGarage.DC
 {

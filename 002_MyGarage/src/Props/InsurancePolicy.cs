@@ -1,5 +1,5 @@
 using System;
-using MyGCore.Enums;
+using static MyGCore.Enums;
 
 namespace MyGarage.Props
 {

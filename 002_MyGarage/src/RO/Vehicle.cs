@@ -6,7 +6,7 @@ using MyGarage.BO;
 using MyGarage.DC;
 using MyGarage.Props;
 using MyGCore;
-using MyGCore.Enums;
+using static MyGCore.Enums;
 
 namespace MyGarage.RO
 {

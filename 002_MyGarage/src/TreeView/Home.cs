@@ -1,7 +1,7 @@
 using System;
 using MyGarage.BO;
 using MyGCore;
-using MyGCore.Enums;
+using static MyGCore.Enums;
 
 namespace MyGarage.TreeView
 {

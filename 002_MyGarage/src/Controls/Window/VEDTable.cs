@@ -9,7 +9,7 @@ using MyGarage.Forms.Popup;
 using CalvoVex.TrendChart;
 using MyGarage.General;
 using MyGCore;
-using MyGCore.Enums;
+using static MyGCore.Enums;
 using MyGarage.BO;
 using MyGarage.Forms;
 using MyGarage.DataChanged;

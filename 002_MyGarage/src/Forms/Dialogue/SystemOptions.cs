@@ -1,4 +1,4 @@
-using MyGCore.Enums;
+using static MyGCore.Enums;
 using MyGarage.Controls.BaseControl;
 using MyGarage.Controls.Combos;
 using MyGarage.Controls.Component;

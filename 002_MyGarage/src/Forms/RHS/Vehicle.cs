@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using MyGarage.BO;
 using MyGarage.Graph;
 using MyGCore;
-using MyGCore.Enums;
+using static MyGCore.Enums;
 
 namespace MyGarage.Forms.RHS
 {

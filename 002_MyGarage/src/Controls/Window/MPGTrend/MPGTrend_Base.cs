@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using MyGarage.General;
 using CalvoVex.TrendChart;
 using MyGarage.Controls.Combos;
-using MyGCore.Enums;
+using static MyGCore.Enums;
 
 namespace MyGarage.Controls.Window.MPGTrend
 {

@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds everything and runs all tests (under Mono, on an X display from xvfb-run).
+set -eu
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build MyGarage.slnx -nologo -v q
+out=tests/MyGarage.Tests/bin/Debug/net48
+set +e
+(cd "$out" && xvfb-run -a mono xunit.console.exe MyGarage.Tests.dll) | tee /tmp/mygarage-tests.log | grep -v '^<Band\|^$'
+rc=${PIPESTATUS[0]}
+set -e
+# One closing line: "N passed, N failed".
+awk -F'[:,]' '/Total:/ {t=$2; e=$4; f=$6; s=$8; printf "%d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s}' /tmp/mygarage-tests.log
+exit $rc
