@@ -55,7 +55,14 @@ CREATE TABLE Cars (
     OwnerContactID int NULL,
     DistanceType int NULL,
     KerbWeight int NULL,
-    GrossWeight int NULL
+    GrossWeight int NULL,
+    BodyNumber nvarchar(50) NULL,
+    Emmissions int NULL,
+    TaxationClass int NULL,
+    HistoryNotes ntext NULL,
+    PurchaseNotes ntext NULL,
+    SaleNotes ntext NULL,
+    VEDRecordID int NULL
 );
 
 CREATE TABLE Fuel (
@@ -157,9 +164,26 @@ CREATE TABLE Filters (
 
 CREATE TABLE Tasks (
     TaskID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ParentID int NULL,
+    ParentType int NULL,
     CarID int NULL,
+    DateStamp datetime NULL,
+    Category nvarchar(255) NULL,
     Subject nvarchar(255) NULL,
+    Details ntext NULL,
     Milage int NULL,
+    Status int NULL,
+    Sequence int NULL,
+    ActionByContactID int NULL,
+    ActionBy nvarchar(100) NULL,
+    DateCompleted datetime NULL,
+    NotesDone ntext NULL,
+    Priority int NULL,
+    DueBy datetime NULL,
+    StartMileage int NULL,
+    Summary bit NOT NULL DEFAULT 0,
+    SummaryNotes ntext NULL,
+    Duration int NULL,
     Deleted bit NOT NULL DEFAULT 0
 );
 
@@ -170,21 +194,115 @@ CREATE TABLE Costs (
     DateStamp datetime NULL,
     Item nvarchar(64) NULL,
     Amount money NULL,
+    Supplier nvarchar(32) NULL,
+    Estimate bit NOT NULL DEFAULT 0,
+    CostType int NULL,
+    Quantity real NULL,
+    UnitCost money NULL,
+    VATRate real NULL,
+    SupplierCode nvarchar(50) NULL,
+    SupplierContactID int NULL,
+    Notes ntext NULL,
     Deleted bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE InsurancePolicies (
     PolicyID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    StartDate datetime NULL
+    InsurerID int NULL,
+    PolicyNumber nvarchar(50) NULL,
+    Notes ntext NULL,
+    CustomerRef nvarchar(50) NULL,
+    PolicyHolder nvarchar(100) NULL,
+    StartDate datetime NULL,
+    Expires datetime NULL,
+    Premium money NULL,
+    InsuranceStatus int NULL,
+    PremiumSplitType int NULL,
+    PurchaseDate datetime NULL,
+    MadeClaim bit NOT NULL DEFAULT 0,
+    ClaimDetails ntext NULL,
+    YearsNCD int NULL,
+    ProtectedNCD bit NOT NULL DEFAULT 0,
+    RenewedPolicyID int NULL,
+    Deleted bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE VehiclePolicies (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PolicyID int NULL,
+    CarID int NULL,
+    Mileage int NULL,
+    Deleted bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE VEDRecords (
     VEDRecordID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     CarID int NULL,
-    DatePurchased datetime NULL,
     Cost money NULL,
+    DatePurchased datetime NULL,
+    DateValidFrom datetime NULL,
+    Duration int NULL,
+    DateValidTo datetime NULL,
+    IsSORN bit NOT NULL DEFAULT 0,
+    Surrendered bit NOT NULL DEFAULT 0,
+    DateSurrendered datetime NULL,
     OdometerAtPurchase int NULL,
+    OdometerAtSurrender int NULL,
+    PurchasedFrom nvarchar(100) NULL,
+    Notes ntext NULL,
     Deleted bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Contacts (
+    ContactID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ContactType int NULL,
+    ListName nvarchar(100) NULL,
+    BusinessName nvarchar(100) NULL,
+    ContactName nvarchar(100) NULL,
+    Address1 nvarchar(100) NULL,
+    Address2 nvarchar(100) NULL,
+    Address3 nvarchar(100) NULL,
+    Address4 nvarchar(100) NULL,
+    Postcode nvarchar(20) NULL,
+    Telephone nvarchar(50) NULL,
+    Mobile nvarchar(50) NULL,
+    Fax nvarchar(50) NULL,
+    Email nvarchar(100) NULL,
+    Website nvarchar(255) NULL,
+    Categories nvarchar(255) NULL,
+    Notes ntext NULL,
+    Picture image NULL,
+    Deleted bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Owners (
+    OwnerID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CarID int NULL,
+    ContactID int NULL,
+    OwnerNumber int NULL,
+    DateFrom datetime NULL,
+    DateTo datetime NULL,
+    MileageFrom int NULL,
+    MileageTo int NULL,
+    Notes ntext NULL,
+    Deleted bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PriceGuideValues (
+    PriceGuideValueID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PriceGuideID int NULL,
+    DateStamp datetime NULL,
+    Value1 money NULL,
+    Value2 money NULL,
+    Value3 money NULL,
+    Deleted bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE XMLStore (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ParentType int NULL,
+    ParentID int NULL,
+    XMLData ntext NULL
 );
 
 -- Galleries that are not deleted, with the vehicle each belongs to: its own (vehicle gallery) or its task's.
@@ -193,3 +311,8 @@ SELECT g.GalleryID, g.ParentID, g.ParentType, g.Name, g.Categories,
        CASE g.ParentType WHEN 2 THEN g.ParentID WHEN 1 THEN t.CarID END AS CarID
 FROM Gallery g LEFT JOIN Tasks t ON g.ParentType = 1 AND t.TaskID = g.ParentID
 WHERE g.Deleted = 0;
+
+-- The fuel types a fuel purchase is recorded with (nothing in the program adds them but the import).
+INSERT INTO LUT (Type, Description) VALUES (3, 'Petrol');
+INSERT INTO LUT (Type, Description) VALUES (3, 'Diesel');
+INSERT INTO LUT (Type, Description) VALUES (3, 'LPG');

@@ -15,6 +15,7 @@ namespace MyGarage
             Application.SetCompatibleTextRenderingDefault(false);
             // Regional settings and labels must be in place before any vehicle is read.
             General.Startup.DoStartup();
+            Application.Run(new Forms.MainForm());
         }
     }
 }

@@ -24,7 +24,7 @@ namespace MyGarage.BO
                 DataTable oTable;
 
                 //Get all costtypes of type 2
-                oTable = oConn.FetchDataTable("Select LUTID,Description from LUT Where Type = " + ((int)(MyGCore.Enums.CODETABLETYPE.COST_TYPE)) + " order by Description asc");
+                oTable = oConn.FetchDataTable("Select LUTID,Description from LUT Where Type = " + ((int)(MyGarage.LUT_TYPES.LUT_TYPE_COST)) + " order by Description asc");
 
                 if (oTable != null)
                 {

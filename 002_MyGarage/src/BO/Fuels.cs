@@ -504,14 +504,14 @@ namespace MyGarage.BO
 
                 mobj_MPGData = new List<MPGData>();
 
-                for (int l_Start = 0; l_Start < (this.Count - i_NumValues) + 1; l_Start++)
+                for (int l_Start = 0; l_Start < (this.Count - i_NumVals) + 1; l_Start++)
                 {
                     l_Fulls = new Fuels();
                     // MPG needs a car ID on each window to work out distance.
                     l_Fulls.CarID = this.CarID;
 
                     l_Counter = 0;
-                    while (l_Counter < i_NumValues)
+                    while (l_Counter < i_NumVals)
                     {
                         l_Fulls.Add(this[l_Start + l_Counter]);
                         l_Counter++;

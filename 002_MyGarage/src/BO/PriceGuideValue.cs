@@ -1,7 +1,6 @@
 using System;
 using MyGarage.DC;
 using System.Data.SqlClient;
-using MyGarage.MyDataset;
 using MyGCore;
 
 namespace MyGarage.BO
@@ -138,10 +137,11 @@ namespace MyGarage.BO
             oSQLComm.Parameters.Add(new SqlParameter("@LUTID", (object)mi_ID));
             oSQLComm.Parameters.Add(new SqlParameter("@Type", (object)(int)mi_Type));
 
-            // Both the insert and the update path assign the WriteData result to the ID, so after
-            // an insert later saves take the update branch. What the result is after an update
-            // depends on WriteData.
-            mi_ID = conn.WriteData(oSQLComm);
+            // An insert gives back the new key, so later saves take the update branch; an update
+            // gives back a row count, which is not the key and is not kept.
+            int i_Result = conn.WriteData(oSQLComm);
+            if (mi_ID == 0)
+                mi_ID = i_Result;
         }
     }
 

@@ -37,7 +37,7 @@ namespace MyGarage.DC{
 			return FetchIDFromSQLWhere("where Deleted = 0 ");
 		}
 
-        public DataTable FetchIDs(Filter _Filter)
+        public DataTable FetchIDs(MyGarage.BO.Filter.Filter _Filter)
         {
             // Without a valid filter no WHERE clause is added and every row in
             // qry_FilteredGalleries is returned.
@@ -64,9 +64,8 @@ namespace MyGarage.DC{
                     {
                         sb.Append(" WHERE ");
                     }
-                    // Where is not set here, so a later parent type or category clause begins with
-                    // WHERE again.
                     sb.Append(" CarID IN (" + strFilterCars + ") ");
+                    Where = true;
                 }
                 if (_Filter.ByParentType)
                 {

@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using System.Data;
 using MyGarage.Props;
-using MyGarage.Utilities;
 using static MyGCore.Enums;
 
 namespace MyGarage.DC

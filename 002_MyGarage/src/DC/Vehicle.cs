@@ -181,7 +181,7 @@ namespace MyGarage.DC
 			{
 				StringBuilder sB = new StringBuilder();
 				sB.Append(@"Select Thumbnail from Images where Images.ParentID = "+ i_ID);
-				sB.Append(@" AND (Images.ParentType = "+ (int)IMAGE_TYPE.Car +" )");
+				sB.Append(@" AND (Images.ParentType = "+ (int)PARENT_TYPES.PARENT_TYPE_VEHICLE +" )");
 
 
                 DataTable dT = FetchDataTable(sB.ToString());
@@ -264,6 +264,7 @@ namespace MyGarage.DC
 			sB.Append(",KerbWeight=@KerbWeight");
 			sB.Append(",GrossWeight=@GrossWeight");
 			sB.Append(",Categories=@Categories");
+			sB.Append(",BodyNumber=@BodyNumber,Emmissions=@Emmissions,TaxationClass=@TaxationClass,HistoryNotes=@HistoryNotes,PurchaseNotes=@PurchaseNotes,SaleNotes=@SaleNotes,VEDRecordID=@VEDRecordID");
 
 			sB.Append(" where "+ PRIMARY_KEY +"="+ props.ID.ToString());
 
@@ -283,12 +284,12 @@ namespace MyGarage.DC
 			sB.Append(",MilageAtSale,Sold,SoldTo,SoldFor,DateSold,TaxDue,InsuranceDue,ImageID");
 			sB.Append(",Notes,DateBuilt,VIN,EngineNumber,Colour,Trim,Fuel,EngineSize,BHP,CurrentValue,ValueDate,CurrentMilage,MilageDate,CurrentMilageComment");
 			sB.Append(",Location,TyreSize,TyrePressure,NumberDoors,BodyStyle,NumPreviousOwners,PriceGuideID,PriceGuideCondition,NumberPlateStyle,InsurancePolicyID,SORN,Categories,ExcludeMonitor,DateScrapped,FuelTankCapacity,Description,Alias,OwnerContactID");
-			sB.Append(",DistanceType,KerbWeight,GrossWeight)");
+			sB.Append(",DistanceType,KerbWeight,GrossWeight,BodyNumber,Emmissions,TaxationClass,HistoryNotes,PurchaseNotes,SaleNotes,VEDRecordID)");
 			sB.Append(" values (@Make,@Model,@Registration,@RegistrationDate,@DatePurchased,@AmountPaid,@MOTDue,@PurchasedFrom,@MilageAtPurchase");
 			sB.Append(",@MilageAtSale,@Sold,@SoldTo,@SoldFor,@DateSold,@TaxDue,@InsuranceDue,@ImageID");
 			sB.Append(",@Notes,@DateBuilt,@VIN,@EngineNumber,@Colour,@Trim,@Fuel,@EngineSize,@BHP,@CurrentValue,@ValueDate,@CurrentMilage,@MilageDate,@CurrentMilageComment");
 			sB.Append(",@Location,@TyreSize,@TyrePressure,@NumberDoors,@BodyStyle,@NumPreviousOwners,@PriceGuideID,@PriceGuideCondition,@NumberPlateStyle,@InsurancePolicyID,@SORN,@Categories,@ExcludeMonitor,@DateScrapped,@FuelTankCapacity,@Description,@Alias,@OwnerContactID");
-			sB.Append(",@DistanceType,@KerbWeight,@GrossWeight)");
+			sB.Append(",@DistanceType,@KerbWeight,@GrossWeight,@BodyNumber,@Emmissions,@TaxationClass,@HistoryNotes,@PurchaseNotes,@SaleNotes,@VEDRecordID)");
 
 			SqlCommand sComm = new System.Data.SqlClient.SqlCommand(sB.ToString());
 			BuildParameters( sComm, props );
@@ -379,6 +380,13 @@ namespace MyGarage.DC
 			AddParameter( sComm, "@DistanceType",		SqlDbType.Int,		(int)_Props.DistanceType );
 			AddParameter( sComm, "@KerbWeight",			SqlDbType.Int,		_Props.KerbWeight );
 			AddParameter( sComm, "@GrossWeight",		SqlDbType.Int,		_Props.GrossWeight );
+			AddParameter( sComm, "@BodyNumber",			SqlDbType.NVarChar,	_Props.BodyNumber );
+			AddParameter( sComm, "@Emmissions",			SqlDbType.Int,		_Props.Emmissions );
+			AddParameter( sComm, "@TaxationClass",		SqlDbType.Int,		_Props.TaxationClass );
+			AddParameter( sComm, "@HistoryNotes",		SqlDbType.NText,	_Props.HistoryNotes );
+			AddParameter( sComm, "@PurchaseNotes",		SqlDbType.NText,	_Props.PurchaseNotes );
+			AddParameter( sComm, "@SaleNotes",			SqlDbType.NText,	_Props.SaleNotes );
+			AddParameter( sComm, "@VEDRecordID",		SqlDbType.Int,		_Props.VEDRecordID );
 			
 		}
 	}

@@ -97,6 +97,29 @@ namespace MyGarage.DC
 			}
 		}
 
+		/// <summary>
+		/// "INSERT into TABLE (a,b) values (@a,@b)" for the columns given; each value goes in as
+		/// the parameter of the same name.
+		/// </summary>
+		protected string InsertSQL(params string[] _Columns)
+		{
+			return "INSERT into " + TABLE_NAME + " (" + string.Join(",", _Columns) + ") values (@" + string.Join(",@", _Columns) + ")";
+		}
+		/// <summary>
+		/// "update TABLE set a=@a,b=@b where KEY=id" for the columns given.
+		/// </summary>
+		protected string UpdateSQL(int i_ID, params string[] _Columns)
+		{
+			string[] sets = new string[_Columns.Length];
+			for (int i = 0; i < _Columns.Length; i++)
+				sets[i] = _Columns[i] + "=@" + _Columns[i];
+			return "update " + TABLE_NAME + " set " + string.Join(",", sets) + " where " + PRIMARY_KEY + "=" + i_ID.ToString();
+		}
+		protected int Write(string s_SQL, SqlCommand sComm)
+		{
+			sComm.CommandText = s_SQL;
+			return DBConnection.Instance.WriteData(sComm);
+		}
 		public virtual int AddNew(BaseProps BaseProps)
 		{
 			return 0;

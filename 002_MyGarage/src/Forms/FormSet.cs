@@ -150,7 +150,7 @@ namespace MyGarage.Forms {
 					strName += "Gallery";
 					break;
                 case formSet_RHS.RecycleBin:
-                    strName += "RecyclyBin";
+                    strName += "RecycleBin";
                     break;
 			}
 
@@ -334,6 +334,15 @@ namespace MyGarage.Forms {
                 ShowRHSForm();
             } else {
                 mfrm_RHS = null;
+            }
+        }
+
+        /// <summary>
+        /// A panel being shown comes to the front of the section's panel area.
+        /// </summary>
+        public void SetPanelVisible(RHSPanel _Panel, bool _Visible) {
+            if (_Visible) {
+                _Panel.BringToFront();
             }
         }
 

@@ -19,8 +19,8 @@ namespace MyGarage.General
     internal class CacheData
     {
         static CacheData mo_Instance;
-        Vehicles mobj_ROVehicles;
-        Contacts mobj_ROContacts;
+        RO.Vehicles mobj_ROVehicles;
+        RO.Contacts mobj_ROContacts;
         FuelTypes mobj_FuelTypes;
         CostTypes mobj_CostTypes;
         Categories mobj_TaskCategories;
@@ -36,18 +36,18 @@ namespace MyGarage.General
             }
         }
 
-        public Vehicle get_ROVehicle(int i_ID)
+        public RO.Vehicle get_ROVehicle(int i_ID)
         {
             return ROAllVehicles.CarFromID(i_ID);
         }
 
-        public Vehicles ROAllVehicles
+        public RO.Vehicles ROAllVehicles
         {
             get
             {
                 if (mobj_ROVehicles == null)
                 {
-                    mobj_ROVehicles = new Vehicles();
+                    mobj_ROVehicles = new RO.Vehicles();
                     // Deleted vehicles are included so that get_ROVehicle still resolves IDs of
                     // deleted vehicles. ROCurrentVehicles narrows this list on each call.
                     mobj_ROVehicles.Filter.IncludeDeleted = true;
@@ -57,7 +57,7 @@ namespace MyGarage.General
             }
         }
 
-        public Vehicles ROCurrentVehicles
+        public RO.Vehicles ROCurrentVehicles
         {
             get
             {
@@ -66,21 +66,21 @@ namespace MyGarage.General
         }
 
 
-        public Contact get_ROContact(int i_ID)
+        public RO.Contact get_ROContact(int i_ID)
         {
             return ROContacts.ContactFromID(i_ID);
         }
 
-        public Contacts ROContacts
+        public RO.Contacts ROContacts
         {
             get
             {
                 if (mobj_ROContacts == null)
                 {
-                    mobj_ROContacts = new Contacts();
+                    mobj_ROContacts = new RO.Contacts();
                     mobj_ROContacts.Load();
                     //Add a dummy contact to the list of contacts
-                    Contact OContact = new Contact();
+                    RO.Contact OContact = new RO.Contact();
                     OContact.ListName = "-- Not Selected --";
                     mobj_ROContacts.Add(OContact);
                 }
@@ -88,14 +88,14 @@ namespace MyGarage.General
             }
         }
 
-        public Contacts ROContacts_Insurers
+        public RO.Contacts ROContacts_Insurers
         {
             get
             {
                 // A new list is built on every call from the cached contacts. It keeps only those
                 // with at least one insurance policy.
-                Contacts insurers = new Contacts();
-                foreach (Contact o_Contacts in ROContacts)
+                RO.Contacts insurers = new RO.Contacts();
+                foreach (RO.Contact o_Contacts in ROContacts)
                 {
                     if (o_Contacts.BOContact.InsurancePolicyCount > 0)
                     {

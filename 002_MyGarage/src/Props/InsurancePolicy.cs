@@ -1,12 +1,13 @@
 using System;
 using static MyGCore.Enums;
+using MyGarage;
 
 namespace MyGarage.Props
 {
     class InsurancePolicy : BaseProps
     {
         public int InsurerID;
-        public string PolicyNuumber = "";
+        public string PolicyNumber = "";
         public string Notes = "";
         public string CustomerRef = "";
         public string PolicyHolder = "";

@@ -42,5 +42,12 @@ namespace MyGarage.Props
         public int OwnerContactID =0;
         public int KerbWeight =0;
         public int GrossWeight =0;
+        public string BodyNumber = "";
+        public int Emmissions =0;
+        public int TaxationClass =0;
+        public string HistoryNotes = "";
+        public string PurchaseNotes = "";
+        public string SaleNotes = "";
+        public int VEDRecordID =0;
     }
 }

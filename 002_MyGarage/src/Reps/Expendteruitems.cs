@@ -114,8 +114,8 @@ namespace MyGarage.Reps
         public int SelectionID;
         public ExpenCarSelectionType SelectionType;
 
-        private Filter mobj_Filter;
-        private Vehicles mobj_FilteredCars;
+        private BO.Filter.Filter mobj_Filter;
+        private RO.Vehicles mobj_FilteredCars;
 
         #endregion
 
@@ -429,13 +429,13 @@ namespace MyGarage.Reps
         /// The filter is loaded once, by SelectionID, and then cached. Changing SelectionID after
         /// the first read has no effect on it.
         /// </summary>
-        private Filter Filter
+        private BO.Filter.Filter Filter
         {
             get
             {
                 if (mobj_Filter == null)
                 {
-                    mobj_Filter = new Filter(FILTER_TYPES.VEHICLES);
+                    mobj_Filter = new BO.Filter.Filter(FILTER_TYPES.VEHICLES);
                     mobj_Filter.Load(this.SelectionID);
                 }
                 return mobj_Filter;
@@ -446,13 +446,13 @@ namespace MyGarage.Reps
         /// When the selection is not CarFilter, this caches an empty Vehicles list. It stays empty
         /// even if SelectionType is changed later.
         /// </summary>
-        private Vehicles FilteredCars
+        private RO.Vehicles FilteredCars
         {
             get
             {
                 if (mobj_FilteredCars == null)
                 {
-                    mobj_FilteredCars = new Vehicles();
+                    mobj_FilteredCars = new RO.Vehicles();
                     if (this.SelectionType == ExpenCarSelectionType.CarFilter)
                     {
                         mobj_FilteredCars.Filter = this.Filter;

@@ -6,7 +6,7 @@ using MyGarage.DC;
 
 namespace MyGarage.Reps
 {
-    class PrintVehicles : List<Vehicle>
+    class PrintVehicles : List<BO.Vehicle>
     {
         public PrintVehicles()
             : base()
@@ -19,7 +19,7 @@ namespace MyGarage.Reps
         /// </summary>
         public void Load(int ID)
         {
-            Vehicle newVehicle = new Vehicle();
+            BO.Vehicle newVehicle = new BO.Vehicle();
             newVehicle.Load(ID);
             this.Add(newVehicle);
         }

@@ -1,4 +1,3 @@
-using MyGarage.ContactManager.TVIcon;
 
 namespace MyGarage.TreeView
 {
@@ -22,7 +21,7 @@ namespace MyGarage.TreeView
 
         public override int ImageIndex
         {
-            get { return (int)TVICON.GALLERIES; }
+            get { return (int)TreeIcon_Indexes.Gallery; }
         }
 
         public override string ToolTipText

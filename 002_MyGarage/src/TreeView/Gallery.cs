@@ -38,9 +38,9 @@ namespace MyGarage.TreeView
             }
         }
 
-        public override Props.PARENT_TYPES ParentType
+        public override MyGarage.PARENT_TYPES ParentType
         {
-            get { return Props.PARENT_TYPES.PARENT_TYPE_GALLERY; }
+            get { return MyGarage.PARENT_TYPES.PARENT_TYPE_GALLERY; }
         }
 
         public override int ID

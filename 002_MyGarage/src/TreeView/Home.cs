@@ -16,7 +16,7 @@ namespace MyGarage.TreeView
         /// </summary>
         override public int ImageIndex { get { return 18; } }
         override public ViewNodeTypes Type { get { return ViewNodeTypes.HOME; } }
-        override public MyGCore.Enums.PARENT_TYPES ParentType { get { return MyGCore.Enums.PARENT_TYPES.PARENT_TYPE_ROOT; } }
+        override public MyGarage.PARENT_TYPES ParentType { get { return MyGarage.PARENT_TYPES.PARENT_TYPE_ROOT; } }
         /// <summary>
         /// Fixed at 1, so there is always exactly one home node ID.
         /// </summary>

@@ -54,9 +54,9 @@ namespace MyGarage.TreeView
             }
         }
 
-        public override Props.PARENT_TYPES ParentType
+        public override MyGarage.PARENT_TYPES ParentType
         {
-            get { return Props.PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY; }
+            get { return MyGarage.PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY; }
         }
 
         public override int ID

@@ -41,9 +41,9 @@ namespace MyGarage.TreeView
             }
         }
 
-        public override Enums.ViewNodeTypes Type
+        public override ViewNodeTypes Type
         {
-            get { return Enums.ViewNodeTypes.INSURERS; }
+            get { return ViewNodeTypes.INSURERS; }
         }
 
         public override bool MenuOption_AddInsurancePolicy

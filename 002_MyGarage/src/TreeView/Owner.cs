@@ -52,13 +52,13 @@ namespace MyGarage.TreeView
                 // Deleted owners stay in the tree but get a separate icon. The icon is
                 // re-evaluated each time it is read, so it follows the current IsDeleted value.
                 if (mobj_Owner.IsDeleted)
-                    return (int) ImageType.OwnerDeleted;
+                    return (int) TreeIcon_Indexes.Deleted_Owner;
                 else
-                    return (int) ImageType.Owner;
+                    return (int) TreeIcon_Indexes.Owner;
             }
         }
 
-        public override BaseTreeObject.PARENT_TYPES ParentType
+        public override MyGarage.PARENT_TYPES ParentType
         {
             get { return PARENT_TYPES.PARENT_TYPE_OWNER; }
         }

@@ -34,9 +34,9 @@ namespace MyGarage.TreeView
             get { return 16; }
         }
 
-        public override Props.PARENT_TYPES ParentType
+        public override MyGarage.PARENT_TYPES ParentType
         {
-            get { return Props.PARENT_TYPES.PARENT_TYPE_PRICEGUIDE; }
+            get { return MyGarage.PARENT_TYPES.PARENT_TYPE_PRICEGUIDE; }
         }
 
         public override int ID

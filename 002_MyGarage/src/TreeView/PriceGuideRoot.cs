@@ -18,9 +18,9 @@ namespace MyGarage.TreeView
             }
         }
 
-        public override MyGarage.Enums.ViewNodeTypes Type
+        public override ViewNodeTypes Type
         {
-            get { return Enums.ViewNodeTypes.PRICEGUIDEROOT; }
+            get { return ViewNodeTypes.PRICEGUIDEROOT; }
         }
 
         public override int ImageIndex

@@ -49,10 +49,10 @@ namespace MyGarage.TreeView
 
         public override int ImageIndex
         {
-            get { return (int) ImageType.PriceGuideSource; }
+            get { return (int) TreeIcon_Indexes.PriceGuideSource; }
         }
 
-        public override BaseTreeObject.PARENT_TYPES ParentType
+        public override MyGarage.PARENT_TYPES ParentType
         {
             get { return PARENT_TYPES.PARENT_TYPE_PRICEGUIDESOURCE; }
         }

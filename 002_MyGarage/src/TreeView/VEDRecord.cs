@@ -32,11 +32,11 @@ namespace MyGarage.TreeView
                 // Deleted takes priority over SORN, so a deleted SORN record shows the deleted
                 // icon.
                 if (mobj_VED.IsDeleted)
-                    return (int)MyGCore.Enums.ICON_INDEXES.VED_RECORD_DELETED;
+                    return (int)TreeIcon_Indexes.Deleted_Tax;
                 else if (this.mobj_VED.IsSORN)
-                    return (int)MyGCore.Enums.ICON_INDEXES.VED_RECORD_SORN;
+                    return (int)TreeIcon_Indexes.TaxDisc_Red;
                 else
-                    return (int)MyGCore.Enums.ICON_INDEXES.VED_RECORD_DE;
+                    return (int)TreeIcon_Indexes.TaxDisc_Green;
             }//get
         }//ImageIndex
 

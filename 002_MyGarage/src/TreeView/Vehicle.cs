@@ -51,11 +51,11 @@ namespace MyGarage.TreeView
             mobj_Car.Load(mobj_Car.ID);
         }
 
-        public override MyGarage.Props.PARENT_TYPES ParentType
+        public override MyGarage.PARENT_TYPES ParentType
         {
             get
             {
-                return MyGarage.Props.PARENT_TYPES.PARENT_TYPE_VEHICLE;
+                return MyGarage.PARENT_TYPES.PARENT_TYPE_VEHICLE;
             }
         }
 

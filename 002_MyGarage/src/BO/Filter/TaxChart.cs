@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using MyGCore.DAL;
 
 namespace MyGarage.BO.Filter
 {

@@ -5,7 +5,8 @@ namespace MyGarage.Controls.TimeLine
     /// </summary>
     public enum TableRowTypes
     {
-        CAR = 0, 
+        CAR = 0,
+        NORMAL = CAR,
         SCALE = 1, 
         KEY = 2
     }

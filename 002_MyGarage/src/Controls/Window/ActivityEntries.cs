@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MyGarage.BO;
 using MyGarage.DataChanged;
 using MyGarage.General;
-using MyGarage.Collections;
 using MyGarage.RO;
 
 using System.Collections.Generic;

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using MyGarage.Controls.Component;
-using MyGarage.Extensions;
 using MyGarage.BO;
 using MyGarage.DataChanged;
-using PARENT_TYPES = MyGarage.General.ParentTypes.Types;
 using MyGarage.General;
 
 namespace MyGarage.Controls.Window

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using MyGarage.DataChanged;
-using PARENT_TYPES = MyGarage.General.ParentTypes.Types;
 
 namespace MyGarage.Controls.Window
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using CalvoVex.Grid_Common;
 using CalvoVex.TrendChart;
 using MyGarage.BO;
 using MyGarage.General;
@@ -13,7 +12,7 @@ namespace MyGarage.Controls.Window
 	/// <summary>
 	/// Lists the insurance policies of a vehicle, with a chart of the annual premiums.
 	/// </summary>
-	internal class InsuranceCarPolicyTable : MyGarage.Controls.BaseWindow
+	internal class InsuranceCarPolicyTable : BaseWindow
 	{
 		private System.ComponentModel.IContainer components;
 		private MyGarage.Controls.Component.MyGGrid grd;
@@ -104,11 +103,6 @@ namespace MyGarage.Controls.Window
 		#endregion
 
 		#region PolicySelected Event (no args)
-		/// <summary>
-		/// Event handler delegate prototype
-		/// </summary>
-		public delegate void PolicySelectedEventHandler(object sender, int PolicyID);
-	
 		/// <summary>
 		///  private member of the PolicySelected event
 		/// </summary>
@@ -235,7 +229,7 @@ namespace MyGarage.Controls.Window
 			// Overrides the "0.00" format that InitialiseTrend has just set, so the y axis shows
 			// currency.
 			uc_Trend.y_Format = "C";
-			uc_Trend.ChartStyle = ChartStyles.LINE;
+			uc_Trend.ChartStyle = (int)ChartStyles.LINE;
 			uc_Trend.ShowZeroValues = true;
 
 			// Add existing policies
@@ -421,7 +415,7 @@ namespace MyGarage.Controls.Window
 			// 
 			this.uc_Trend.AutoSpace_X = true;
 			this.uc_Trend.Caption = "";
-			this.uc_Trend.ChartStyle = ChartStyles.LINE;
+			this.uc_Trend.ChartStyle = (int)ChartStyles.LINE;
 			this.uc_Trend.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.uc_Trend.KeyPosition = KeyPositions.NONE;
 			this.uc_Trend.LegendCount_X = 2;

@@ -8,7 +8,7 @@ namespace MyGarage.Controls.Window
     public class InsurancePolicyControls : BaseWindow
     {
         private MyGarage.BO.InsurancePolicies mobj_Policies = new MyGarage.BO.InsurancePolicies();
-        private Enums.INSURANCE_POLICY_FILTER mobj_Filter;
+        private INSURANCE_POLICY_FILTER mobj_Filter;
         private int mi_ID;
         private IContainer components;
         private Component.ControlTable uc_Table;
@@ -20,7 +20,7 @@ namespace MyGarage.Controls.Window
             o_Tool.SetToolTip(chk_ActiveOnly, "Display only the active insurance policies");
         }
 
-        public void SetFilter(Enums.INSURANCE_POLICY_FILTER _FilterType, int _ID)
+        public void SetFilter(INSURANCE_POLICY_FILTER _FilterType, int _ID)
         {
             mobj_Filter = _FilterType;
             mi_ID = _ID;
@@ -32,12 +32,12 @@ namespace MyGarage.Controls.Window
             uc_Table.Clear();
             mobj_Policies = new BO.InsurancePolicies();
             mobj_Policies.Load(mobj_Filter, mi_ID);
-            Component.InsurancePolicy obj_IP;
+            Window.InsurancePolicy obj_IP;
             foreach(BO.InsurancePolicy pol in mobj_Policies)
             {
-                obj_IP = new MyGarage.Controls.Component.InsurancePolicy();
+                obj_IP = new MyGarage.Controls.Window.InsurancePolicy();
                 obj_IP.Policy = pol;
-                if (chk_ActiveOnly.Checked && mobj_Filter == Enums.INSURANCE_POLICY_FILTER.INSURER)
+                if (chk_ActiveOnly.Checked && mobj_Filter == INSURANCE_POLICY_FILTER.INSURER)
                 {
                     obj_IP.Visible = obj_IP.Policy.IsActive;
                 }
@@ -50,15 +50,15 @@ namespace MyGarage.Controls.Window
             }
             switch(mobj_Filter)
             {
-                case Enums.INSURANCE_POLICY_FILTER.ACTIVE :
+                case INSURANCE_POLICY_FILTER.ACTIVE :
                     Caption = "Active Insurance Policies";
                     chk_ActiveOnly.Visible = false;
                     break;
-                case Enums.INSURANCE_POLICY_FILTER.INSURER :
+                case INSURANCE_POLICY_FILTER.INSURER :
                     Caption = "Insurance Policies by Insurer";
                     chk_ActiveOnly.Visible = true;
                     break;
-                case Enums.INSURANCE_POLICY_FILTER.SPECIFIC :
+                case INSURANCE_POLICY_FILTER.SPECIFIC :
                     Caption = "Insurance Policy";
                     chk_ActiveOnly.Visible = false;
                     break;
@@ -95,12 +95,12 @@ namespace MyGarage.Controls.Window
 
         private void UpdateCurrentPolicySelection()
         {
-            Component.InsurancePolicy obj_IP;
+            Window.InsurancePolicy obj_IP;
             foreach(Control ctl in uc_Table.Controls)
             {
                 try
                 {
-                    obj_IP = (Component.InsurancePolicy)ctl;
+                    obj_IP = (Window.InsurancePolicy)ctl;
                     if (chk_ActiveOnly.Checked && chk_ActiveOnly.Visible)
                     {
                         obj_IP.Visible = obj_IP.Policy.IsActive;

@@ -102,7 +102,7 @@ namespace MyGarage.Controls.Window
         private void ShowDetails()
         {
             if (grd.RowIsSelected)
-                DataHasChanged(General.Common.DoObjectProperties(Enums.PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY, grd.SelectedObjectRef));
+                DataHasChanged(General.Common.DoObjectProperties(PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY, grd.SelectedObjectRef));
         }
 
         private void cmd_Edit_Click(object sender, EventArgs e)
@@ -152,7 +152,7 @@ namespace MyGarage.Controls.Window
 
         private void cmd_Add_Click(object sender, EventArgs e)
         {
-            DataHasChanged(General.Common.DoObjectProperties(Enums.PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY, 0));
+            DataHasChanged(General.Common.DoObjectProperties(PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY, 0));
         }
 
         public override void UpdateFromDataChanged(DataChanged.DCItems DCItems)

@@ -58,7 +58,7 @@ namespace MyGarage.Controls.Window
 			// 
 			this.uc_Trend.AutoSpace_X = true;
 			this.uc_Trend.Caption = "";
-			this.uc_Trend.ChartStyle = CalvoVex.TrendChart.ChartStyles.ZERO_TO_Y_MIN_LINEAR;
+			this.uc_Trend.ChartStyle = (int)CalvoVex.TrendChart.ChartStyles.ZERO_TO_Y_MIN_LINEAR;
 			this.uc_Trend.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.uc_Trend.KeyPosition = CalvoVex.TrendChart.KeyPositions.TOP;
 			this.uc_Trend.LegendCount_X = 1;

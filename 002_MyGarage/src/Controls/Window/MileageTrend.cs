@@ -7,7 +7,7 @@ using MyGarage.General;
 
 namespace MyGarage.Controls.Window
 {
-	public partial class MileageTrend : MyGarage.BaseWindow
+	public partial class MileageTrend : BaseWindow
 	{
 		#region Enums
 

@@ -6,13 +6,9 @@ using System.ComponentModel;
 
 using MyGarage;
 using MyGarage.BO;
-using MyGarage.Controls.Enums;
 using MyGarage.Controls.Component;
-using MyGarage.Controls.Utils;
 using MyGarage.General;
 using MyGarage.DataChanged;
-using MyGarageDb.Classes;
-using MyGarage.Controls.Dialog;
 
 using MyGarage.Forms.Dialogue;
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace MyGarage.Controls.Window
 {
-    internal class TaskTable : MyGarage.Controls.BaseWindow
+    internal class TaskTable : BaseWindow
     {
         /// <summary>
         /// Order matches the grid's column order as built in InitializeComponent. COL_ODOMETER is

@@ -193,7 +193,7 @@ namespace MyGarage.Controls.Window
             this.uc_Trend.Caption = "";
             this.uc_Trend.ChartStyle = 0;
             this.uc_Trend.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.uc_Trend.KeyPosition = default(CalvoVex.TrendChart.KeyPositions);
+            this.uc_Trend.KeyPosition = CalvoVex.TrendChart.KeyPositions.HIDDEN;
             this.uc_Trend.LegendCount_X = 2;
             this.uc_Trend.LegendCount_Y = 10;
             this.uc_Trend.Location = new System.Drawing.Point(4, 240);

@@ -171,7 +171,7 @@ namespace MyGarage.Controls.Window
             this.uc_CarTable.Name = "uc_CarTable";
             this.uc_CarTable.Size = new System.Drawing.Size(615, 277);
             this.uc_CarTable.TabIndex = 0;
-            this.uc_CarTable.OnDataChanged += new MyGarage.Controls.Component.OnDataChanged_EventHandler(this.uc_CarTable_OnDataChanged);
+            this.uc_CarTable.OnDataChanged += new MyGarage.Controls.Window.OnDataChanged_EventHandler(this.uc_CarTable_OnDataChanged);
             // 
             // label1
             // 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MyGarage.BO;
-using MyGarage.Tables;
 using MyGarage.General;
 namespace MyGarage.Forms.Dialogue
 {

@@ -1,5 +1,4 @@
 using static MyGCore.Enums;
-using MyGarage.Controls.BaseControl;
 using MyGarage.Controls.Combos;
 using MyGarage.Controls.Component;
 using System;

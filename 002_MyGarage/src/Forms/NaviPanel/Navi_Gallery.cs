@@ -1,7 +1,5 @@
-using SOLRINEX;
 
 using MyGarage.BO;
-using MyGarage.BO.Enums;
 using MyGarage.Controls.Filter;
 using MyGarage.Forms.NaviPanel;
 using MyGarage.Forms.RHS;
@@ -24,7 +22,7 @@ namespace MyGarage.Forms.NaviPanel
         {
             // Assumes the right-hand form of this set is a Galleries view; any other type throws
             // here.
-            var g = (Galleries)this.FormSet.RHSForm;
+            var g = (RHS.Galleries)this.FormSet.RHSForm;
 
             uc_Filter.Parent = this;
             // The filter control edits the galleries' own filter object, so both see the same

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Resources;
 using System.ComponentModel;
-using MyGarage.PublicDefinitions;
 
 namespace MyGarage.Forms.NaviPanel
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Forms;
-using MyGarage.PublicDefinitions;
 
 namespace MyGarage.Forms.NaviPanel
 {

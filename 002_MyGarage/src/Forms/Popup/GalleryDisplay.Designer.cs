@@ -1,5 +1,3 @@
-using QuadadexSys;
-using TextMapper;
 
 namespace MyGarage.Forms.Popup {
     internal partial class GalleryDisplay {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using QuadadexSys;
-using TextMapper;
 
 namespace MyGarage.Forms.Popup {
     internal partial class GalleryDisplay : Form {

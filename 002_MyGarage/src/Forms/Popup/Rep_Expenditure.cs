@@ -2,12 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using MyGCore;
-using MyGCore.Data;
 using MyGarage.DC;
-using AF;
-using AF.UI;
 using MyGarage.General;
-using MyGarage.Reports;
 using MyGarage.RO;
 using MyGarage.BO;
 
@@ -108,18 +104,18 @@ namespace MyGarage.Forms.Popup
             {
                 if (opt_AllCars.Checked)
                 {
-                    return (int)ECarSelectionMethod.AllCars;
+                    return (int)MyGarage.Reps.ExpenCarSelectionType.All;
                 }
                 else if (opt_SpecificCar.Checked)
                 {
-                    return (int)ECarSelectionMethod.Specific;
+                    return (int)MyGarage.Reps.ExpenCarSelectionType.SpecificCar;
                 }
                 else if (opt_CarFilter.Checked)
                 {
-                    return (int)ECarSelectionMethod.Filter;
+                    return (int)MyGarage.Reps.ExpenCarSelectionType.CarFilter;
                 }
                 // Reached only if no option is checked; it is treated as all cars.
-                return (int)ECarSelectionMethod.AllCars;
+                return (int)MyGarage.Reps.ExpenCarSelectionType.All;
             }
         }
 		//---------------------------------------------------------------------------		
@@ -141,7 +137,7 @@ namespace MyGarage.Forms.Popup
 
             // The filter type is a number from the enum, so no user text is joined into the SQL.
             String sql = "SELECT ID,Name FROM Filters WHERE Deleted = 0 and FilterType =" +
-                         (int)EFilterType.Profile + " ORDER BY Name asc";
+                         (int)FILTER_TYPES.VEHICLES + " ORDER BY Name asc";
 
             // The DataSource is set before DisplayMember and ValueMember, so SelectedValue can
             // give back the whole row until ValueMember is set; the cast then fails and the catch

@@ -98,7 +98,7 @@ namespace MyGarage.Forms.Popup
 		{
             if (rint_VehicleID > 0)
             {
-                Filter oFilter = new Filter(FILTER_TYPES.CONTACTS);
+                BO.Filter.Filter oFilter = new BO.Filter.Filter(FILTER_TYPES.CONTACTS);
                 oFilter.Name = "~Contacts for this vehicle~";
                 oFilter.FilterByVehicle = true;
                 oFilter.VehicleID = rint_VehicleID;
@@ -157,7 +157,7 @@ namespace MyGarage.Forms.Popup
                 // contents.
                 try
                 {
-                    Filter oFilter = (Filter)this.cmb_Filter.SelectedItem;
+                    BO.Filter.Filter oFilter = (BO.Filter.Filter)this.cmb_Filter.SelectedItem;
                     Contacts.Filter = oFilter;
                     Contacts.Load();
                     LoadListWithContacts(Contacts, iContactID);

@@ -3,15 +3,12 @@ using System.Windows.Forms;
 using MyGarage.BO;
 using System.ComponentModel;
 using MyGCore;
-using MyGCore.Classes;
 using MyGarage;
 using MyGarage.General;
-using MyGarage.Controls.Lists;
 using MyGarage.Controls.Window;
 using MyGarage.Controls.Combos;
 using MyGarage.RO;
 using MyGarage.DC;
-using AF;
 
 namespace MyGarage.Forms.RHS
 {

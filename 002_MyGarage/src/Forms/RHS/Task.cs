@@ -2,19 +2,16 @@ using System.Windows.Forms;
 
 
 using MyGarage.DataChanged;
-using MyGarage.SQL;
 
 using MyGarage.BO;
-using MyGarage.Helper;
 
-using MyGarage.Controls.Grid;
 using MyGarage.Controls.Window;
 using MyGarage.Forms;
 using MyGarage.Forms.RHS;
 
 namespace MyGarage.Forms.RHS
 {
-    public partial class Task : MyGarage.Forms.RHSPanel
+    public partial class Task : RHSPanel
     {
         MyGarage.BO.Task mobj_Task = new MyGarage.BO.Task();
         private int mi_TaskID;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using MyGarage.BO;
-using MyGarage.Graph;
 using MyGCore;
 using static MyGCore.Enums;
 

@@ -4,6 +4,15 @@ using System.Xml;
 using MyGarage.BO;
 using MyGCore;
 using MyGarage.DC;
+using Vehicle = MyGarage.BO.Vehicle;
+using Fuel = MyGarage.BO.Fuel;
+using Picture = MyGarage.BO.Picture;
+using Gallery = MyGarage.BO.Gallery;
+using Reminder = MyGarage.BO.Reminder;
+using Cost = MyGarage.BO.Cost;
+using Owner = MyGarage.BO.Owner;
+using VEDRecord = MyGarage.BO.VEDRecord;
+using Task = MyGarage.BO.Task;
 using MyGarage.Wizards.Common;
 
 namespace MyGarage.Wizards.Import

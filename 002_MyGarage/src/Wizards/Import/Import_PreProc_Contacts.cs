@@ -95,10 +95,10 @@ namespace MyGarage.Wizards.Import
                         switch (oMapping.XMLData.SelectSingleNode("ContactType").InnerText)
                         {
                             case "NONE":
-                                Contact.ContactType = MyGCore.Enums.CONTACT_TYPE.NONE;
+                                Contact.ContactType = MyGarage.CONTACT_TYPE.NONE;
                                 break;
                             case "INSURER":
-                                Contact.ContactType = MyGCore.Enums.CONTACT_TYPE.INSURER;
+                                Contact.ContactType = MyGarage.CONTACT_TYPE.INSURER;
                                 break;
                         }
 

@@ -26,7 +26,7 @@ namespace MyGarage.Wizards.Import
         /// <summary>
         /// Loaded once at construction, so categories saved by IsValid are not in this list.
         /// </summary>
-        MyGarage.BO.Categories mo_GalleryCats = new Categories(MyGCore.Enums.LUT_TYPES.LUT_TYPE_GALLERY_CATEGORY);
+        MyGarage.BO.Categories mo_GalleryCats = new Categories(MyGarage.LUT_TYPES.LUT_TYPE_GALLERY_CATEGORY);
 
 		#endregion
 
@@ -52,7 +52,7 @@ namespace MyGarage.Wizards.Import
 			dgvc_Col.DisplayMember = "Description";
 			dgvc_Col.ValueMember = "ID";
 			
-			MyGarage.BO.Categories mobj_List = new Categories(MyGCore.Enums.LUT_TYPES.LUT_TYPE_GALLERY_CATEGORY);
+			MyGarage.BO.Categories mobj_List = new Categories(MyGarage.LUT_TYPES.LUT_TYPE_GALLERY_CATEGORY);
 			
 			MyGarage.BO.LUT_Item Itm_ = new LUT_Item();
 			// ID 0 means "add to database" and ID -1 means "not yet chosen"; IsValid relies on
@@ -93,7 +93,7 @@ namespace MyGarage.Wizards.Import
 					{
 						// Add new LUT item to database
 						MyGarage.BO.LUT_Item Itm_ = new LUT_Item();
-						Itm_.LUT_Type = MyGCore.Enums.LUT_TYPES.LUT_TYPE_GALLERY_CATEGORY;
+						Itm_.LUT_Type = MyGarage.LUT_TYPES.LUT_TYPE_GALLERY_CATEGORY;
 						Itm_.Description = _Mapping.ImportDescription;
 						Itm_.Save();
 						// After saving, the mapping holds the new ID, so a second validation does
@@ -215,7 +215,7 @@ namespace MyGarage.Wizards.Import
 		{
 			// look at existing types and map
 			MyGarage.BO.Categories mobj_List = 
-                new Categories(MyGCore.Enums.LUT_TYPES.LUT_TYPE_GALLERY_CATEGORY);
+                new Categories(MyGarage.LUT_TYPES.LUT_TYPE_GALLERY_CATEGORY);
 			
 			// Matches with existing categories ignore case, so "Photos" maps to a stored "PHOTOS".
 			foreach (GalleryCatMapping _Mapping in this.mobj_Mappings) 

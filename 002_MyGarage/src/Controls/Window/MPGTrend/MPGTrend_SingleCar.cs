@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CalvoVex.TrendChart;
 using MyGarage;
 using MyGarage.Properties;
-using MyGarage.selsAndGets;
 using MyGCore;
 
 using MyGarage.BO;
@@ -25,7 +24,7 @@ namespace MyGarage.Controls.Window.MPGTrend {
         public MPGTrend_SingleCar() {
             InitializeComponent();
 
-            grd_Values.Columns[(int)GRD_COLS.MPG].HeaderText = LabelText.FuelEfficiency;
+            grd_Values.Columns[(int)GRD_COLS.MPG].HeaderText = MyGCore.LabelText.FuelEfficiency;
 		}
 
 		#endregion

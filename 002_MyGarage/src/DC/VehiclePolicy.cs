@@ -1,0 +1,46 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using MyGarage.Props;
+
+namespace MyGarage.DC
+{
+	/// <summary>
+	/// Provides all interaction between the DB layer and the VehiclePolicies table: the vehicles
+	/// on each insurance policy.
+	/// </summary>
+	internal class VehiclePolicy : dc_Base
+	{
+		private static readonly string[] COLUMNS = { "PolicyID", "CarID", "Mileage" };
+
+		public VehiclePolicy()
+		{
+			TABLE_NAME = "VehiclePolicies";
+			PRIMARY_KEY = "ID";
+		}
+
+		public DataTable FetchIDs(int i_PolicyID)
+		{
+			return FetchDataTable("Select * from VehiclePolicies where Deleted = 0 AND PolicyID = " + i_PolicyID + " order by ID asc");
+		}
+
+		public override int Update(BaseProps _Props)
+		{
+			return Write(UpdateSQL(_Props.ID, COLUMNS), BuildParameters((Props.VehiclePolicy)_Props));
+		}
+
+		public override int AddNew(BaseProps _Props)
+		{
+			return Write(InsertSQL(COLUMNS), BuildParameters((Props.VehiclePolicy)_Props));
+		}
+
+		private SqlCommand BuildParameters(Props.VehiclePolicy _Props)
+		{
+			SqlCommand sComm = new SqlCommand();
+			AddParameter(sComm, "@PolicyID", SqlDbType.Int, _Props.PolicyID);
+			AddParameter(sComm, "@CarID", SqlDbType.Int, _Props.CarID);
+			AddParameter(sComm, "@Mileage", SqlDbType.Int, _Props.Mileage);
+			return sComm;
+		}
+	}
+}
