@@ -1,0 +1,68 @@
+using System;
+using System.Windows.Forms;
+using MyGarage.General;
+
+namespace MyGarage.Tests
+{
+    /// <summary>
+    /// What the tests share: new records in the stand-in's database, and answering the modal
+    /// dialogs the program opens.
+    /// </summary>
+    internal static class Helpers
+    {
+        private static int mi_Count;
+
+        /// <summary>
+        /// A unique registration, so tests sharing the database never see each other's cars.
+        /// </summary>
+        public static string NewReg()
+        {
+            return "T" + DateTime.Now.Ticks % 100000000 + "-" + (++mi_Count);
+        }
+
+        public static BO.Vehicle NewCar(int i_Mileage = 1000)
+        {
+            BO.Vehicle oCar = new BO.Vehicle();
+            oCar.Make = "Test";
+            oCar.Model = "Car";
+            oCar.Registration = NewReg();
+            oCar.CurrentMilage = i_Mileage;
+            oCar.MilageDate = DateTime.Today;
+            oCar.MOTDue = DateTime.Today.AddYears(1);
+            oCar.TaxDue = DateTime.Today.AddYears(1);
+            oCar.InsuranceDue = DateTime.Today.AddYears(1);
+            oCar.Save();
+            CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_VEHICLE);
+            return oCar;
+        }
+
+        /// <summary>
+        /// Runs _Act on the first open form of type T once it shows (from the modal loop that
+        /// opens it), then lets the caller go on.
+        /// </summary>
+        public static void Answer<T>(Action<T> _Act) where T : Form
+        {
+            Timer oTimer = new Timer { Interval = 50 };
+            oTimer.Tick += delegate
+            {
+                foreach (Form oForm in Application.OpenForms)
+                {
+                    T oFound = oForm as T;
+                    if (oFound != null && oFound.Visible)
+                    {
+                        oTimer.Stop();
+                        oTimer.Dispose();
+                        _Act(oFound);
+                        return;
+                    }
+                }
+            };
+            oTimer.Start();
+        }
+
+        public static TControl Find<TControl>(Control _Parent, string s_Name) where TControl : Control
+        {
+            return (TControl)_Parent.Controls.Find(s_Name, true)[0];
+        }
+    }
+}
