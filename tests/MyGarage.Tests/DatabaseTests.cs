@@ -27,7 +27,7 @@ namespace MyGarage.Tests
             DC.Picture dc = new DC.Picture();
             Props.Pictures props = new Props.Pictures
             {
-                ParentID = 41, ParentType = PARENT_TYPES.PARENT_TYPE_GALLERY, Caption = "Front view",
+                ParentID = 987641, ParentType = PARENT_TYPES.PARENT_TYPE_GALLERY, Caption = "Front view",
                 Notes = "Taken at the show", ImageDate = new DateTime(2009, 5, 17, 14, 30, 5), LinkToFile = false,
                 ExcludeRandom = true, Sequence = 20, MainImage = Picture(Color.Red), Thumbnail = Picture(Color.Blue)
             };
@@ -36,7 +36,7 @@ namespace MyGarage.Tests
             Assert.True(first > 0);
             Assert.Equal(first + 1, second);
 
-            DataTable rows = dc.FetchIDs(41, PARENT_TYPES.PARENT_TYPE_GALLERY);
+            DataTable rows = dc.FetchIDs(987641, PARENT_TYPES.PARENT_TYPE_GALLERY);
             Assert.Equal(2, rows.Rows.Count);
             DataRow row = rows.Rows[0];
             Assert.IsType<int>(row["ImageID"]);
@@ -54,9 +54,9 @@ namespace MyGarage.Tests
 
             // Soft delete hides the row from the list and undelete brings it back.
             dc.Delete(first);
-            Assert.Equal(1, dc.FetchIDs(41, PARENT_TYPES.PARENT_TYPE_GALLERY).Rows.Count);
+            Assert.Equal(1, dc.FetchIDs(987641, PARENT_TYPES.PARENT_TYPE_GALLERY).Rows.Count);
             dc.UnDelete(first);
-            Assert.Equal(2, dc.FetchIDs(41, PARENT_TYPES.PARENT_TYPE_GALLERY).Rows.Count);
+            Assert.Equal(2, dc.FetchIDs(987641, PARENT_TYPES.PARENT_TYPE_GALLERY).Rows.Count);
         }
 
         [Fact]
