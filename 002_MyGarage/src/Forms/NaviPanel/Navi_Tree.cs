@@ -34,6 +34,9 @@ namespace MyGarage.Forms.NaviPanel
 			tv_Main.ShowNodeToolTips = true;
 			tv_Main.HideSelection = false;
 			tv_Main.BorderStyle = BorderStyle.None;
+			tv_Main.Name = "tv_Main";
+			tv_Main.ContextMenuStrip = mnu_Tree;
+			mnu_Tree.Opening += new System.ComponentModel.CancelEventHandler(mnu_Tree_Opening);
 			tv_Main.BeforeExpand += new TreeViewCancelEventHandler(tv_Main_BeforeExpand);
 			tv_Main.AfterSelect += new TreeViewEventHandler(tv_Main_AfterSelect);
 			tv_Main.NodeMouseClick += new TreeNodeMouseClickEventHandler(tv_Main_NodeMouseClick);
@@ -239,17 +242,22 @@ namespace MyGarage.Forms.NaviPanel
 		}
 
 		/// <summary>
-		/// A right click selects the node and shows the menu of what it allows.
+		/// A right click selects the node, so the menu is the menu of that node.
 		/// </summary>
 		private void tv_Main_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
 		{
-			if (e.Button != MouseButtons.Right) return;
-			ViewNode oNode = e.Node as ViewNode;
-			if (oNode == null) return;
-			tv_Main.SelectedNode = oNode;
-			BuildMenu(oNode);
-			if (mnu_Tree.Items.Count > 0)
-				mnu_Tree.Show(tv_Main, e.Location);
+			if (e.Button == MouseButtons.Right)
+				tv_Main.SelectedNode = e.Node;
+		}
+
+		/// <summary>
+		/// The menu offers what the selected node allows; a node that allows nothing has none.
+		/// </summary>
+		private void mnu_Tree_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			ViewNode oNode = tv_Main.SelectedNode as ViewNode;
+			if (oNode != null) BuildMenu(oNode);
+			e.Cancel = oNode == null || mnu_Tree.Items.Count == 0;
 		}
 
 		/// <summary>
