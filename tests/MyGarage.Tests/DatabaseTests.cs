@@ -116,7 +116,7 @@ namespace MyGarage.Tests
         {
             int car = Db.WriteData("INSERT into Cars (Make,Model,Registration) values ('Austin','Healey','AH 100')");
             foreach (int mileage in new[] { 100, 300, 200 })
-                Db.WriteData("INSERT into Fuel (CarID,Milage,DateStamp,Litres,Price) values (" + car + "," + mileage + ",'2010-06-0" + (mileage / 100) + " 00:00:00.000',40,1.1)");
+                Db.WriteData("INSERT into Fuel (CarID,Milage,DateStamp,Litres,Price,FuelTypeID) values (" + car + "," + mileage + ",'2010-06-0" + (mileage / 100) + " 00:00:00.000',40,1.1,1)");
 
             // TOP n
             Assert.Equal(300, Db.FetchDataRow("Select TOP 1 Milage from Fuel where deleted=0 AND CarID=" + car + " Order by Milage desc")["Milage"]);

@@ -12,6 +12,23 @@ namespace MyGarage.Tests
     {
         private static int mi_Count;
 
+        private static Forms.MainForm mfrm_Main;
+
+        /// <summary>
+        /// The program's one main window, shown, and shared by every test as the program has
+        /// only one.
+        /// </summary>
+        public static Forms.MainForm MainWindow()
+        {
+            if (mfrm_Main == null)
+            {
+                mfrm_Main = new Forms.MainForm();
+                mfrm_Main.Show();
+                Application.DoEvents();
+            }
+            return mfrm_Main;
+        }
+
         /// <summary>
         /// A unique registration, so tests sharing the database never see each other's cars.
         /// </summary>
@@ -58,6 +75,27 @@ namespace MyGarage.Tests
                 }
             };
             oTimer.Start();
+        }
+
+        /// <summary>
+        /// The field an edit dialog shows under a caption: the control after its label.
+        /// </summary>
+        public static TControl Field<TControl>(Control _Form, string s_Caption) where TControl : Control
+        {
+            foreach (Control oLabel in All(_Form))
+                if (oLabel is Label && oLabel.Text == s_Caption)
+                    return (TControl)oLabel.Parent.Controls[oLabel.Parent.Controls.GetChildIndex(oLabel) + 1];
+            throw new ArgumentException("no field " + s_Caption);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control _Parent)
+        {
+            foreach (Control oChild in _Parent.Controls)
+            {
+                yield return oChild;
+                foreach (Control oInner in All(oChild))
+                    yield return oInner;
+            }
         }
 
         public static TControl Find<TControl>(Control _Parent, string s_Name) where TControl : Control

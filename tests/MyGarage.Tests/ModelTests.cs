@@ -54,7 +54,7 @@ namespace MyGarage.Tests
             float[] a_Litres = { 45.46f, 45.46f, 30f };
             for (int i = 0; i < 3; i++)
             {
-                BO.Fuel oFuel = new BO.Fuel { CarID = oCar.ID, Milage = a_Miles[i], Litres = a_Litres[i], Price = 1.5m, DateStamp = new DateTime(2020, 1, 1 + i), IsFull = true };
+                BO.Fuel oFuel = new BO.Fuel { CarID = oCar.ID, Milage = a_Miles[i], Litres = a_Litres[i], Price = 1.5m, DateStamp = new DateTime(2020, 1, 1 + i), IsFull = true, FuelTypeID = 1 };
                 oFuel.Save();
             }
             Fuels oFuels = new Fuels();

@@ -112,7 +112,7 @@ namespace MyGarage.Tests
             BO.Vehicle oCar = Helpers.NewCar(5000);
             oCar.MOTDue = DateTime.Today.AddDays(10);
             oCar.Save();
-            new BO.Fuel { CarID = oCar.ID, DateStamp = DateTime.Today.AddDays(-2), Litres = 30, Price = 1.4m, Milage = 4900 }.Save();
+            new BO.Fuel { CarID = oCar.ID, DateStamp = DateTime.Today.AddDays(-2), Litres = 30, Price = 1.4m, Milage = 4900, FuelTypeID = 1 }.Save();
             BO.Reminder oReminder = new BO.Reminder(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Wipers", TriggerType = 1, Monitoring = true };
             oReminder.ReminderDate = DateTime.Today.AddDays(-1);
             oReminder.Save();

@@ -51,7 +51,8 @@ namespace MyGarage.Forms.Dialogue
             txt_Quantity = AddNumber("Quantity", (decimal)Math.Round(_Fuel.Litres / f_Factor, 2), 2, "");
             txt_Price = AddNumber("Price per unit", Math.Round(_Fuel.Price * (decimal)f_Factor, 3), 3, General.Common.CurrencySymbol);
             txt_Odometer = AddNumber(LabelText.Odometer, _Fuel.Milage, 0, "");
-            cmb_FuelType = AddCombo("Fuel type", LookupItems(General.CacheData.Instance.FuelTypes, "(none)"), _Fuel.FuelTypeID);
+            // The fuel table shows every purchase's type, so one must be chosen.
+            cmb_FuelType = AddCombo("Fuel type", LookupItems(General.CacheData.Instance.FuelTypes, null), _Fuel.FuelTypeID);
             chk_Full = AddCheck("Filled the tank", _Fuel.IsFull);
             txt_Station = AddText("Filling station", _Fuel.FillingStation);
             txt_Notes = AddNotes("Notes", _Fuel.Notes);

@@ -233,9 +233,13 @@ namespace MyGarage.Forms.Dialogue
 				if (!oCar.IsDeleted) yield return new Controls.Combos.ComboItem(oCar.Description, oCar.ID, oCar);
 		}
 
+		/// <summary>
+		/// The lookup items, after a "none" entry unless s_None is null.
+		/// </summary>
 		internal static IEnumerable<Controls.Combos.ComboItem> LookupItems(IEnumerable<LUT_Item> _Items, string s_None)
 		{
-			yield return new Controls.Combos.ComboItem(s_None, 0, null);
+			if (s_None != null)
+				yield return new Controls.Combos.ComboItem(s_None, 0, null);
 			foreach (LUT_Item oItem in _Items)
 				yield return new Controls.Combos.ComboItem(oItem.Description, oItem.ID, oItem);
 		}
