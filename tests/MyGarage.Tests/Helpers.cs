@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using MyGarage.General;
 
@@ -57,7 +58,7 @@ namespace MyGarage.Tests
         /// Runs _Act on the first open form of type T once it shows (from the modal loop that
         /// opens it), then lets the caller go on.
         /// </summary>
-        public static void Answer<T>(Action<T> _Act) where T : Form
+        public static void Answer<T>(Action<T> _Act, string s_TypeName = null) where T : Form
         {
             Timer oTimer = new Timer { Interval = 50 };
             oTimer.Tick += delegate
@@ -65,7 +66,7 @@ namespace MyGarage.Tests
                 foreach (Form oForm in Application.OpenForms)
                 {
                     T oFound = oForm as T;
-                    if (oFound != null && oFound.Visible)
+                    if (oFound != null && oFound.Visible && (s_TypeName == null || oForm.GetType().Name == s_TypeName))
                     {
                         oTimer.Stop();
                         oTimer.Dispose();
@@ -75,6 +76,50 @@ namespace MyGarage.Tests
                 }
             };
             oTimer.Start();
+        }
+
+        /// <summary>
+        /// Answers the next message box with _Result, handing its text to _Read.
+        /// </summary>
+        public static void AnswerMessage(Action<string> _Read, DialogResult _Result = DialogResult.OK)
+        {
+            Answer<Form>(_Box =>
+            {
+                _Read((string)_Box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_Box));
+                _Box.DialogResult = _Result;
+            }, "MessageBoxForm");
+        }
+
+        /// <summary>
+        /// The first control of type T inside _Parent.
+        /// </summary>
+        public static T OfType<T>(Control _Parent) where T : Control
+        {
+            foreach (Control oControl in All(_Parent))
+                if (oControl is T) return (T)oControl;
+            throw new ArgumentException("no " + typeof(T).Name);
+        }
+
+        /// <summary>
+        /// Clicks a wizard's button by name (cmd_Next, cmd_Finish) as many times as asked.
+        /// </summary>
+        public static void Click(Control _Form, string s_Button, int i_Times = 1)
+        {
+            for (int i = 0; i < i_Times; i++)
+                Find<Button>(_Form, s_Button).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs a private member of the program's object, as the event a user would raise.
+        /// </summary>
+        public static object Private(object _Object, string s_Name, params object[] a_Args)
+        {
+            return _Object.GetType().GetMethod(s_Name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_Object, a_Args);
+        }
+
+        public static object PrivateField(object _Object, string s_Name)
+        {
+            return _Object.GetType().GetField(s_Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_Object);
         }
 
         /// <summary>

@@ -89,6 +89,11 @@ namespace MyGarage.DC
             // LastSQLError is cleared here but is never set here.
             this.mstr_SQLError = "";
             oCommand.Connection = MyConnection;
+            // Reads join the open transaction as writes do.
+            if (InTransaction)
+            {
+                oCommand.Transaction = mo_SQLTransaction;
+            }
             SqlDataAdapter oAdapt = new SqlDataAdapter(oCommand);
             DataSet oDataSet = new DataSet();
             try

@@ -41,7 +41,6 @@ namespace MyGarage.Wizards.BulkImage
             this.o_FileOpen.AddExtension = false;
             this.o_FileOpen.CheckFileExists = false;
             this.o_FileOpen.CheckPathExists = false;
-            this.o_FileOpen.FileName = "openFileDialog1";
             this.o_FileOpen.Multiselect = true;
             this.o_FileOpen.Title = "Select Images";
             this.o_FileOpen.FileOk += new System.ComponentModel.CancelEventHandler(this.o_FileOpen_FileOk);

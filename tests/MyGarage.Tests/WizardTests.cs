@@ -1,0 +1,144 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MyGarage.General;
+using Xunit;
+
+namespace MyGarage.Tests
+{
+    /// <summary>
+    /// The three wizards Wizards.cs starts, driven page by page as a user would: export a
+    /// vehicle, import the file, bulk-import images into a gallery.
+    /// </summary>
+    public class WizardTests
+    {
+        public WizardTests()
+        {
+            Startup.DoStartup();
+        }
+
+        /// <summary>
+        /// Runs the import wizard on a file: Next from the introduction, the file chosen, then
+        /// Next through the pre-processing pages and Finish.
+        /// </summary>
+        private static int Import(string s_File, Action<string> _Refused = null)
+        {
+            Helpers.Answer<Wizards.Import.ImportWizard>(_W =>
+            {
+                Helpers.Click(_W, "cmd_Next");
+                Wizards.Import.Step_SelectFile oStep = Helpers.OfType<Wizards.Import.Step_SelectFile>(_W);
+                ((OpenFileDialog)Helpers.PrivateField(oStep, "o_FileOpen")).FileName = s_File;
+                if (_Refused != null)
+                {
+                    Helpers.AnswerMessage(_Text => { });
+                    Helpers.Private(oStep, "o_FileOpen_FileOk", null, null);
+                    Helpers.AnswerMessage(_Refused);
+                    Helpers.Click(_W, "cmd_Next");
+                    Helpers.Click(_W, "cmd_Cancel");
+                    return;
+                }
+                Helpers.Private(oStep, "o_FileOpen_FileOk", null, null);
+                Helpers.Click(_W, "cmd_Next", 6);
+                Helpers.Click(_W, "cmd_Finish");
+            });
+            return new Wizards.Wizards().RunImportWizard();
+        }
+
+        [Fact]
+        public void A_vehicle_exported_with_its_records_imports_as_a_new_vehicle_with_the_same_records()
+        {
+            BO.Vehicle oCar = Helpers.NewCar(5000);
+            new BO.Fuel { CarID = oCar.ID, DateStamp = new DateTime(2021, 5, 1), Litres = 40, Price = 1.3m, Milage = 5100, FuelTypeID = 2, IsFull = true }.Save();
+            BO.Task oTask = new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Clutch" };
+            oTask.Save();
+            BO.Cost oCost = new BO.Cost(oTask.ID, PARENT_TYPES.PARENT_TYPE_TASK) { Item = "Clutch kit", Quantity = 1, Amount = 120, DateStamp = new DateTime(2021, 5, 2) };
+            oCost.Save();
+            new BO.Reminder(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Service" }.Save();
+            BO.Contact oContact = new BO.Contact { ListName = "Export Owner " + oCar.Registration };
+            oContact.Save();
+            new BO.Owner { CarID = oCar.ID, ContactID = oContact.ID, OwnerNumber = 1, DateFrom = new DateTime(2019, 1, 1) }.Save();
+
+            string s_Folder = Path.Combine(Path.GetTempPath(), "export" + oCar.ID);
+            Directory.CreateDirectory(s_Folder);
+            Helpers.Answer<Wizards.Export.ExportWizard>(_W =>
+            {
+                Helpers.Click(_W, "cmd_Next");
+                Helpers.OfType<Controls.Component.VehicleSelection>(_W).RegistrationFilter = oCar.Registration;
+                Helpers.Click(_W, "cmd_Next");
+                Helpers.Find<TextBox>(_W, "txt_Folder").Text = s_Folder;
+                Helpers.Click(_W, "cmd_Next", 2);
+                Helpers.Click(_W, "cmd_Finish");
+            });
+            Assert.True(new Wizards.Wizards().RunExportWizard());
+            // The wizard joins folder and file with a backslash, as on Windows.
+            string s_File = s_Folder + @"\" + oCar.Registration + ".MyGarageExport.dat";
+            Assert.True(File.Exists(s_File));
+
+            int i_NewID = Import(s_File);
+            Assert.True(i_NewID > 0 && i_NewID != oCar.ID);
+            BO.Vehicle oNew = new BO.Vehicle();
+            oNew.Load(i_NewID);
+            Assert.Equal(new object[] { oCar.Registration, oCar.Make, 5000 }, new object[] { oNew.Registration, oNew.Make, oNew.CurrentMilage });
+
+            BO.Fuels oFuels = new BO.Fuels();
+            oFuels.Load(i_NewID);
+            Assert.Equal(new object[] { 5100, 2 }, new object[] { oFuels.Single().Milage, oFuels.Single().FuelTypeID });
+            BO.Tasks oTasks = new BO.Tasks();
+            oTasks.Load(i_NewID, PARENT_TYPES.PARENT_TYPE_VEHICLE);
+            BO.Task oNewTask = oTasks.Single();
+            oNewTask.Load(oNewTask.ID, true, false);
+            Assert.Equal("Clutch", oNewTask.Subject);
+            Assert.Equal(new object[] { "Clutch kit", 120m }, new object[] { oNewTask.Costs.Single().Item, oNewTask.Costs.Single().Amount });
+            BO.Reminders oReminders = new BO.Reminders();
+            oReminders.Load(PARENT_TYPES.PARENT_TYPE_VEHICLE, i_NewID);
+            Assert.Equal("Service", oReminders.Single().Subject);
+            BO.Owners oOwners = new BO.Owners();
+            oOwners.Load(i_NewID, PARENT_TYPES.PARENT_TYPE_VEHICLE);
+            Assert.Equal(oContact.ID, oOwners.Single().ContactID);
+        }
+
+        [Fact]
+        public void A_file_that_is_not_an_export_is_refused()
+        {
+            string s_File = Path.GetTempFileName();
+            File.WriteAllText(s_File, "<notes>not an export</notes>");
+            string s_Message = null;
+            Assert.Equal(0, Import(s_File, _Text => s_Message = _Text));
+            Assert.Equal("Please select a valid MyGarage export file", s_Message);
+        }
+
+        [Fact]
+        public void Two_image_files_become_two_pictures_and_no_file_is_not_valid()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            BO.Gallery oGallery = new BO.Gallery { ParentID = oCar.ID, ParentType = PARENT_TYPES.PARENT_TYPE_VEHICLE, Name = "Bulk" };
+            oGallery.Save();
+            string[] a_Files = { Path.GetTempFileName() + ".png", Path.GetTempFileName() + ".png" };
+            foreach (string s_File in a_Files)
+                new Bitmap(40, 30).Save(s_File, System.Drawing.Imaging.ImageFormat.Png);
+
+            string s_Message = null;
+            Helpers.Answer<Wizards.BulkImage.BulkImage>(_W =>
+            {
+                Helpers.AnswerMessage(_Text => s_Message = _Text);
+                Helpers.Click(_W, "cmd_Next");
+                Wizards.BulkImage.Step_SelectFile oStep = Helpers.OfType<Wizards.BulkImage.Step_SelectFile>(_W);
+                OpenFileDialog oDialog = (OpenFileDialog)Helpers.PrivateField(oStep, "o_FileOpen");
+                typeof(FileDialog).GetField("fileNames", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(oDialog, a_Files);
+                Helpers.Private(oStep, "o_FileOpen_FileOk", null, null);
+                Helpers.Click(_W, "cmd_Next");
+                Helpers.Find<CheckBox>(_W, "chk_UseFileName").Checked = true;
+                Helpers.Click(_W, "cmd_Next");
+                Helpers.Click(_W, "cmd_Finish");
+            });
+            Assert.True(new Wizards.Wizards().RunBulkImageUpload(oGallery.ID, 0));
+            Assert.Equal("Please select at least one file.", s_Message);
+
+            BO.Pictures oPictures = new BO.Pictures();
+            oPictures.Load(oGallery.ID);
+            Assert.Equal(a_Files.Select(Path.GetFileName).OrderBy(_S => _S), oPictures.Select(_P => _P.Caption).OrderBy(_S => _S));
+        }
+    }
+}
