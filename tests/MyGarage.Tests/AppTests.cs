@@ -12,11 +12,16 @@ namespace MyGarage.Tests
     /// The program as it starts: the main window, its sections, and a vehicle added from the
     /// Home tree reaching the open Vehicles panel.
     /// </summary>
-    public class AppTests
+    public class AppTests : System.IDisposable
     {
         public AppTests()
         {
             Startup.DoStartup();
+        }
+
+        public void Dispose()
+        {
+            Helpers.HideMainWindow();
         }
 
         [Fact]
@@ -62,7 +67,7 @@ namespace MyGarage.Tests
                 });
                 oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Add Car").PerformClick();
 
-                Forms.RHS.Vehicles oVehicles = (Forms.RHS.Vehicles)frm.GetFormSet(formSetTypes.Vehicles).RHSForm;
+                Forms.RHS.Vehicles oVehicles = frm.GetFormSet(formSetTypes.Vehicles).RHSForms.OfType<Forms.RHS.Vehicles>().Single();
                 Assert.Contains(oVehicles.CarsList, _C => _C.Registration == s_Reg && _C.Make == "Austin");
             }
         }

@@ -22,12 +22,23 @@ namespace MyGarage.Tests
         public static Forms.MainForm MainWindow()
         {
             if (mfrm_Main == null)
-            {
                 mfrm_Main = new Forms.MainForm();
-                mfrm_Main.Show();
-                Application.DoEvents();
-            }
+            mfrm_Main.Enabled = true;
+            mfrm_Main.Show();
+            Application.DoEvents();
             return mfrm_Main;
+        }
+
+        /// <summary>
+        /// Hides and disables the main window after a test: an enabled window is disabled and
+        /// enabled again around every dialog, and under Mono that refreshes every panel, reloading
+        /// the home page's list of all the cars the tests made.
+        /// </summary>
+        public static void HideMainWindow()
+        {
+            if (mfrm_Main == null) return;
+            mfrm_Main.Hide();
+            mfrm_Main.Enabled = false;
         }
 
         /// <summary>
@@ -58,7 +69,7 @@ namespace MyGarage.Tests
         /// Runs _Act on the first open form of type T once it shows (from the modal loop that
         /// opens it), then lets the caller go on.
         /// </summary>
-        public static void Answer<T>(Action<T> _Act, string s_TypeName = null) where T : Form
+        public static Timer Answer<T>(Action<T> _Act, string s_TypeName = null) where T : Form
         {
             Timer oTimer = new Timer { Interval = 50 };
             oTimer.Tick += delegate
@@ -76,18 +87,33 @@ namespace MyGarage.Tests
                 }
             };
             oTimer.Start();
+            return oTimer;
         }
 
         /// <summary>
         /// Answers the next message box with _Result, handing its text to _Read.
         /// </summary>
-        public static void AnswerMessage(Action<string> _Read, DialogResult _Result = DialogResult.OK)
+        public static Timer AnswerMessage(Action<string> _Read, DialogResult _Result = DialogResult.OK)
         {
-            Answer<Form>(_Box =>
+            return Answer<Form>(_Box =>
             {
                 _Read((string)_Box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_Box));
                 _Box.DialogResult = _Result;
             }, "MessageBoxForm");
+        }
+
+        /// <summary>
+        /// Lets the program run (its timers included) until the condition holds, at most 10 s.
+        /// </summary>
+        public static bool WaitFor(Func<bool> _Done)
+        {
+            DateTime dt_End = DateTime.Now.AddSeconds(10);
+            while (!_Done() && DateTime.Now < dt_End)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return _Done();
         }
 
         /// <summary>

@@ -353,7 +353,7 @@ namespace MyGarage.BO
 
         public string DistanceString
         {
-            get { return TypeText.DistanceTypeText(this.mobj_Car.DistanceType); }
+            get { return TypeText.DistanceTypeText(this.Car.DistanceType); }
         }
     }
 }

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using MyGarage.Forms;
+using MyGarage.General;
+using Xunit;
+
+namespace MyGarage.Tests
+{
+    /// <summary>
+    /// The program's controls and popups: each opens with its resources, the tables show the
+    /// rows of a vehicle, the saved-filter panel narrows its list, the mileage chart popup keeps
+    /// its choices and the time line draws a row per vehicle.
+    /// </summary>
+    public class ControlTests : System.IDisposable
+    {
+        public ControlTests()
+        {
+            Startup.DoStartup();
+        }
+
+        public void Dispose()
+        {
+            Helpers.HideMainWindow();
+        }
+
+        [Fact]
+        public void Every_control_and_popup_opens_with_its_resources()
+        {
+            List<string> a_Failed = new List<string>();
+            int i_Opened = 0;
+            foreach (Type _Type in new[] { typeof(Forms.MainForm).Assembly, typeof(CalvoVex.NumberBox.NumberBox).Assembly }.SelectMany(_A => _A.GetTypes()))
+            {
+                if (!typeof(Control).IsAssignableFrom(_Type) || _Type.IsAbstract || _Type.ContainsGenericParameters
+                    || _Type.GetConstructor(Type.EmptyTypes) == null || _Type == typeof(Forms.MainForm)
+                    || typeof(Wizards.Common.BaseWizard).IsAssignableFrom(_Type)) continue;
+                try
+                {
+                    using (Form oHost = new Form { ShowInTaskbar = false })
+                    {
+                        Control oControl = (Control)Activator.CreateInstance(_Type);
+                        Form oForm = oControl as Form;
+                        if (oForm != null) oForm.TopLevel = false;
+                        oHost.Controls.Add(oControl);
+                        oHost.Show();
+                        Application.DoEvents();
+                        i_Opened++;
+                    }
+                }
+                catch (Exception e)
+                {
+                    a_Failed.Add(_Type.FullName + ": " + (e.InnerException ?? e).Message);
+                }
+            }
+            Assert.Empty(a_Failed);
+            Assert.True(i_Opened > 100, i_Opened + " opened");
+        }
+    
+        private static int GridRows(Control _Parent)
+        {
+            return Helpers.OfType<DataGridView>(_Parent).Rows.Cast<DataGridViewRow>().Count(_R => !_R.IsNewRow);
+        }
+
+        [Fact]
+        public void A_vehicle_panel_shows_its_fuel_costs_and_owners_in_their_tables()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            for (int i = 0; i < 2; i++)
+                new BO.Fuel { CarID = oCar.ID, DateStamp = new DateTime(2024, 1, 1 + i), Litres = 30, Price = 1.5m, Milage = 1100 + i * 100, FuelTypeID = 1 }.Save();
+            new BO.Cost(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Item = "Wax", Quantity = 1, Amount = 12 }.Save();
+            BO.Contact oContact = new BO.Contact { ListName = "First Keeper" };
+            oContact.Save();
+            new BO.Owner { CarID = oCar.ID, ContactID = oContact.ID, OwnerNumber = 1, DateFrom = new DateTime(2001, 1, 1) }.Save();
+
+            MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Vehicles);
+            Forms.RHS.Vehicle oPanel = (Forms.RHS.Vehicle)frm.ActiveFormSet.DisplayRHS(formSet_RHS.Vehicle);
+            oPanel.Show(oCar.ID);
+            // Leaving the notes box, where the panel may have put the focus, asks whether to save
+            // them: not this time.
+            Timer oNotes = Helpers.AnswerMessage(_Text => { }, DialogResult.No);
+            TabControl oTabs = Helpers.Find<TabControl>(oPanel, "tabControl1");
+            oTabs.SelectedTab = Helpers.Find<TabPage>(oPanel, "tab_Fuel");
+            Assert.Equal(2, GridRows(Helpers.OfType<Controls.Window.FuelTable>(oPanel)));
+            oTabs.SelectedTab = Helpers.Find<TabPage>(oPanel, "tab_Costs");
+            Assert.Equal(1, GridRows(Helpers.OfType<Controls.Window.CostsTable>(oPanel)));
+            oTabs.SelectedTab = Helpers.Find<TabPage>(oPanel, "tab_Owners");
+            DataGridView oOwners = Helpers.OfType<DataGridView>(Helpers.OfType<Controls.Window.OwnersTable>(oPanel));
+            Assert.Equal("First Keeper", oOwners.Rows[0].Cells[1].Value);
+            oNotes.Dispose();
+        }
+
+        [Fact]
+        public void A_saved_fuel_filter_chosen_again_narrows_the_fuel_list()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            BO.Vehicle oOther = Helpers.NewCar();
+            new BO.Fuel { CarID = oCar.ID, DateStamp = new DateTime(2024, 3, 1), Litres = 30, Price = 1.5m, Milage = 1100, FuelTypeID = 1 }.Save();
+            new BO.Fuel { CarID = oOther.ID, DateStamp = new DateTime(2024, 3, 2), Litres = 30, Price = 1.5m, Milage = 1100, FuelTypeID = 1 }.Save();
+            CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_VEHICLE);
+
+            MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Fuel);
+            BO.Fuels oFuels = ((Forms.RHS.Fuel)frm.ActiveFormSet.RHSForm).Fuels;
+            Controls.Filter.Filter oPanel = Helpers.OfType<Controls.Filter.Filter>(frm.ActiveFormSet.NaviPanel);
+            oPanel.BOFilter = oPanel.BOFilter;
+            ComboBox cmb_Vehicle = oPanel.Controls.Cast<Control>().OfType<FlowLayoutPanel>().First(_P => _P.Controls.Count > 2).Controls.OfType<ComboBox>().First();
+            cmb_Vehicle.SelectedItem = cmb_Vehicle.Items.Cast<Controls.Combos.ComboItem>().Single(_I => _I.ID == oCar.ID);
+            Assert.True(Helpers.WaitFor(() => oFuels.Count == 1), "the list follows the filter");
+
+            string s_Name = "Only " + oCar.Registration;
+            Helpers.Answer<Forms.Popup.SaveFilter>(_P =>
+            {
+                Helpers.Find<TextBox>(_P, "txt_FilterName").Text = s_Name;
+                Helpers.Find<Button>(_P, "cmd_Save").PerformClick();
+            });
+            oPanel.Controls.Cast<Control>().OfType<FlowLayoutPanel>().SelectMany(_P => _P.Controls.OfType<Button>()).Single(_B => _B.Text == "Save...").PerformClick();
+            oPanel.Controls.Cast<Control>().OfType<FlowLayoutPanel>().SelectMany(_P => _P.Controls.OfType<Button>()).Single(_B => _B.Text == "Clear").PerformClick();
+            Assert.True(Helpers.WaitFor(() => oFuels.Count > 1), "cleared, every vehicle's fuel");
+
+            ComboBox cmb_Saved = oPanel.Controls.OfType<ComboBox>().Single();
+            cmb_Saved.SelectedItem = cmb_Saved.Items.Cast<Controls.Combos.ComboItem>().Single(_I => _I.ToString() == s_Name);
+            Assert.True(Helpers.WaitFor(() => oFuels.Count == 1 && oFuels[0].CarID == oCar.ID), "the saved filter narrows the list again");
+        }
+
+        [Fact]
+        public void The_mileage_chart_popup_keeps_its_choices_for_the_vehicle()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            Helpers.Answer<Forms.Popup.MileageChartFilter>(_P =>
+            {
+                Helpers.Find<CheckBox>(_P, "chk_Owners").Checked = true;
+                Helpers.Find<CheckBox>(_P, "chk_DateRange").Checked = true;
+                Helpers.Find<DateTimePicker>(_P, "dt_From").Value = new DateTime(2010, 5, 1);
+                Helpers.Find<CalvoVex.NumberBox.NumberBox>(_P, "txt_StartTaskDays").Value = 14;
+                Helpers.Find<Button>(_P, "cmdOK").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, new Forms.Popup.MileageChartFilter().ShowDialog(oCar.ID));
+
+            object[] a_Kept = null;
+            Helpers.Answer<Forms.Popup.MileageChartFilter>(_P =>
+            {
+                a_Kept = new object[] { Helpers.Find<CheckBox>(_P, "chk_Owners").Checked, Helpers.Find<CheckBox>(_P, "chk_DateRange").Checked,
+                    Helpers.Find<DateTimePicker>(_P, "dt_From").Value.Date, (decimal)Helpers.Find<CalvoVex.NumberBox.NumberBox>(_P, "txt_StartTaskDays").Value };
+                _P.DialogResult = DialogResult.Cancel;
+            });
+            new Forms.Popup.MileageChartFilter().ShowDialog(oCar.ID);
+            Assert.Equal(new object[] { true, true, new DateTime(2010, 5, 1), 14m }, a_Kept);
+        }
+
+        [Fact]
+        public void The_time_line_draws_a_row_per_vehicle()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            MainForm frm = Helpers.MainWindow();
+            DataChanged.DCItems oAdded = new DataChanged.DCItems();
+            oAdded.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Car, oCar.ID, oCar, true, false));
+            frm.DataChanged(oAdded);
+            frm.ShowFormSet(formSetTypes.Vehicles);
+            Forms.RHS.Vehicles oPanel = (Forms.RHS.Vehicles)frm.ActiveFormSet.DisplayRHS(formSet_RHS.Vehicles);
+            Helpers.Find<TabControl>(oPanel, "tabControl1").SelectedTab = Helpers.Find<TabPage>(oPanel, "tab_TimeLine");
+            Controls.TimeLine.Table oTable = Helpers.OfType<Controls.TimeLine.Table>(oPanel);
+            Assert.Equal(oPanel.CarsList.Select(_C => _C.ID).OrderBy(_I => _I),
+                oTable.Controls.OfType<Controls.TimeLine.TableRow>().Where(_R => _R.RowType == Controls.TimeLine.TableRowTypes.CAR).Select(_R => _R.Car.ID).OrderBy(_I => _I));
+            Assert.Contains(oPanel.CarsList, _C => _C.ID == oCar.ID);
+        }
+    }
+}
