@@ -71,5 +71,29 @@ namespace MyGarage.Tests
                 Assert.Contains(oVehicles.CarsList, _C => _C.Registration == s_Reg && _C.Make == "Austin");
             }
         }
+
+        [Fact]
+        public void The_saved_filter_chosen_on_the_Home_pane_still_holds_when_the_home_page_reloads()
+        {
+            BO.Vehicle oSold = Helpers.NewCar();
+            oSold.Sold = true;
+            oSold.Save();
+            BO.Vehicle oKept = Helpers.NewCar();
+            BO.Filter.Filter oFilter = new BO.Filter.Filter(FILTER_TYPES.VEHICLES) { Name = "Sold " + oSold.Registration, BySoldStatus = true, SoldStatus = 2 };
+            oFilter.Save();
+
+            MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Home);
+            DataChanged.DCItems oItems = new DataChanged.DCItems();
+            oItems.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Filter, oFilter.ID));
+            frm.DataChanged(oItems);
+            Helpers.Find<ComboBox>(frm.ActiveFormSet.NaviPanel, "cmb_Filter").SelectedValue = oFilter.ID;
+            Forms.RHS.HomePage oHome = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.HomePage>().Single();
+            oHome.Refresh();
+
+            RO.Vehicles oShown = Helpers.OfType<Controls.Window.VehicleTable>(oHome).Cars;
+            Assert.Contains(oShown, _C => _C.ID == oSold.ID);
+            Assert.DoesNotContain(oShown, _C => _C.ID == oKept.ID);
+        }
     }
 }

@@ -57,7 +57,7 @@ namespace MyGarage.Forms.RHS
             }
 
             RO.Vehicles _Cars = new RO.Vehicles();
-            _Cars.Filter.LoadFilter(FILTER_TYPES.VEHICLES, Properties.Settings.Default.Filter_Home);
+            _Cars.Filter.Load(Properties.Settings.Default.Filter_Home);
             _Cars.Load();
 
             this.uc_CarTable.Refresh();
