@@ -102,7 +102,7 @@ namespace MyGarage.Tests
 
             MainForm frm = Helpers.MainWindow();
             frm.ShowFormSet(formSetTypes.Fuel);
-            BO.Fuels oFuels = ((Forms.RHS.Fuel)frm.ActiveFormSet.RHSForm).Fuels;
+            BO.Fuels oFuels = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Fuel>().Single().Fuels;
             Controls.Filter.Filter oPanel = Helpers.OfType<Controls.Filter.Filter>(frm.ActiveFormSet.NaviPanel);
             oPanel.BOFilter = oPanel.BOFilter;
             ComboBox cmb_Vehicle = oPanel.Controls.Cast<Control>().OfType<FlowLayoutPanel>().First(_P => _P.Controls.Count > 2).Controls.OfType<ComboBox>().First();
