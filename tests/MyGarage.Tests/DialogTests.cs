@@ -80,6 +80,29 @@ namespace MyGarage.Tests
         }
 
         [Fact]
+        public void A_fuel_purchase_is_deleted_from_its_dialog_only_once_confirmed()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            BO.Fuel oFuel = new BO.Fuel { CarID = oCar.ID, DateStamp = DateTime.Today, Litres = 20, Price = 1.5m, Milage = 1200, FuelTypeID = 1 };
+            oFuel.Save();
+            string s_Asked = null;
+            Helpers.Answer<FuelDetail>(_D =>
+            {
+                Helpers.AnswerMessage(_Text => s_Asked = _Text, DialogResult.No);
+                Helpers.Click(_D, "cmd_Delete");
+                Assert.True(_D.Visible);
+                Helpers.AnswerMessage(_Text => { }, DialogResult.Yes);
+                Helpers.Click(_D, "cmd_Delete");
+            });
+            DCItem oItem = Common.DoObjectProperties(PARENT_TYPES.PARENT_TYPE_FUEL, oFuel.ID).Cast<DCItem>().Single();
+            Assert.Equal("Delete Fuel Purchase?", s_Asked);
+            Assert.True(oItem.IsDeleted);
+            BO.Fuel oBack = new BO.Fuel();
+            oBack.Load(oFuel.ID);
+            Assert.True(oBack.IsDeleted);
+        }
+
+        [Fact]
         public void A_task_is_saved_with_its_subject()
         {
             BO.Vehicle oCar = Helpers.NewCar();
