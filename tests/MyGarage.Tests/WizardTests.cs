@@ -100,6 +100,23 @@ namespace MyGarage.Tests
         }
 
         [Fact]
+        public void Leaving_road_tax_out_of_an_export_keeps_the_owners_in()
+        {
+            using (Form oHost = new Form { ShowInTaskbar = false })
+            {
+                Wizards.Export.Export_Include oStep = new Wizards.Export.Export_Include();
+                oHost.Controls.Add(oStep);
+                oHost.Show();
+                Helpers.Find<CheckBox>(oStep, "chk_IncludeOwners").Checked = true;
+                Helpers.Find<CheckBox>(oStep, "chk_IncludeVED").Checked = false;
+                Assert.Equal(new[] { true, false }, new[] { oStep.IncludeOwners, oStep.IncludeVED });
+                // The next export starts from the choices kept in the settings.
+                Assert.True(Properties.Settings.Default.Export_IncludeOwners);
+                Helpers.Find<CheckBox>(oStep, "chk_IncludeVED").Checked = true;
+            }
+        }
+
+        [Fact]
         public void A_file_that_is_not_an_export_is_refused()
         {
             string s_File = Path.GetTempFileName();

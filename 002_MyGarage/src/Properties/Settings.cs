@@ -94,6 +94,14 @@ namespace MyGarage.Properties
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool Export_IncludeVED
+        {
+            get { return ((bool)(this["Export_IncludeVED"])); }
+            set { this["Export_IncludeVED"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool Export_IncludeReminders
         {
             get { return ((bool)(this["Export_IncludeReminders"])); }

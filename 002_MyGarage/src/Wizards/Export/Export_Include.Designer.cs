@@ -168,9 +168,9 @@ namespace MyGarage.Wizards.Export
             // chk_IncludeVED
             // 
             this.chk_IncludeVED.AutoSize = true;
-            this.chk_IncludeVED.Checked = global::MyGarage.Properties.Settings.Default.Export_IncludeOwners;
+            this.chk_IncludeVED.Checked = global::MyGarage.Properties.Settings.Default.Export_IncludeVED;
             this.chk_IncludeVED.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chk_IncludeVED.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::MyGarage.Properties.Settings.Default, "Export_IncludeOwners", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.chk_IncludeVED.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::MyGarage.Properties.Settings.Default, "Export_IncludeVED", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.chk_IncludeVED.Location = new System.Drawing.Point(40, 239);
             this.chk_IncludeVED.Name = "chk_IncludeVED";
             this.chk_IncludeVED.Size = new System.Drawing.Size(99, 17);
