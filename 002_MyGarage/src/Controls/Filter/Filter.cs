@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -146,41 +147,35 @@ namespace MyGarage.Controls.Filter
 
 		private void AddVehicle()
 		{
-			AddCaption("Vehicle");
-			ComboBox cmb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 180 };
-			cmb.Items.Add(new Combos.ComboItem("(All vehicles)", 0, null));
+			List<Combos.ComboItem> o_Items = new List<Combos.ComboItem>();
+			o_Items.Add(new Combos.ComboItem("(All vehicles)", 0, null));
 			foreach (RO.Vehicle oCar in General.CacheData.Instance.ROCurrentVehicles)
-				cmb.Items.Add(new Combos.ComboItem(oCar.Description, oCar.ID, oCar));
-			cmb.SelectedIndex = 0;
-			foreach (Combos.ComboItem oItem in cmb.Items)
-				if (mobj_Filter.FilterByVehicle && oItem.ID == mobj_Filter.VehicleID) cmb.SelectedItem = oItem;
-			cmb.SelectedIndexChanged += delegate
-			{
-				if (mb_Loading) return;
-				int i_ID = ((Combos.ComboItem)cmb.SelectedItem).ID;
-				mobj_Filter.FilterByVehicle = i_ID > 0;
-				mobj_Filter.VehicleID = i_ID;
-			};
-			pnl_Options.Controls.Add(cmb);
+				o_Items.Add(new Combos.ComboItem(oCar.Description, oCar.ID, oCar));
+			AddIDChoice("Vehicle", o_Items, mobj_Filter.FilterByVehicle ? mobj_Filter.VehicleID : 0,
+				i => { mobj_Filter.FilterByVehicle = i > 0; mobj_Filter.VehicleID = i; });
 		}
 
 		private void AddFuelType()
 		{
-			AddCaption("Fuel type");
-			ComboBox cmb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 180 };
-			cmb.Items.Add(new Combos.ComboItem("(All fuel types)", 0, null));
+			List<Combos.ComboItem> o_Items = new List<Combos.ComboItem>();
+			o_Items.Add(new Combos.ComboItem("(All fuel types)", 0, null));
 			foreach (BO.FuelType oType in General.CacheData.Instance.FuelTypes)
-				cmb.Items.Add(new Combos.ComboItem(oType.Description, oType.ID, oType));
-			cmb.SelectedIndex = 0;
-			foreach (Combos.ComboItem oItem in cmb.Items)
-				if (mobj_Filter.FilterByFuelType && oItem.ID == mobj_Filter.FuelType) cmb.SelectedItem = oItem;
-			cmb.SelectedIndexChanged += delegate
-			{
-				if (mb_Loading) return;
-				int i_ID = ((Combos.ComboItem)cmb.SelectedItem).ID;
-				mobj_Filter.FilterByFuelType = i_ID > 0;
-				mobj_Filter.FuelType = i_ID;
-			};
+				o_Items.Add(new Combos.ComboItem(oType.Description, oType.ID, oType));
+			AddIDChoice("Fuel type", o_Items, mobj_Filter.FilterByFuelType ? mobj_Filter.FuelType : 0,
+				i => { mobj_Filter.FilterByFuelType = i > 0; mobj_Filter.FuelType = i; });
+		}
+
+		/// <summary>
+		/// A list of items, the first meaning "all" (ID 0), with the one whose ID is i_Selected
+		/// chosen; a new choice hands its ID to _Apply.
+		/// </summary>
+		private void AddIDChoice(string s_Caption, List<Combos.ComboItem> _Items, int i_Selected, Action<int> _Apply)
+		{
+			AddCaption(s_Caption);
+			ComboBox cmb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 180 };
+			cmb.Items.AddRange(_Items.ToArray());
+			cmb.SelectedItem = _Items.Find(_I => _I.ID == i_Selected) ?? _Items[0];
+			cmb.SelectedIndexChanged += delegate { if (!mb_Loading) _Apply(((Combos.ComboItem)cmb.SelectedItem).ID); };
 			pnl_Options.Controls.Add(cmb);
 		}
 
