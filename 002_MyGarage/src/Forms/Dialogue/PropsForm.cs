@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using MyGarage.BO;
 using MyGarage.DataChanged;
@@ -122,15 +123,10 @@ namespace MyGarage.Forms.Dialogue
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
-			foreach (Control oControl in new List<Control>(EnumerateControls()))
+			foreach (Control oControl in new List<Control>(Controls.Cast<Control>()))
 				if (oControl != tbl_Fields && oControl != pnl_Buttons && oControl != lbl_Error)
 					oControl.BringToFront();
 			base.OnLoad(e);
-		}
-
-		private IEnumerable<Control> EnumerateControls()
-		{
-			foreach (Control oControl in Controls) yield return oControl;
 		}
 
 		#region Field helpers
