@@ -59,41 +59,98 @@ namespace MyGarage.Tests
                 oTree.SelectedNode = oHome;
                 oNavi.BuildMenu(oHome);
                 string s_Reg = Helpers.NewReg();
+                string s_Description = null;
                 Helpers.Answer<Forms.Dialogue.VehicleDetail>(_Dialog =>
                 {
+                    s_Description = Helpers.Field<TextBox>(_Dialog, "Description").Text;
                     Helpers.Field<TextBox>(_Dialog, "Make").Text = "Austin";
                     Helpers.Field<TextBox>(_Dialog, "Registration").Text = s_Reg;
                     _Dialog.DoSave();
                 });
                 oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Add Car").PerformClick();
 
+                Application.DoEvents();
+
+                Assert.Equal("", s_Description);
                 Forms.RHS.Vehicles oVehicles = frm.GetFormSet(formSetTypes.Vehicles).RHSForms.OfType<Forms.RHS.Vehicles>().Single();
                 Assert.Contains(oVehicles.CarsList, _C => _C.Registration == s_Reg && _C.Make == "Austin");
+                Forms.RHS.HomePage oPage = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.HomePage>().Single();
+                Assert.Single(Helpers.OfType<Controls.Window.VehicleTable>(oPage).Cars, _C => _C.Registration == s_Reg);
+                Assert.Single(oTree.Nodes[0].Nodes.Cast<TreeNode>(), _N => _N.Text.Contains(s_Reg));
             }
         }
 
         [Fact]
-        public void The_saved_filter_chosen_on_the_Home_pane_still_holds_when_the_home_page_reloads()
+        public void The_Home_tree_keeps_its_place_and_the_vehicles_notes_across_its_dialog()
+        {
+            const string RTF = @"{\rtf1\ansi Needs tyres\par}";
+            BO.Vehicle oCar = Helpers.NewCar();
+            oCar.Notes = RTF;
+            oCar.Save();
+            MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Home);
+            Navi_Tree oNavi = (Navi_Tree)frm.ActiveFormSet.NaviPanel;
+            oNavi.Refresh();
+            System.Windows.Forms.TreeView oTree = Helpers.Find<System.Windows.Forms.TreeView>(oNavi, "tv_Main");
+            ViewNode oNode = oTree.Nodes[0].Nodes.OfType<ViewNode>().Single(_N => _N.Type == ViewNodeTypes.CAR && _N.ID == oCar.ID);
+            oTree.SelectedNode = oNode;
+            Assert.IsType<Forms.RHS.Vehicle>(frm.ActiveFormSet.RHSForm);
+
+            oNavi.BuildMenu(oNode);
+            bool b_ShowsRtf = true;
+            Helpers.Answer<Forms.Dialogue.VehicleDetail>(_Dialog =>
+            {
+                b_ShowsRtf = Helpers.All(_Dialog).Any(_C => _C is TextBox && _C.Text.Contains(@"\rtf1"));
+                _Dialog.DoSave();
+            });
+            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
+            Application.DoEvents();
+
+            Assert.False(b_ShowsRtf);
+            Assert.Equal(oCar.ID, ((ViewNode)oTree.SelectedNode).ID);
+            BO.Vehicle oSaved = new BO.Vehicle();
+            oSaved.Load(oCar.ID);
+            Assert.Equal(RTF, oSaved.Notes);
+        }
+
+        [Fact]
+        public void A_filter_saved_on_the_Vehicles_pane_is_offered_and_holds_on_the_Home_pane()
         {
             BO.Vehicle oSold = Helpers.NewCar();
             oSold.Sold = true;
             oSold.Save();
             BO.Vehicle oKept = Helpers.NewCar();
-            BO.Filter.Filter oFilter = new BO.Filter.Filter(FILTER_TYPES.VEHICLES) { Name = "Sold " + oSold.Registration, BySoldStatus = true, SoldStatus = 2 };
-            oFilter.Save();
 
             MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Vehicles);
+            Controls.Filter.Filter uc_Filter = Helpers.OfType<Controls.Filter.Filter>(frm.ActiveFormSet.NaviPanel);
+            BO.Filter.Filter oFilter = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Vehicles>().Single().CarsList.Filter;
+            oFilter.BySoldStatus = true;
+            oFilter.SoldStatus = 2;
+            Helpers.Answer<Forms.Popup.SaveFilter>(_Popup =>
+            {
+                Helpers.Find<TextBox>(_Popup, "txt_FilterName").Text = "Sold " + oSold.Registration;
+                Helpers.Click(_Popup, "cmd_New");
+            });
+            Helpers.Private(uc_Filter, "cmd_Save_Click", null, System.EventArgs.Empty);
+            int i_Filter = oFilter.ID;
+
             frm.ShowFormSet(formSetTypes.Home);
-            DataChanged.DCItems oItems = new DataChanged.DCItems();
-            oItems.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Filter, oFilter.ID));
-            frm.DataChanged(oItems);
-            Helpers.Find<ComboBox>(frm.ActiveFormSet.NaviPanel, "cmb_Filter").SelectedValue = oFilter.ID;
+            ComboBox cmb_Filter = Helpers.Find<ComboBox>(frm.ActiveFormSet.NaviPanel, "cmb_Filter");
+            cmb_Filter.SelectedValue = i_Filter;
+            Assert.Equal(i_Filter, cmb_Filter.SelectedValue);
             Forms.RHS.HomePage oHome = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.HomePage>().Single();
             oHome.Refresh();
-
             RO.Vehicles oShown = Helpers.OfType<Controls.Window.VehicleTable>(oHome).Cars;
             Assert.Contains(oShown, _C => _C.ID == oSold.ID);
             Assert.DoesNotContain(oShown, _C => _C.ID == oKept.ID);
+
+            // The filter goes again, so the other tests see every vehicle.
+            oFilter.Delete();
+            Helpers.Private(uc_Filter, "cmd_Clear_Click", null, System.EventArgs.Empty);
+            DataChanged.DCItems oItems = new DataChanged.DCItems();
+            oItems.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Filter, i_Filter));
+            frm.DataChanged(oItems);
         }
     }
 }

@@ -150,7 +150,38 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void The_time_line_draws_a_row_per_vehicle()
+        public void A_vehicles_notes_ask_to_be_saved_only_once_the_user_changed_them()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Vehicles);
+            Forms.RHS.Vehicle oPanel = (Forms.RHS.Vehicle)frm.ActiveFormSet.DisplayRHS(formSet_RHS.Vehicle);
+            oPanel.Show(oCar.ID);
+            string s_Asked = null;
+            Timer oAnswer = Helpers.AnswerMessage(_Text => s_Asked = _Text, DialogResult.Yes);
+            Helpers.Private(oPanel, "txt_Notes_Validating", oPanel, new System.ComponentModel.CancelEventArgs());
+            Assert.Null(s_Asked);
+
+            ((CalvoVex.RTF.RTFEditor)Helpers.PrivateField(oPanel, "txt_Notes")).Text = "Needs tyres";
+            Helpers.Private(oPanel, "txt_Notes_Validating", oPanel, new System.ComponentModel.CancelEventArgs());
+            Assert.StartsWith("The notes have changed", s_Asked);
+            oCar.Load(oCar.ID);
+            Assert.Contains("Needs tyres", oCar.Notes);
+        }
+
+        [Fact]
+        public void The_odometer_draws_its_reading()
+        {
+            Controls.Component.Odometer oOdometer = new Controls.Component.Odometer { Value = 4711 };
+            using (System.Drawing.Bitmap oImage = new System.Drawing.Bitmap(oOdometer.Width, oOdometer.Height))
+            {
+                oOdometer.DrawToBitmap(oImage, new System.Drawing.Rectangle(0, 0, oImage.Width, oImage.Height));
+                Assert.Contains(Enumerable.Range(0, oImage.Width * oImage.Height), i => oImage.GetPixel(i % oImage.Width, i / oImage.Width).GetBrightness() > 0.5);
+            }
+        }
+
+        [Fact]
+        public void The_time_line_draws_a_row_per_vehicle_and_only_those_rows_open_it()
         {
             BO.Vehicle oCar = Helpers.NewCar();
             MainForm frm = Helpers.MainWindow();
@@ -164,6 +195,7 @@ namespace MyGarage.Tests
             Assert.Equal(oPanel.CarsList.Select(_C => _C.ID).OrderBy(_I => _I),
                 oTable.Controls.OfType<Controls.TimeLine.TableRow>().Where(_R => _R.RowType == Controls.TimeLine.TableRowTypes.CAR).Select(_R => _R.Car.ID).OrderBy(_I => _I));
             Assert.Contains(oPanel.CarsList, _C => _C.ID == oCar.ID);
+            Assert.All(oTable.Controls.OfType<Controls.TimeLine.TableRow>().Where(_R => _R.RowType != Controls.TimeLine.TableRowTypes.CAR), _R => Assert.False(_R.Enabled));
         }
     }
 }

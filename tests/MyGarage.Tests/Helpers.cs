@@ -159,7 +159,7 @@ namespace MyGarage.Tests
             throw new ArgumentException("no field " + s_Caption);
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> All(Control _Parent)
+        internal static System.Collections.Generic.IEnumerable<Control> All(Control _Parent)
         {
             foreach (Control oChild in _Parent.Controls)
             {

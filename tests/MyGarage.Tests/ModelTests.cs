@@ -143,6 +143,7 @@ namespace MyGarage.Tests
             Assert.Contains(oList, _C => _C.ID == oKept.ID);
             Assert.DoesNotContain(oList, _C => _C.ID == oSold.ID);
             Assert.Equal(oList.Count, oList.Filter.ResultCount);
+            oFilter.Delete();
         }
 
         [Fact]

@@ -1,7 +1,11 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace MyGarage.Controls.Component
 {
 	/// <summary>
-	/// The digit odometer of CalvoVex, showing a vehicle's reading in its distance units.
+	/// The digit odometer of CalvoVex, showing a vehicle's reading in its distance units. The
+	/// reading is drawn as text, white digits on black, zero-padded to NumDigits.
 	/// </summary>
 	public class Odometer : CalvoVex.Odometer
 	{
@@ -25,6 +29,13 @@ namespace MyGarage.Controls.Component
 		{
 			get { return m_Units; }
 			set { m_Units = value; }
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			e.Graphics.Clear(Color.Black);
+			TextRenderer.DrawText(e.Graphics, mi_Value.ToString(new string('0', NumDigits)), Font, ClientRectangle, Color.White,
+				TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 		}
 	}
 }

@@ -68,6 +68,8 @@ namespace MyGarage.Controls.TimeLine
             TableRow o_Row = new TableRow(_Type);
             o_Row.ChartStartDate = _Start;
             o_Row.Dock = DockStyle.Top;
+            // Only a car's row opens its vehicle; the scale and key rows take no clicks.
+            o_Row.Enabled = _Type == TableRowTypes.CAR;
             o_Row.OnDataChanged += new OnDataChanged_EventHandler(Row_OnDataChanged);
             Controls.Add(o_Row);
             Controls.SetChildIndex(o_Row, 0);

@@ -58,7 +58,6 @@ namespace MyGarage.Forms.Dialogue
         private ComboBox cmb_FuelType;
         private ComboBox cmb_TaxationClass;
         private Controls.Combos.cbo_DistanceTypes cbo_Distance;
-        private TextBox txt_Notes;
 
         private BO.Vehicle mobj_Car
         {
@@ -84,7 +83,8 @@ namespace MyGarage.Forms.Dialogue
             txt_Make = AddText("Make", _Car.Make);
             txt_Model = AddText("Model", _Car.Model);
             txt_Registration = AddText("Registration", _Car.Registration);
-            txt_Description = AddText("Description", _Car.Description);
+            // The description shown without its fallback (make, model and registration).
+            txt_Description = AddText("Description", _Car.Description == _Car.Make + " " + _Car.Model + " (" + _Car.Registration + ")" ? "" : _Car.Description);
             txt_Alias = AddText("Alias", _Car.Alias);
             txt_VIN = AddText("VIN", _Car.VIN);
             txt_EngineNumber = AddText("Engine number", _Car.EngineNumber);
@@ -133,7 +133,6 @@ namespace MyGarage.Forms.Dialogue
             cmb_TaxationClass = AddCombo("Taxation class", o_Classes, _Car.TaxationClass);
             cbo_Distance = AddField("Distance units", new Controls.Combos.cbo_DistanceTypes());
             cbo_Distance.SelectedDistanceType = _Car.DistanceType;
-            txt_Notes = AddNotes("Notes", _Car.Notes);
             b_Loaded = true;
             return ShowDialog();
         }
@@ -187,7 +186,6 @@ namespace MyGarage.Forms.Dialogue
             mobj_Car.FuelType = ComboID(cmb_FuelType);
             mobj_Car.TaxationClass = ComboID(cmb_TaxationClass);
             mobj_Car.DistanceType = cbo_Distance.SelectedDistanceType;
-            mobj_Car.Notes = txt_Notes.Text;
         }
 
         protected override void Saved(bool IsNew)

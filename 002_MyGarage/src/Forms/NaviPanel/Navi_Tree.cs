@@ -19,6 +19,7 @@ namespace MyGarage.Forms.NaviPanel
 		private ImageList img_Tree;
 		private ContextMenuStrip mnu_Tree;
 		private bool mb_IncludeDeleted;
+		private List<string> mo_Place = new List<string>();
 		public bool StopSelection;
 
 		public Navi_Tree()
@@ -50,9 +51,56 @@ namespace MyGarage.Forms.NaviPanel
 			set { mb_IncludeDeleted = value; }
 		}
 
+		/// <summary>
+		/// Clears the tree, remembering the path to the selected node so that Refresh can go back
+		/// there once the tree is rebuilt.
+		/// </summary>
 		public void ClearTreeNodes()
 		{
+			mo_Place.Clear();
+			for (TreeNode n = tv_Main.SelectedNode; n != null; n = n.Parent)
+				mo_Place.Insert(0, KeyOf(n));
 			tv_Main.Nodes.Clear();
+		}
+
+		private static string KeyOf(TreeNode _Node)
+		{
+			ViewNode v = _Node as ViewNode;
+			return v == null ? _Node.Text : v.Type + ":" + v.ID;
+		}
+
+		/// <summary>
+		/// After a rebuild the user's node is expanded to and selected again, without opening its
+		/// panel a second time.
+		/// </summary>
+		public override void Refresh()
+		{
+			base.Refresh();
+			TreeNode o_Place = null;
+			TreeNodeCollection o_Nodes = tv_Main.Nodes;
+			for (int i = 0; i < mo_Place.Count; i++)
+			{
+				TreeNode o_Next = null;
+				foreach (TreeNode n in o_Nodes)
+					if (KeyOf(n) == mo_Place[i]) { o_Next = n; break; }
+				if (o_Next == null) break;
+				o_Place = o_Next;
+				if (i < mo_Place.Count - 1) o_Place.Expand();
+				o_Nodes = o_Place.Nodes;
+			}
+			if (o_Place == null) return;
+			StopSelection = true;
+			tv_Main.SelectedNode = o_Place;
+			StopSelection = false;
+		}
+
+		/// <summary>
+		/// Under Mono a modal dialog disables and enables every open form, this pane too, and that
+		/// calls Refresh, which would reload the tree around every dialog (Windows does not); the
+		/// pane's enabled state needs nothing else, as the main window's holds its input.
+		/// </summary>
+		protected override void OnEnabledChanged(EventArgs e)
+		{
 		}
 
 		/// <summary>
@@ -337,7 +385,11 @@ namespace MyGarage.Forms.NaviPanel
 					case DataChangeTypes.None:
 						continue;
 					default:
-						Refresh();
+						// The tree reloads once every panel has taken the change: the home table
+						// adds a new car to the list it shares with the tree, so a list reloaded
+						// before that would get the car twice.
+						if (IsHandleCreated) BeginInvoke(new MethodInvoker(Refresh));
+						else Refresh();
 						return;
 				}
 			}

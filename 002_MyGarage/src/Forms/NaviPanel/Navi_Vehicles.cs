@@ -19,6 +19,8 @@ namespace MyGarage.Forms.NaviPanel
             uc_Filter.FilterType = PARENT_TYPES.PARENT_TYPE_VEHICLE;
             uc_Filter.Name = "uc_Filter";
             uc_Filter.OnSelectedFilterChanged += new MyGarage.Controls.Filter.OnSelectedFilterChanged_EventHandler(uc_Filter_OnSelectedFilterChanged);
+            // A saved filter is told to the whole program (the Home pane offers it too).
+            uc_Filter.OnDataSaved += delegate (object source, MyGarage.DataChanged.DCItems DCItems) { FormSet.MainForm.DataChanged(DCItems); };
             Controls.Add(uc_Filter);
             Caption = "Vehicles";
             Text = "Vehicles";

@@ -159,6 +159,8 @@ namespace MyGarage.Forms.RHS
         private bool[] mb_TabLoaded = new bool[(int)TabsNums.Count];
 
         private MyGarage.BO.Vehicle mobj_Car = new MyGarage.BO.Vehicle();
+        // What the notes and history editors held once filled, to tell the user's changes.
+        private string ms_NotesShown, ms_HistoryShown;
 
         /// <summary>
         /// The caption texts come from LabelText after InitializeComponent, so they replace the
@@ -736,6 +738,8 @@ namespace MyGarage.Forms.RHS
 
             txt_Notes.Rtf = mobj_Car.Notes;
             txt_History.Rtf = mobj_Car.HistoryNotes;
+            ms_NotesShown = txt_Notes.Rtf;
+            ms_HistoryShown = txt_History.Rtf;
 
             //Bands
             lstr_VEDBandText = RegionalSettings.Instance.FindVEDBand(mobj_Car.TaxationClass, mobj_Car.DateBuilt, mobj_Car.RegistrationDate, mobj_Car.EngineSize, mobj_Car.Emmissions).ToString();
@@ -761,12 +765,12 @@ namespace MyGarage.Forms.RHS
         /// </summary>
         private void txt_Notes_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (mobj_Car.Notes != txt_Notes.Rtf)
+            if (ms_NotesShown != txt_Notes.Rtf)
             {
                 // Yes is the default button, so pressing Enter saves.
                 if (MessageBox.Show("The notes have changed. Would you like to save the changes ?", "Notes Changed", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    mobj_Car.Notes = txt_Notes.Rtf;
+                    mobj_Car.Notes = ms_NotesShown = txt_Notes.Rtf;
                     mobj_Car.Save();
                 }
             }
@@ -777,11 +781,11 @@ namespace MyGarage.Forms.RHS
         /// </summary>
         private void txt_History_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (mobj_Car.HistoryNotes != txt_History.Rtf)
+            if (ms_HistoryShown != txt_History.Rtf)
             {
                 if (MessageBox.Show("The history has changed. Would you like to save the changes ?", "History Changed", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    mobj_Car.HistoryNotes = txt_History.Rtf;
+                    mobj_Car.HistoryNotes = ms_HistoryShown = txt_History.Rtf;
                     mobj_Car.Save();
                 }
             }
