@@ -27,19 +27,28 @@ namespace MyGarage.Tests
         [Fact]
         public void The_main_window_opens_every_section_with_its_navi_pane_and_panel()
         {
+            new BO.Gallery { Name = "Garage", ParentID = Helpers.NewCar().ID, ParentType = PARENT_TYPES.PARENT_TYPE_VEHICLE }.Save();
             MainForm frm = Helpers.MainWindow();
             {
+                System.Exception oThrown = null;
+                System.Threading.ThreadExceptionEventHandler oCatch = (_S, _E) => oThrown = oThrown ?? _E.Exception;
+                Application.ThreadException += oCatch;
                 Assert.False(frm.SoftwareRegistered);
                 foreach (formSetTypes _Type in System.Enum.GetValues(typeof(formSetTypes)))
                 {
                     frm.ShowFormSet(_Type);
+                    // The gallery list fills after the section shows; its rows are then painted again.
+                    Helpers.WaitFor(() => _Type != formSetTypes.Gallery || Helpers.All(frm).OfType<Controls.Gallery.GalleryRow>().Any(_R => _R.Visible));
+                    frm.Refresh();
                     Application.DoEvents();
+                    Assert.Null(oThrown);
                     FormSet oSet = frm.ActiveFormSet;
                     Assert.Equal(_Type, oSet.FormSetType);
                     Assert.True(oSet.NaviPanel.Visible, _Type + " navi pane");
                     Assert.True(oSet.RHSForm.Visible, _Type + " panel");
                 }
                 Assert.Equal("Reports", frm.ActiveFormSet.RHSForm.Name);
+                Application.ThreadException -= oCatch;
             }
         }
 

@@ -170,6 +170,73 @@ namespace MyGarage.Tests
         }
 
         [Fact]
+        public void A_gallery_window_shows_added_pictures_in_their_order_and_keeps_their_images()
+        {
+            DataChanged.DCItems oGalleryChange = new DataChanged.DCItems();
+            oGalleryChange.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Gallery, 1));
+            new Controls.Gallery.GalleryList().UpdateFromDataChange(oGalleryChange);
+
+            BO.Gallery oGallery = new BO.Gallery { Name = "Shed " + Helpers.NewReg() };
+            oGallery.Save();
+            BO.Gallery oOther = new BO.Gallery { Name = "Barn " + Helpers.NewReg() };
+            oOther.Save();
+            Controls.Window.Gallery oWindow = new Controls.Window.Gallery { Dock = DockStyle.Fill };
+            using (Form frm = new Form { Size = new System.Drawing.Size(800, 600) })
+            {
+                frm.Controls.Add(oWindow);
+                frm.Show();
+                oWindow.GalleryObject = oGallery;
+                Assert.True(Helpers.Find<Panel>(oWindow, "pnl_Buttons").Top >= 0);
+                DataChanged.DCItems oChanged = null;
+                oWindow.OnDataChanged += (_S, _Items) => oChanged = _Items;
+                Action<string> AddPicture = s_Caption =>
+                {
+                    Helpers.Answer<Forms.Dialogue.PictureDetail>(_D =>
+                    {
+                        Helpers.Field<TextBox>(_D, "Caption").Text = s_Caption;
+                        Helpers.Field<CheckBox>(_D, "Keep the image in a file").Checked = false;
+                        _D.NewImage = new System.Drawing.Bitmap(64, 48);
+                        _D.DoSave();
+                    });
+                    Helpers.Private(oWindow, "cmd_Add_Click", null, EventArgs.Empty);
+                    oWindow.UpdateFromDataChanged(oChanged);
+                };
+                Func<List<Controls.Gallery.ThumbPicture>> Thumbs = () => Helpers.All(oWindow).OfType<Controls.Gallery.ThumbPicture>().ToList();
+                Action<string> Move = s_Handler =>
+                {
+                    oChanged = null;
+                    Helpers.Private(Thumbs().Last(), s_Handler, null, EventArgs.Empty);
+                    oWindow.UpdateFromDataChanged(oChanged);
+                };
+
+                // A picture added after one moved later still comes last.
+                AddPicture("Shot 0");
+                Move("sequenceAfterToolStripMenuItem_Click");
+                Move("sequenceAfterToolStripMenuItem_Click");
+                AddPicture("Shot 1");
+                Assert.Equal(new[] { "Shot 0", "Shot 1" }, Thumbs().Select(_T => _T.Picture.Caption));
+
+                // The second picture, never shown large, goes before the first and keeps its image.
+                Controls.Gallery.ThumbPicture oSecond = Thumbs()[1];
+                Move("sequenceBeforeToolStripMenuItem_Click");
+                Assert.Equal(new[] { "Shot 1", "Shot 0" }, Thumbs().Select(_T => _T.Picture.Caption));
+                BO.Picture oStored = new BO.Picture();
+                oStored.Load(oSecond.Picture.ID);
+                Assert.NotNull(oStored.MainImage);
+
+                Helpers.Answer<Forms.Dialogue.SelectGallery>(_D =>
+                {
+                    ListBox lst = Helpers.OfType<ListBox>(_D);
+                    lst.SelectedItem = lst.Items.Cast<Controls.Combos.ComboItem>().Single(_I => _I.ID == oOther.ID);
+                    _D.DialogResult = DialogResult.OK;
+                });
+                Helpers.Private(Thumbs()[0], "mnu_pics_Move_Click", null, EventArgs.Empty);
+                oStored.Load(oSecond.Picture.ID);
+                Assert.Equal(oOther.ID, oStored.ParentID);
+            }
+        }
+
+        [Fact]
         public void The_odometer_draws_its_reading()
         {
             Controls.Component.Odometer oOdometer = new Controls.Component.Odometer { Value = 4711 };

@@ -30,7 +30,7 @@ namespace MyGarage.BO
         public Picture Add()
         {
             Picture oPicture = new Picture(mi_GalleryID, PARENT_TYPES.PARENT_TYPE_GALLERY);
-            oPicture.Sequence = (Count + 1) * 10;
+            oPicture.Sequence = (Count > 0 ? this[Count - 1].Sequence : 0) + 10;
             return oPicture;
         }
     }

@@ -13,7 +13,7 @@ namespace MyGarage.Controls.Gallery
 
 
         private MyGarage.BO.Galleries mobj_Galleries;
-        private GalleryRow[] marr_GalleryControls;
+        private GalleryRow[] marr_GalleryControls = new GalleryRow[0];
         private int mi_ActiveCount;
 
         private System.ComponentModel.IContainer components;

@@ -307,7 +307,6 @@ namespace MyGarage.Controls.Gallery
                 gfx.Dispose();
             }
             e.Graphics.DrawImageUnscaled(_backBuffer, 0, 0);
-            e.Graphics.Dispose();
         }
       protected override void OnPaintBackground(PaintEventArgs e)
       {

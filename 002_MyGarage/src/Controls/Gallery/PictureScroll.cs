@@ -32,6 +32,8 @@ namespace MyGarage.Controls.Gallery
 			set
 			{
 				mobj_Gallery = value;
+				// The strip shows the gallery's stored pictures, new ones and the new order too.
+				if (value != null) value.Pictures.Load(value.ID);
 				LoadThumbs();
 			}
 		}

@@ -328,7 +328,7 @@ namespace MyGarage.Controls.Gallery
                     mobj_Picture.ParentID = li_ID;
                     mobj_Picture.Save();
 
-                    this.Parent.Refresh();
+                    this.Parent?.Refresh();
                     this.Refresh();
                 }
             }

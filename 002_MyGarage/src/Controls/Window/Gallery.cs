@@ -162,6 +162,15 @@ namespace MyGarage.Controls.Window
             pnl_Notes.Visible = ShowHide;
         }
 
+        /// <summary>
+        /// A thumbnail's change (its properties, its place in the sequence) is told to the whole
+        /// program, which brings it back here to reload the gallery.
+        /// </summary>
+        private void uc_PictureScroll_OnDataChanged(object source, DCItems DCItems)
+        {
+            DataHasChanged(DCItems);
+        }
+
         private void uc_PictureScroll_PictureSelected(object source, Picture Picture)
         {
             pic.Picture = Picture;
@@ -485,6 +494,7 @@ namespace MyGarage.Controls.Window
             this.uc_PictureScroll.Size = new System.Drawing.Size(790, 95);
             this.uc_PictureScroll.TabIndex = 148;
             this.uc_PictureScroll.PictureSelected += new MyGarage.Controls.Gallery.PictureSelectedEventHandler(this.uc_PictureScroll_PictureSelected);
+            this.uc_PictureScroll.OnDataChanged += new OnDataChanged_EventHandler(this.uc_PictureScroll_OnDataChanged);
             // 
             // cmd_Orientation
             // 
@@ -505,7 +515,7 @@ namespace MyGarage.Controls.Window
             // 
             // pnl_Buttons
             // 
-            this.pnl_Buttons.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.pnl_Buttons.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.pnl_Buttons.BackColor = System.Drawing.Color.Transparent;
             this.pnl_Buttons.Controls.Add(this.cmd_End);
             this.pnl_Buttons.Controls.Add(this.cmd_First);
