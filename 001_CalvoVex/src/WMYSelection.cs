@@ -17,6 +17,9 @@ namespace CalvoVex
 			this.cmb_Units = new ComboBox();
 			this.SuspendLayout();
 			this.txt_Quantity.DecimalPlaces = 0;
+			// A count, not money.
+			this.txt_Quantity.Symbol = "";
+			this.txt_Quantity.DisplayFormat = "0";
 			this.txt_Quantity.Location = new System.Drawing.Point(0, 0);
 			this.txt_Quantity.Name = "txt_Quantity";
 			this.txt_Quantity.Size = new System.Drawing.Size(40, 20);

@@ -108,6 +108,10 @@ namespace MyGarage.Tests
             ComboBox cmb_Vehicle = oPanel.Controls.Cast<Control>().OfType<FlowLayoutPanel>().First(_P => _P.Controls.Count > 2).Controls.OfType<ComboBox>().First();
             cmb_Vehicle.SelectedItem = cmb_Vehicle.Items.Cast<Controls.Combos.ComboItem>().Single(_I => _I.ID == oCar.ID);
             Assert.True(Helpers.WaitFor(() => oFuels.Count == 1), "the list follows the filter");
+            BO.Vehicle oNew = Helpers.NewCar();
+            typeof(ComboBox).GetMethod("OnDropDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cmb_Vehicle, new object[] { EventArgs.Empty });
+            Assert.Contains(cmb_Vehicle.Items.Cast<Controls.Combos.ComboItem>(), _I => _I.ID == oNew.ID);
+            Assert.Equal(oCar.ID, ((Controls.Combos.ComboItem)cmb_Vehicle.SelectedItem).ID);
 
             string s_Name = "Only " + oCar.Registration;
             Helpers.Answer<Forms.Popup.SaveFilter>(_P =>
@@ -233,6 +237,149 @@ namespace MyGarage.Tests
                 Helpers.Private(Thumbs()[0], "mnu_pics_Move_Click", null, EventArgs.Empty);
                 oStored.Load(oSecond.Picture.ID);
                 Assert.Equal(oOther.ID, oStored.ParentID);
+            }
+        }
+
+        /// <summary>
+        /// Hosts a control in a window of its own, as a panel would.
+        /// </summary>
+        private static Form Host(Control _Control)
+        {
+            Form frm = new Form { Size = new System.Drawing.Size(800, 600) };
+            _Control.Dock = DockStyle.Fill;
+            frm.Controls.Add(_Control);
+            frm.Show();
+            return frm;
+        }
+
+        [Fact]
+        public void A_vehicles_task_table_shows_the_stored_tasks_and_a_deleted_filter_gives_way_to_all()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            Controls.Window.TaskTable oTable = new Controls.Window.TaskTable();
+            using (Host(oTable))
+            {
+                oTable.ShowVehicleTaskFilter(oCar.ID);
+                // The filter loads the list a moment later, from a timer.
+                Assert.True(Helpers.WaitFor(() => (bool)Helpers.PrivateField(oTable.Tasks, "mb_ByFilter")));
+                DataChanged.DCItems oChanged = null;
+                oTable.OnDataChanged += (_S, _Items) => oChanged = _Items;
+                string s_Category = "Bodywork " + oCar.Registration;
+                Helpers.Answer<Forms.Dialogue.TaskDetails>(_D =>
+                {
+                    Helpers.Field<TextBox>(_D, "Subject").Text = "Brakes";
+                    Helpers.Field<ComboBox>(_D, "Category").Text = s_Category;
+                    _D.DoSave();
+                });
+                Helpers.Private(oTable, "cmd_Add_Click", null, EventArgs.Empty);
+                CacheData.Instance.DataChanged(oChanged);
+                oTable.UpdateFromDataChanged(oChanged);
+                // Under Mono the grid is built again from the list around every dialog.
+                oTable.Refresh();
+                // An empty list hides the grid.
+                Func<IEnumerable<object>> Subjects = () => Helpers.OfType<DataGridView>(oTable).Rows.Cast<DataGridViewRow>().Where(_R => _R.DataGridView.Visible).Select(_R => _R.Cells[4].Value);
+                Assert.Contains("Brakes", Subjects());
+                Assert.Contains(CacheData.Instance.TaskCategories, _C => _C.Description == s_Category);
+
+                BO.Filter.Filter oFilter = oTable.Tasks.Filter;
+                oFilter.Name = "None " + oCar.Registration;
+                oFilter.FilterByTaskCategories = true;
+                oFilter.SelectedTaskCategories = "No such category";
+                oFilter.Save();
+                oTable.Tasks.Reload();
+                oTable.Refresh();
+                Assert.DoesNotContain("Brakes", Subjects());
+                Helpers.Answer<Forms.Popup.VehicleTasksFilter>(_P =>
+                {
+                    Helpers.AnswerMessage(_Text => { }, DialogResult.Yes);
+                    Helpers.Find<Button>(_P, "cmd_Delete").PerformClick();
+                });
+                Helpers.Private(oTable, "cmd_EditFilter_Click", null, EventArgs.Empty);
+                Assert.True(Helpers.WaitFor(() => Subjects().Contains("Brakes")), "all tasks again");
+                Assert.Equal(0, (int)Helpers.Private(oTable, "GetLastFilterID", oCar.ID));
+            }
+        }
+
+        [Fact]
+        public void A_fuel_purchase_starts_with_its_cars_fuel_type_and_the_filtered_lists_keep_their_filter()
+        {
+            // The car's fuel type is not the first of the list, the one the filter shows is.
+            int i_CarType = CacheData.Instance.FuelTypes.Last().ID, i_Shown = CacheData.Instance.FuelTypes.First().ID;
+            BO.Vehicle oCar = Helpers.NewCar();
+            oCar.FuelType = i_CarType;
+            oCar.Save();
+            BO.Fuels oFuels = new BO.Fuels();
+            oFuels.Filter.FilterByVehicle = true;
+            oFuels.Filter.VehicleID = oCar.ID;
+            oFuels.Filter.FilterByFuelType = true;
+            oFuels.Filter.FuelType = i_Shown;
+            Controls.Window.FuelTable oTable = new Controls.Window.FuelTable();
+            Controls.Window.MPGTrend.MPGTrend_Multicar oTrend = new Controls.Window.MPGTrend.MPGTrend_Multicar();
+            using (Host(oTable))
+            using (Host(oTrend))
+            {
+                RO.Vehicles oCars = new RO.Vehicles();
+                oCars.Filter.FilterByCarCategories = true;
+                oCars.Filter.SelectedCarCategories = "Nothing but " + oCar.Registration;
+                oCar.Categories = oCars.Filter.SelectedCarCategories;
+                oCar.Save();
+                oCars.Load();
+                oTrend.Cars = oCars;
+                oFuels.Load();
+                oTable.Fuels = oFuels;
+                DataChanged.DCItems oChanged = null;
+                oTable.OnDataChanged += (_S, _Items) => oChanged = _Items;
+                for (int i = 0; i < 3; i++)
+                {
+                    int i_Type = 0;
+                    Helpers.Answer<Forms.Dialogue.FuelDetail>(_D =>
+                    {
+                        i_Type = ((Controls.Combos.ComboItem)Helpers.Field<ComboBox>(_D, "Fuel type").SelectedItem).ID;
+                        Helpers.Field<CalvoVex.DatePicker.DatePicker>(_D, "Date").Value = DateTime.Today.AddDays(i - 10);
+                        Helpers.Field<CalvoVex.NumberBox.NumberBox>(_D, "Quantity").Amount = 40;
+                        Helpers.Field<CheckBox>(_D, "Filled the tank").Checked = true;
+                        Helpers.Field<CalvoVex.NumberBox.NumberBox>(_D, "Odometer").Amount = 1000 + i * 400;
+                        _D.DoSave();
+                    });
+                    Helpers.Private(oTable, "cmd_Add_Click", null, EventArgs.Empty);
+                    Assert.Equal(i_CarType, i_Type);
+                    oTable.UpdateFromDataChanged(oChanged);
+                    oTrend.UpdateFromDataChanged(oChanged);
+                }
+                Assert.Empty(oFuels);
+                Assert.Single(Helpers.OfType<CalvoVex.TrendChart.Chart>(oTrend).TrendDataSets);
+            }
+        }
+
+        [Fact]
+        public void A_saved_filter_deleted_from_the_filter_pane_leaves_it_cleared_and_Save_as_New_writes_a_new_one()
+        {
+            BO.Filter.Filter oFilter = new BO.Filter.Filter(FILTER_TYPES.GALLERIES) { Name = "Old " + Helpers.NewReg(), FilterByGalleryCategories = true, SelectedGalleryCategories = "Old" };
+            oFilter.Save();
+            int i_Old = oFilter.ID;
+            Controls.Filter.Filter oPanel = new Controls.Filter.Filter { FilterType = PARENT_TYPES.PARENT_TYPE_GALLERY };
+            using (Host(oPanel))
+            {
+                oPanel.BOFilter = oFilter;
+                Button cmd_Save = Helpers.All(oPanel).OfType<Button>().Single(_B => _B.Text == "Save...");
+                Helpers.Answer<Forms.Popup.SaveFilter>(_P =>
+                {
+                    Helpers.AnswerMessage(_Text => { }, DialogResult.Yes);
+                    Helpers.Find<Button>(_P, "cmd_Delete").PerformClick();
+                });
+                cmd_Save.PerformClick();
+                Assert.Equal(0, oFilter.ID);
+                Assert.False(oFilter.FilterByGalleryCategories);
+
+                string s_New = "New " + Helpers.NewReg();
+                Helpers.Answer<Forms.Popup.SaveFilter>(_P =>
+                {
+                    Helpers.Find<TextBox>(_P, "txt_FilterName").Text = s_New;
+                    Helpers.Find<Button>(_P, "cmd_New").PerformClick();
+                });
+                cmd_Save.PerformClick();
+                Assert.NotEqual(0, oFilter.ID);
+                Assert.NotEqual(i_Old, oFilter.ID);
             }
         }
 

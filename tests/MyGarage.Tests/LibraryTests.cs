@@ -88,5 +88,14 @@ namespace MyGarage.Tests
                 Assert.Equal(0m, box.Amount);
             }
         }
+
+        [Fact]
+        public void A_count_shows_as_a_number_and_a_chart_makes_no_window_before_its_parent()
+        {
+            Assert.Equal("3", Find<CalvoVex.NumberBox.NumberBox>(new CalvoVex.WMYSelection { Quantity = 3 }, "txt_Quantity").Text);
+            CalvoVex.TrendChart.Chart oChart = new CalvoVex.TrendChart.Chart { Y_Max = 50 };
+            oChart.Size = new System.Drawing.Size(300, 200);
+            Assert.False(oChart.IsHandleCreated);
+        }
     }
 }

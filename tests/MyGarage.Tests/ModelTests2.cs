@@ -144,6 +144,24 @@ namespace MyGarage.Tests
         }
 
         [Fact]
+        public void A_filter_by_car_categories_lists_the_fuel_of_the_cars_in_them()
+        {
+            BO.Vehicle oFamily = Helpers.NewCar();
+            oFamily.Categories = "Family" + oFamily.Registration;
+            oFamily.Save();
+            BO.Vehicle oOther = Helpers.NewCar();
+            foreach (BO.Vehicle oCar in new[] { oFamily, oOther })
+                new BO.Fuel { CarID = oCar.ID, DateStamp = DateTime.Today, Litres = 20, Price = 1.5m, Milage = 1200, FuelTypeID = 1 }.Save();
+
+            BO.Fuels oFuels = new BO.Fuels();
+            oFuels.Filter.FilterByCarCategories = true;
+            oFuels.Filter.SelectedCarCategories = oFamily.Categories;
+            Assert.Equal(oFamily.ID.ToString(), oFuels.Filter.CarCategoryIDs);
+            oFuels.Load();
+            Assert.Equal(new[] { oFamily.ID }, oFuels.Select(_F => _F.CarID));
+        }
+
+        [Fact]
         public void The_XML_store_keeps_a_document_for_each_parent()
         {
             XMLStore oFirst = new XMLStore(PARENT_TYPES.PARENT_TYPE_VEHICLE) { ParentID = 9001 };

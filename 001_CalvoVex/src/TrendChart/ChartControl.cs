@@ -97,12 +97,15 @@ namespace CalvoVex.TrendChart
                 // Zero means not yet measured. The width of the Y_Max label in y_Format plus 5 px
                 // is cached until Refresh clears it. For example, with "0.000" and a maximum of
                 // 1.33 the text "1.330" is measured.
+                // It is measured on a bitmap, so reading it before the chart is placed in its parent
+                // does not create the chart's window (under Mono that window would stay outside
+                // its parent, and the chart would never show).
                 if (mi_Margin_Left == 0)
                 {
-                    Graphics g = this.CreateGraphics();
-                    mi_Margin_Left = (int)g.MeasureString(Y_Max.ToString(this.y_Format), this.Font).Width;
+                    using (Bitmap b = new Bitmap(1, 1))
+                    using (Graphics g = Graphics.FromImage(b))
+                        mi_Margin_Left = (int)g.MeasureString(Y_Max.ToString(this.y_Format), this.Font).Width;
                     mi_Margin_Left += 5;
-                    g.Dispose();
                 }
                 return mi_Margin_Left;
             }

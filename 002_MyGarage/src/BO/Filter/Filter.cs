@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using MyGCore;
 
 namespace MyGarage.BO.Filter
@@ -214,10 +215,21 @@ namespace MyGarage.BO.Filter
             set { SetValue("TaskLevel", value.ToString()); }
         }
 
+        /// <summary>
+        /// The IDs of the vehicles in the chosen car categories, as "1,2" ("0" when no vehicle is
+        /// in them), or "" when the filter does not go by car categories.
+        /// </summary>
         public string CarCategoryIDs
         {
-            get { return GetValue("CarCategoryIDs"); }
-            set { SetValue("CarCategoryIDs", value); }
+            get
+            {
+                if (!FilterByCarCategories) return "";
+                RO.Vehicles oCars = new RO.Vehicles();
+                oCars.Filter.FilterByCarCategories = true;
+                oCars.Filter.SelectedCarCategories = SelectedCarCategories;
+                oCars.Load();
+                return oCars.Count == 0 ? "0" : string.Join(",", oCars.Select(_C => _C.ID));
+            }
         }
 
         public string Make

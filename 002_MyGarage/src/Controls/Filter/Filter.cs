@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using MyGarage.DataChanged;
@@ -98,28 +99,45 @@ namespace MyGarage.Controls.Filter
 				case PARENT_TYPES.PARENT_TYPE_FUEL:
 					AddVehicle();
 					AddFuelType();
-					AddChoice("Period", new[] { "All", "Last 3 months", "Last 12 months", "Last 3 years" }, PeriodIndex(),
-						i => { mobj_Filter.ByLastInterval = i > 0; mobj_Filter.LastIntervalUnits = i == 3 ? 1 : 12; mobj_Filter.LastInterval = i == 1 ? 3 : i == 2 ? 12 : 3; });
+					AddCarCategories();
+					AddCheck("Last", mobj_Filter.ByLastInterval, b => mobj_Filter.ByLastInterval = b);
+					CalvoVex.WMYSelection uc_Last = new CalvoVex.WMYSelection { Quantity = mobj_Filter.LastInterval, UnitsValue = mobj_Filter.LastIntervalUnits };
+					uc_Last.Leave += delegate { if (!mb_Loading) { mobj_Filter.LastInterval = uc_Last.Quantity; mobj_Filter.LastIntervalUnits = uc_Last.UnitsValue; } };
+					pnl_Options.Controls.Add(uc_Last);
+					AddCheck("Between dates", mobj_Filter.FilterByDates, b => mobj_Filter.FilterByDates = b);
+					AddDate(mobj_Filter.DateRange_Start, d => mobj_Filter.DateRange_Start = d);
+					AddDate(mobj_Filter.DateRange_End, d => mobj_Filter.DateRange_End = d);
 					break;
 				case PARENT_TYPES.PARENT_TYPE_GALLERY:
 					AddVehicle();
+					AddCarCategories();
 					AddText("Categories", mobj_Filter.SelectedGalleryCategories, s => { mobj_Filter.FilterByGalleryCategories = s != ""; mobj_Filter.SelectedGalleryCategories = s; });
 					break;
 				default:
 					AddVehicle();
 					break;
 			}
-			CheckBox chk_Deleted = new CheckBox { Text = "Show Deleted Items", AutoSize = true, Checked = mobj_Filter.IncludeDeleted };
-			chk_Deleted.CheckedChanged += delegate { if (!mb_Loading) mobj_Filter.IncludeDeleted = chk_Deleted.Checked; };
-			pnl_Options.Controls.Add(chk_Deleted);
+			AddCheck("Show Deleted Items", mobj_Filter.IncludeDeleted, b => mobj_Filter.IncludeDeleted = b);
 			mb_Loading = false;
 		}
 
-		private int PeriodIndex()
+		private void AddCarCategories()
 		{
-			if (!mobj_Filter.ByLastInterval) return 0;
-			if (mobj_Filter.LastIntervalUnits == 1) return 3;
-			return mobj_Filter.LastInterval == 3 ? 1 : 2;
+			AddText("Vehicle categories", mobj_Filter.SelectedCarCategories, s => { mobj_Filter.FilterByCarCategories = s != ""; mobj_Filter.SelectedCarCategories = s; });
+		}
+
+		private void AddCheck(string s_Caption, bool b_Value, Action<bool> _Apply)
+		{
+			CheckBox chk = new CheckBox { Text = s_Caption, AutoSize = true, Checked = b_Value };
+			chk.CheckedChanged += delegate { if (!mb_Loading) _Apply(chk.Checked); };
+			pnl_Options.Controls.Add(chk);
+		}
+
+		private void AddDate(DateTime _Value, Action<DateTime> _Apply)
+		{
+			CalvoVex.DatePicker.DatePicker dt = new CalvoVex.DatePicker.DatePicker { Value = _Value, Width = 180 };
+			dt.ValueChanged += delegate { if (!mb_Loading) _Apply(dt.Value); };
+			pnl_Options.Controls.Add(dt);
 		}
 
 		private void AddCaption(string s_Caption)
@@ -147,34 +165,38 @@ namespace MyGarage.Controls.Filter
 
 		private void AddVehicle()
 		{
-			List<Combos.ComboItem> o_Items = new List<Combos.ComboItem>();
-			o_Items.Add(new Combos.ComboItem("(All vehicles)", 0, null));
-			foreach (RO.Vehicle oCar in General.CacheData.Instance.ROCurrentVehicles)
-				o_Items.Add(new Combos.ComboItem(oCar.Description, oCar.ID, oCar));
-			AddIDChoice("Vehicle", o_Items, mobj_Filter.FilterByVehicle ? mobj_Filter.VehicleID : 0,
-				i => { mobj_Filter.FilterByVehicle = i > 0; mobj_Filter.VehicleID = i; });
+			AddIDChoice("Vehicle", "(All vehicles)", () => General.CacheData.Instance.ROCurrentVehicles.Select(_C => new Combos.ComboItem(_C.Description, _C.ID, _C)),
+				mobj_Filter.FilterByVehicle ? mobj_Filter.VehicleID : 0, i => { mobj_Filter.FilterByVehicle = i > 0; mobj_Filter.VehicleID = i; });
 		}
 
 		private void AddFuelType()
 		{
-			List<Combos.ComboItem> o_Items = new List<Combos.ComboItem>();
-			o_Items.Add(new Combos.ComboItem("(All fuel types)", 0, null));
-			foreach (BO.FuelType oType in General.CacheData.Instance.FuelTypes)
-				o_Items.Add(new Combos.ComboItem(oType.Description, oType.ID, oType));
-			AddIDChoice("Fuel type", o_Items, mobj_Filter.FilterByFuelType ? mobj_Filter.FuelType : 0,
-				i => { mobj_Filter.FilterByFuelType = i > 0; mobj_Filter.FuelType = i; });
+			AddIDChoice("Fuel type", "(All fuel types)", () => General.CacheData.Instance.FuelTypes.Select(_T => new Combos.ComboItem(_T.Description, _T.ID, _T)),
+				mobj_Filter.FilterByFuelType ? mobj_Filter.FuelType : 0, i => { mobj_Filter.FilterByFuelType = i > 0; mobj_Filter.FuelType = i; });
 		}
 
 		/// <summary>
-		/// A list of items, the first meaning "all" (ID 0), with the one whose ID is i_Selected
-		/// chosen; a new choice hands its ID to _Apply.
+		/// A list of the items, after s_All (ID 0), with the one whose ID is i_Selected chosen; a
+		/// new choice hands its ID to _Apply. The items are read again each time the list opens, so
+		/// a vehicle added since is offered.
 		/// </summary>
-		private void AddIDChoice(string s_Caption, List<Combos.ComboItem> _Items, int i_Selected, Action<int> _Apply)
+		private void AddIDChoice(string s_Caption, string s_All, Func<IEnumerable<Combos.ComboItem>> _Items, int i_Selected, Action<int> _Apply)
 		{
 			AddCaption(s_Caption);
 			ComboBox cmb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 180 };
-			cmb.Items.AddRange(_Items.ToArray());
-			cmb.SelectedItem = _Items.Find(_I => _I.ID == i_Selected) ?? _Items[0];
+			Action<int> Fill = i_ID =>
+			{
+				bool b_Loading = mb_Loading;
+				mb_Loading = true;
+				List<Combos.ComboItem> o_Items = new List<Combos.ComboItem> { new Combos.ComboItem(s_All, 0, null) };
+				o_Items.AddRange(_Items());
+				cmb.Items.Clear();
+				cmb.Items.AddRange(o_Items.ToArray());
+				cmb.SelectedItem = o_Items.Find(_I => _I.ID == i_ID) ?? o_Items[0];
+				mb_Loading = b_Loading;
+			};
+			Fill(i_Selected);
+			cmb.DropDown += delegate { Fill(((Combos.ComboItem)cmb.SelectedItem).ID); };
 			cmb.SelectedIndexChanged += delegate { if (!mb_Loading) _Apply(((Combos.ComboItem)cmb.SelectedItem).ID); };
 			pnl_Options.Controls.Add(cmb);
 		}
@@ -199,6 +221,7 @@ namespace MyGarage.Controls.Filter
 			FILTER_TYPES _Type = mobj_Filter.FilterType;
 			mobj_Filter.ID = 0;
 			mobj_Filter.Name = "";
+			mobj_Filter.DeleteOnSave = false;
 			mobj_Filter.Clear();
 			mobj_Filter.FilterType = _Type;
 		}
@@ -219,9 +242,12 @@ namespace MyGarage.Controls.Filter
 			{
 				if (frm.ShowDialog(mobj_Filter) != DialogResult.OK) return;
 			}
-			LoadSavedFilters();
 			DCItems oChanges = new DCItems();
 			oChanges.Append(new DCItem(DataChangeTypes.Filter, mobj_Filter.ID));
+			// A deleted filter leaves the pane cleared, so a new save writes a new filter.
+			if (mobj_Filter.IsDeleted) ClearFilter();
+			LoadSavedFilters();
+			BuildOptions();
 			if (OnDataSaved != null) OnDataSaved(this, oChanges);
 			if (OnSelectedFilterChanged != null) OnSelectedFilterChanged(this, mobj_Filter.ID);
 		}

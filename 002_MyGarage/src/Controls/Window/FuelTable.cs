@@ -88,7 +88,8 @@ namespace MyGarage.Controls.Window
 			{
 				if (oItem.ChangeType == DataChangeTypes.Fuel)
 				{
-					if (mobj_Fuels.CarID > 0) mobj_Fuels.Load(mobj_Fuels.CarID);
+					// One vehicle's table reloads its purchases; a filtered list reloads through its filter.
+					if (mobj_Fuels.CarID > 0 && !mobj_Fuels.Filter.FilterByVehicle) mobj_Fuels.Load(mobj_Fuels.CarID);
 					else mobj_Fuels.Load();
 					Refresh();
 					return;

@@ -777,11 +777,14 @@ namespace MyGarage.Controls.Window
         public override void UpdateFromDataChanged(DataChanged.DCItems DCItems)
         {
             BO.Task oTask;
+            bool b_Reload = false;
 
             foreach (DataChanged.DCItem oChange in DCItems)
             {
                 if (oChange.ChangeType == MyGarage.DataChanged.DataChangeTypes.Task)
                 {
+                    b_Reload = true;
+
                     switch (oChange.IsNew)
                     {
                         // A new task is shown only if it belongs to this table's vehicle or parent
@@ -852,6 +855,9 @@ namespace MyGarage.Controls.Window
                     }
                 }
             }
+            // The grid is built again from the task list (under Mono around every dialog too), so a
+            // task change also reloads the list from the store.
+            if (b_Reload) Reload();
         }
 
         /// <summary>
@@ -938,6 +944,13 @@ namespace MyGarage.Controls.Window
 
             if (frmFilter.ShowDialog(mobj_Tasks.Filter) == DialogResult.OK)
             {
+                // A deleted filter gives way to all of the vehicle's tasks.
+                if (mobj_Tasks.Filter.IsDeleted)
+                {
+                    SaveFilterID(0);
+                    ShowVehicleTaskFilter(mi_FilterVehicleID);
+                    return;
+                }
                 mobj_Tasks.Reload();
                 this.Refresh();
                 // The list is reloaded so it includes a newly saved or renamed filter and selects

@@ -53,11 +53,25 @@ namespace MyGarage.Forms.Dialogue
             txt_Odometer = AddNumber(LabelText.Odometer, _Fuel.Milage, 0, "");
             // The fuel table shows every purchase's type, so one must be chosen.
             cmb_FuelType = AddCombo("Fuel type", LookupItems(General.CacheData.Instance.FuelTypes, null), _Fuel.FuelTypeID);
+            // A new purchase starts with its vehicle's own fuel type.
+            if (_Fuel.FuelTypeID <= 0)
+            {
+                cmb_Vehicle.SelectedIndexChanged += delegate { SelectCarFuelType(); };
+                SelectCarFuelType();
+            }
             chk_Full = AddCheck("Filled the tank", _Fuel.IsFull);
             txt_Station = AddText("Filling station", _Fuel.FillingStation);
             txt_Notes = AddNotes("Notes", _Fuel.Notes);
             b_Loaded = true;
             return ShowDialog();
+        }
+
+        private void SelectCarFuelType()
+        {
+            BO.Vehicle oCar = new BO.Vehicle();
+            oCar.Load(ComboID(cmb_Vehicle));
+            foreach (Controls.Combos.ComboItem oItem in cmb_FuelType.Items)
+                if (oItem.ID == oCar.FuelType) cmb_FuelType.SelectedItem = oItem;
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace MyGarage.Forms.Dialogue
         private ComboBox cmb_Vehicle;
         private ComboBox cmb_Status;
         private ComboBox cmb_Priority;
-        private TextBox txt_Category;
+        private ComboBox cmb_Category;
         private CalvoVex.DatePicker.DatePicker dt_Start;
         private CalvoVex.DatePicker.DatePicker dt_DueBy;
         private CalvoVex.DatePicker.DatePicker dt_Completed;
@@ -62,7 +62,11 @@ namespace MyGarage.Forms.Dialogue
                 new Controls.Combos.ComboItem("Low", (int)TASK_PRIORITIES.LOW, null),
                 new Controls.Combos.ComboItem("High", (int)TASK_PRIORITIES.HIGH, null),
                 new Controls.Combos.ComboItem("Urgent", (int)TASK_PRIORITIES.URGENT, null) }, (int)_Task.Priority);
-            txt_Category = AddText("Categories", _Task.Category);
+            // The category is one of the task categories, or a new one typed in (added on save).
+            cmb_Category = AddField("Category", new ComboBox());
+            foreach (BO.LUT_Item oCategory in General.CacheData.Instance.TaskCategories)
+                cmb_Category.Items.Add(oCategory.Description);
+            cmb_Category.Text = _Task.Category;
             dt_Start = AddDate("Started", _Task.DateStamp);
             dt_DueBy = AddDate("Due by", _Task.DueBy);
             dt_Completed = AddDate("Completed", _Task.DateCompleted);
@@ -100,7 +104,7 @@ namespace MyGarage.Forms.Dialogue
             }
             mobj_Task.Status = (TASK_STATUS)ComboID(cmb_Status);
             mobj_Task.Priority = (TASK_PRIORITIES)ComboID(cmb_Priority);
-            mobj_Task.Category = txt_Category.Text;
+            mobj_Task.Category = cmb_Category.Text.Trim();
             mobj_Task.DateStamp = dt_Start.Value;
             mobj_Task.DueBy = dt_DueBy.Value;
             mobj_Task.DateCompleted = dt_Completed.Value;
@@ -118,6 +122,11 @@ namespace MyGarage.Forms.Dialogue
         protected override void Saved(bool IsNew)
         {
             mobj_ChangedData.Append(new DCItem(DataChangeTypes.Task, mobj_Task.ID, mobj_Task, IsNew, false));
+            if (mobj_Task.Category != "" && !cmb_Category.Items.Contains(mobj_Task.Category))
+            {
+                new BO.LUT_Item { LUT_Type = LUT_TYPES.LUT_TYPE_CATEGORY, Description = mobj_Task.Category }.Save();
+                mobj_ChangedData.Append(new DCItem(DataChangeTypes.Config));
+            }
         }
 
         protected override void Deleted(bool IsNew)

@@ -50,9 +50,10 @@ namespace MyGarage.Forms.RHS
             uc_FuelTable.Fuels = Fuels;
             uc_FuelTrend.Fuels = Fuels;
 
-            // Monthly data becomes stale after a reload; clearing the flag makes the next visit to
-            // that tab rebind it.
+            // Monthly and chart data become stale after a reload; clearing the flags makes the next
+            // visit to those tabs rebind them.
             mb_Loaded_Monthly = false;
+            mb_Loaded_Charts = false;
 
             // The charts are rebuilt at once only when their tab is showing, since a hidden tab is
             // filled on first selection.

@@ -58,5 +58,20 @@ namespace MyGarage.Controls.Window.MPGTrend
             uc_Trend.Visible = b_Any;
             uc_Trend.Refresh();
         }
+
+        /// <summary>
+        /// A fuel change draws the trend again from the stored purchases.
+        /// </summary>
+        public override void UpdateFromDataChanged(DataChanged.DCItems DCItems)
+        {
+            foreach (DataChanged.DCItem oItem in DCItems)
+            {
+                if (oItem.ChangeType == DataChanged.DataChangeTypes.Fuel)
+                {
+                    LoadData();
+                    return;
+                }
+            }
+        }
     }
 }
