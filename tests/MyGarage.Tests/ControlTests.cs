@@ -384,6 +384,77 @@ namespace MyGarage.Tests
         }
 
         [Fact]
+        public void The_Insurance_section_narrows_to_a_vehicle_and_an_insurer_opens_with_its_number_of_policies()
+        {
+            BO.Contact oInsurer = new BO.Contact { ListName = "Insurer " + Helpers.NewReg() };
+            oInsurer.Save();
+            List<BO.InsurancePolicy> o_Policies = new List<BO.InsurancePolicy>();
+            foreach (BO.Vehicle oCar in new[] { Helpers.NewCar(), Helpers.NewCar() })
+            {
+                BO.InsurancePolicy oPolicy = new BO.InsurancePolicy(0) { InsurerID = oInsurer.ID, PolicyNumber = oCar.Registration, StartDate = DateTime.Today, Expires = DateTime.Today.AddYears(1) };
+                oPolicy.CarPolicies.NewCarPolicy(oCar.ID);
+                oPolicy.Save();
+                o_Policies.Add(oPolicy);
+            }
+            MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Insurance);
+            Forms.RHS.Insurance oPanel = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Insurance>().Single();
+            BO.Filter.Filter oFilter = oPanel.InsurancePolicies.Filter;
+            oFilter.FilterByVehicle = true;
+            oFilter.VehicleID = o_Policies[0].CarPolicies.Single().CarID;
+            Assert.True(Helpers.WaitFor(() => oPanel.InsurancePolicies.Count == 1 && oPanel.InsurancePolicies[0].ID == o_Policies[0].ID), "the vehicle's policy only");
+            Helpers.Private(oPanel, "uc_PolicyTable_PolicySelected", null, o_Policies[0].ID);
+            Assert.True(Helpers.Find<CheckBox>(oPanel, "chk_ActiveOnly").Visible);
+            oFilter.FilterByVehicle = false;
+
+            BO.Insurer oBO = new BO.Insurer();
+            oBO.Load(oInsurer.ID);
+            TreeView.ViewNode oNode = new TreeView.ViewNode(new TreeView.Insurer(oBO));
+            Forms.NaviPanel.Navi_Tree oNavi = new Forms.NaviPanel.Navi_Tree();
+            oNavi.BuildMenu(oNode);
+            string s_Shown = null;
+            Helpers.Answer<Forms.Dialogue.Insurer>(_D =>
+            {
+                Label lbl = Helpers.Find<Label>(_D, "lbl_NumPolicies");
+                if (_D.ClientRectangle.Contains(_D.PointToClient(lbl.PointToScreen(System.Drawing.Point.Empty)))) s_Shown = lbl.Text;
+                _D.DialogResult = DialogResult.Cancel;
+            });
+            Helpers.Find<System.Windows.Forms.TreeView>(oNavi, "tv_Main").ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
+            Assert.Equal("2", s_Shown);
+        }
+
+        [Fact]
+        public void An_owner_added_on_a_cars_empty_owners_tab_is_that_cars_with_the_distance_driven()
+        {
+            Helpers.NewCar();
+            BO.Vehicle oCar = Helpers.NewCar();
+            Helpers.NewCar();
+            Controls.Window.OwnersTable oTable = new Controls.Window.OwnersTable();
+            using (Host(oTable))
+            {
+                BO.Owners oOwners = new BO.Owners();
+                oOwners.Load(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE);
+                oTable.Owners = oOwners;
+                DataChanged.DCItems oChanged = null;
+                oTable.OnDataChanged += (_S, _Items) => oChanged = _Items;
+                Helpers.Answer<Forms.Dialogue.OwnerDetail>(_D =>
+                {
+                    Helpers.Field<CalvoVex.DatePicker.DatePicker>(_D, "Date from").Value = new DateTime(2010, 1, 1);
+                    Helpers.Field<CalvoVex.NumberBox.NumberBox>(_D, MyGCore.LabelText.Odometer + " from").Amount = 1000;
+                    Helpers.Field<CalvoVex.NumberBox.NumberBox>(_D, MyGCore.LabelText.Odometer + " to").Amount = 4500;
+                    _D.DoSave();
+                });
+                Helpers.Private(oTable, "cmd_Add_Click", null, EventArgs.Empty);
+                oTable.UpdateFromDataChanged(oChanged);
+                DataGridViewRow oRow = Helpers.OfType<DataGridView>(oTable).Rows.Cast<DataGridViewRow>().Single();
+                BO.Owner oSaved = new BO.Owner();
+                oSaved.Load((int)oRow.Cells[0].Value);
+                Assert.Equal(oCar.ID, oSaved.CarID);
+                Assert.Equal("3500 " + MyGCore.TypeText.DistanceTypeText(oCar.DistanceType), oRow.Cells[5].Value);
+            }
+        }
+
+        [Fact]
         public void The_odometer_draws_its_reading()
         {
             Controls.Component.Odometer oOdometer = new Controls.Component.Odometer { Value = 4711 };

@@ -191,13 +191,41 @@ namespace MyGarage.Tests
             {
                 Text(_D, "Policy number", "P-42");
                 Number(_D, "Premium", 300);
-                CheckedListBox lst = Helpers.Field<CheckedListBox>(_D, "Vehicles");
-                for (int i = 0; i < lst.Items.Count; i++)
-                    if (((Controls.Combos.ComboItem)lst.Items[i]).ID == oCar.ID) lst.SetItemChecked(i, true);
+                DataGridViewRow oRow = Helpers.Field<DataGridView>(_D, "Vehicles").Rows.Cast<DataGridViewRow>().Single(_R => (int)_R.Tag == oCar.ID);
+                oRow.Cells[0].Value = true;
+                oRow.Cells[2].Value = 5000;
             }), DataChangeTypes.InsurancePolicy, oPolicy.ID);
             BO.InsurancePolicy oBack = new BO.InsurancePolicy(oPolicy.ID);
             Assert.Equal(new object[] { "P-42", 300m }, new object[] { oBack.PolicyNumber, oBack.Premium });
-            Assert.Equal(oCar.ID, oBack.CarPolicies.Single().CarID);
+            Assert.Equal(new[] { oCar.ID, 5000 }, new[] { oBack.CarPolicies.Single().CarID, oBack.CarPolicies.Single().Mileage });
+        }
+
+        [Fact]
+        public void A_contact_added_in_the_contact_pick_is_listed_and_returned_and_the_vehicles_contacts_are_offered()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            BO.Contact oKeeper = new BO.Contact { ListName = "Keeper " + oCar.Registration };
+            oKeeper.Save();
+            new BO.Owner { CarID = oCar.ID, ContactID = oKeeper.ID, OwnerNumber = 1, DateFrom = new DateTime(2001, 1, 1) }.Save();
+            new BO.Filter.Filter(FILTER_TYPES.CONTACTS) { Name = "Garages " + oCar.Registration }.Save();
+            CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_CONTACT);
+            string s_New = "Added " + oCar.Registration;
+            string[] a_Filters = null;
+            RO.Contact[] a_ForCar = null;
+            Helpers.Answer<Forms.Popup.SelectContact>(_P =>
+            {
+                ComboBox cmb = Helpers.Find<ComboBox>(_P, "cmb_Filter");
+                a_Filters = cmb.Items.Cast<object>().Select(_I => cmb.GetItemText(_I)).ToArray();
+                cmb.SelectedItem = cmb.Items.Cast<object>().Single(_I => cmb.GetItemText(_I) == "~Contacts for this vehicle~");
+                a_ForCar = Helpers.Find<ListBox>(_P, "lst_Contacts").Items.Cast<RO.Contact>().ToArray();
+                Helpers.Answer<ContactDetails>(_D => { Text(_D, "List name", s_New); _D.DoSave(); });
+                Helpers.Private(_P, "cmd_Add_Click", null, EventArgs.Empty);
+                _P.DialogResult = DialogResult.OK;
+            });
+            int i_Picked = new Forms.Popup.SelectContact().GetSelection(0, oCar.ID);
+            Assert.Contains("Garages " + oCar.Registration, a_Filters);
+            Assert.Equal(new[] { oKeeper.ID }, a_ForCar.Select(_C => _C.ID));
+            Assert.Equal(s_New, CacheData.Instance.get_ROContact(i_Picked).ListName);
         }
 
         [Fact]

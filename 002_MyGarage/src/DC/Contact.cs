@@ -36,6 +36,27 @@ namespace MyGarage.DC
 		}
 
 		/// <summary>
+		/// The contacts a vehicle's records name, in name order: its owner, its previous owners, who
+		/// did its tasks, the suppliers of its and its tasks' costs, and its policies' insurers.
+		/// </summary>
+		public DataTable FetchIDs(int i_CarID)
+		{
+			SqlCommand oCommand = new SqlCommand("Select ContactID,ListName,Categories from Contacts where Deleted = 0 AND ContactID IN ("
+				+ "Select OwnerContactID from Cars where CarID = @CarID"
+				+ " UNION Select ContactID from Owners where Deleted = 0 AND CarID = @CarID"
+				+ " UNION Select ActionByContactID from Tasks where Deleted = 0 AND CarID = @CarID"
+				+ " UNION Select SupplierContactID from Costs where Deleted = 0 AND ((ParentType = @Vehicle AND ParentID = @CarID)"
+				+ " OR (ParentType = @Task AND ParentID IN (Select TaskID from Tasks where CarID = @CarID)))"
+				+ " UNION Select InsurerID from InsurancePolicies where PolicyID IN (Select PolicyID from VehiclePolicies where Deleted = 0 AND CarID = @CarID)"
+				+ ") order by ListName asc");
+			oCommand.Parameters.AddWithValue("@CarID", i_CarID);
+			oCommand.Parameters.AddWithValue("@Vehicle", (int)PARENT_TYPES.PARENT_TYPE_VEHICLE);
+			oCommand.Parameters.AddWithValue("@Task", (int)PARENT_TYPES.PARENT_TYPE_TASK);
+			DataSet oData = DBConnection.Instance.FetchData(oCommand);
+			return oData == null ? null : oData.Tables[0];
+		}
+
+		/// <summary>
 		/// Number of insurance policies held with this contact (as insurer).
 		/// </summary>
 		public int PolicyCount(int i_ID)

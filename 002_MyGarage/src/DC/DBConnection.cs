@@ -83,7 +83,7 @@ namespace MyGarage.DC
         #endregion
 
         #region private functions
-        private DataSet FetchData(SqlCommand oCommand)
+        internal DataSet FetchData(SqlCommand oCommand)
         {
             // Errors raised here are only written to the console and turn into a null result;
             // LastSQLError is cleared here but is never set here.

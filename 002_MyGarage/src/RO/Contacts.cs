@@ -36,7 +36,8 @@ namespace MyGarage.RO
         public void Load()
         {
             Clear();
-            DataTable oTable = new MyGarage.DC.Contact().FetchIDs(mobj_Filter.IncludeDeleted);
+            // A filter by vehicle lists the contacts that vehicle's records name.
+            DataTable oTable = mobj_Filter.FilterByVehicle ? new MyGarage.DC.Contact().FetchIDs(mobj_Filter.VehicleID) : new MyGarage.DC.Contact().FetchIDs(mobj_Filter.IncludeDeleted);
             if (oTable == null) return;
             string[] a_Cats = mobj_Filter.FilterByCarCategories ? mobj_Filter.SelectedCarCategories.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries) : new string[0];
             foreach (DataRow oRow in oTable.Rows)

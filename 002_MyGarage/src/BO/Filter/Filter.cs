@@ -17,6 +17,14 @@ namespace MyGarage.BO.Filter
             FilterType = _FilterType;
         }
 
+        /// <summary>
+        /// Its name, as the lists that offer saved filters show it.
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
+        }
+
         public bool FilterByVehicle
         {
             get { return GetValueBool("FilterByVehicle"); }

@@ -34,7 +34,7 @@ namespace MyGarage.Controls.Window
 			set
 			{
 				mobj_Owners = value;
-				if (value != null && value.Count > 0) mi_CarID = value[0].CarID;
+				if (value != null) mi_CarID = value.CarID;
 				Refresh();
 			}
 		}
@@ -54,7 +54,7 @@ namespace MyGarage.Controls.Window
 			grd.Rows.Clear();
 			if (mobj_Owners == null) return;
 			foreach (Owner oOwner in mobj_Owners)
-				grd.Rows.Add(oOwner.ID, oOwner.ContactName, oOwner.DateFrom, oOwner.DateTo.Year > 1900 ? (object)oOwner.DateTo : null, oOwner.Duration, oOwner.DistanceString);
+				grd.Rows.Add(oOwner.ID, oOwner.ContactName, oOwner.DateFrom, oOwner.DateTo.Year > 1900 ? (object)oOwner.DateTo : null, oOwner.Duration, oOwner.DistanceDriven + " " + oOwner.DistanceString);
 		}
 
 		private void cmd_Add_Click(object sender, EventArgs e)

@@ -55,7 +55,8 @@ namespace MyGarage.Forms.Dialogue
             }
             txt_Item = AddText("Item", _Cost.Item);
             dt_Date = AddDate("Date", _Cost.DateStamp);
-            uc_Supplier = AddContact("Supplier", _Cost.SupplierContactID);
+            uc_Supplier = AddContact("Supplier", _Cost.SupplierContactID, _Cost.ParentType == PARENT_TYPES.PARENT_TYPE_TASK ? _Cost.ParentTask.VehicleID
+                : _Cost.ParentType == PARENT_TYPES.PARENT_TYPE_VEHICLE ? _Cost.ParentID : 0);
             txt_SupplierCode = AddText("Supplier's code", _Cost.SupplierCode);
             cmb_CostType = AddCombo("Type", LookupItems(General.CacheData.Instance.CostTypes, "(none)"), _Cost.CostType);
             txt_Quantity = AddNumber("Quantity", (decimal)_Cost.Quantity, 2, "");

@@ -18,7 +18,7 @@ namespace MyGarage.Forms.Dialogue
         private CalvoVex.DatePicker.DatePicker dt_Start;
         private CalvoVex.DatePicker.DatePicker dt_Expires;
         private CalvoVex.NumberBox.NumberBox txt_Premium;
-        private CheckedListBox lst_Vehicles;
+        private DataGridView grd_Vehicles;
         private TextBox txt_Notes;
 
         private BO.InsurancePolicy mobj_Policy
@@ -50,9 +50,16 @@ namespace MyGarage.Forms.Dialogue
             dt_Start = AddDate("Starts", _Policy.StartDate);
             dt_Expires = AddDate("Expires", _Policy.Expires);
             txt_Premium = AddMoney("Premium", _Policy.Premium);
-            lst_Vehicles = AddField("Vehicles", new CheckedListBox { Height = 90, CheckOnClick = true });
+            // Each vehicle, ticked when covered, with the mileage the policy allows it.
+            grd_Vehicles = AddField("Vehicles", new DataGridView { Height = 110, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill });
+            grd_Vehicles.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "Covered", FillWeight = 40 });
+            grd_Vehicles.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Vehicle", ReadOnly = true });
+            grd_Vehicles.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Mileage limit", ValueType = typeof(int), FillWeight = 50 });
             foreach (Controls.Combos.ComboItem oCar in VehicleItems())
-                lst_Vehicles.Items.Add(oCar, _Policy.CarPolicies.Exists(_V => _V.CarID == oCar.ID));
+            {
+                BO.VehiclePolicy oCovered = _Policy.CarPolicies.Find(_V => _V.CarID == oCar.ID);
+                grd_Vehicles.Rows[grd_Vehicles.Rows.Add(oCovered != null, oCar.ToString(), oCovered == null ? 0 : oCovered.Mileage)].Tag = oCar.ID;
+            }
             txt_Notes = AddNotes("Notes", _Policy.Notes);
             b_Loaded = true;
             return ShowDialog();
@@ -68,14 +75,19 @@ namespace MyGarage.Forms.Dialogue
             mobj_Policy.Expires = dt_Expires.Value;
             mobj_Policy.Premium = txt_Premium.Amount;
             mobj_Policy.Notes = txt_Notes.Text;
-            // Vehicles ticked are added; those no longer ticked are taken off the policy.
-            for (int i = 0; i < lst_Vehicles.Items.Count; i++)
+            // Vehicles ticked are added with their mileage limit; those no longer ticked are taken
+            // off the policy.
+            grd_Vehicles.EndEdit();
+            foreach (DataGridViewRow oRow in grd_Vehicles.Rows)
             {
-                int i_CarID = ((Controls.Combos.ComboItem)lst_Vehicles.Items[i]).ID;
+                int i_CarID = (int)oRow.Tag;
                 BO.VehiclePolicy oCar = mobj_Policy.CarPolicies.Find(_V => _V.CarID == i_CarID);
-                if (lst_Vehicles.GetItemChecked(i) && oCar == null)
-                    mobj_Policy.CarPolicies.NewCarPolicy(i_CarID);
-                else if (!lst_Vehicles.GetItemChecked(i) && oCar != null)
+                if (Convert.ToBoolean(oRow.Cells[0].Value))
+                {
+                    if (oCar == null) oCar = mobj_Policy.CarPolicies.NewCarPolicy(i_CarID);
+                    oCar.Mileage = Convert.ToInt32(oRow.Cells[2].Value ?? 0);
+                }
+                else if (oCar != null)
                 {
                     if (!oCar.IsNew) oCar.Delete();
                     mobj_Policy.CarPolicies.Remove(oCar);

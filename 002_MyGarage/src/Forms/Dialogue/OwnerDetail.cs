@@ -41,7 +41,7 @@ namespace MyGarage.Forms.Dialogue
         {
             mobj_Owner = _Owner;
             cmb_Vehicle = AddCombo("Vehicle", VehicleItems(), _Owner.CarID);
-            uc_Owner = AddContact("Owner", _Owner.ContactID);
+            uc_Owner = AddContact("Owner", _Owner.ContactID, _Owner.CarID);
             txt_OwnerNumber = AddNumber("Owner number", _Owner.OwnerNumber, 0, "");
             dt_From = AddDate("Date from", _Owner.DateFrom);
             txt_MileageFrom = AddNumber(LabelText.Odometer + " from", _Owner.DistanceFrom, 0, "");

@@ -119,13 +119,17 @@ namespace MyGarage.Forms.Dialogue
 		}
 
 		/// <summary>
-		/// Brings the dialog's own controls in front of the field table.
+		/// Brings the dialog's own controls in front of the field table; those placed beyond its
+		/// width go to the button bar, in their order from the left, where they are seen.
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
-			foreach (Control oControl in new List<Control>(Controls.Cast<Control>()))
+			foreach (Control oControl in Controls.Cast<Control>().OrderByDescending(_C => _C.Left).ToList())
 				if (oControl != tbl_Fields && oControl != pnl_Buttons && oControl != lbl_Error)
-					oControl.BringToFront();
+				{
+					if (oControl.Left >= ClientSize.Width) pnl_Buttons.Controls.Add(oControl);
+					else oControl.BringToFront();
+				}
 			base.OnLoad(e);
 		}
 
@@ -240,12 +244,14 @@ namespace MyGarage.Forms.Dialogue
 				yield return new Controls.Combos.ComboItem(oItem.Description, oItem.ID, oItem);
 		}
 
-		protected Controls.Component.ContactSelection AddContact(string s_Caption, int i_ContactID)
+		protected Controls.Component.ContactSelection AddContact(string s_Caption, int i_ContactID, int i_VehicleID)
 		{
 			Controls.Component.ContactSelection uc = new Controls.Component.ContactSelection();
 			uc.Height = 26;
 			AddField(s_Caption, uc);
 			uc.ContactID = i_ContactID;
+			// The pick can offer the contacts of the record's vehicle.
+			uc.VehicleID = i_VehicleID;
 			return uc;
 		}
 		#endregion

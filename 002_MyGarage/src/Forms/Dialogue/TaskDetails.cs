@@ -72,7 +72,7 @@ namespace MyGarage.Forms.Dialogue
             dt_Completed = AddDate("Completed", _Task.DateCompleted);
             txt_StartMileage = AddNumber("Start " + LabelText.Odometer, Math.Max(0, _Task.StartMileage), 0, "");
             txt_Mileage = AddNumber(LabelText.Odometer + " when done", _Task.Milage, 0, "");
-            uc_ActionBy = AddContact("Action by", _Task.ActionByContactID);
+            uc_ActionBy = AddContact("Action by", _Task.ActionByContactID, _Task.VehicleID);
             txt_Details = AddField("Details", new CalvoVex.RTF.RTFEditor());
             txt_Details.Height = 120;
             try { txt_Details.Rtf = _Task.Details; } catch { txt_Details.Text = _Task.Details; }

@@ -286,7 +286,7 @@ namespace MyGarage.Forms.NaviPanel
 		{
 			ViewNode oNode = e.Node as ViewNode;
 			if (oNode != null && oNode.TreeObject.MenuOption_Properties)
-				DoChange(General.Common.DoObjectProperties(oNode.ParentType, oNode.ID));
+				DoChange(Properties(oNode));
 		}
 
 		/// <summary>
@@ -332,7 +332,7 @@ namespace MyGarage.Forms.NaviPanel
 			AddMenu(o.MenuOption_AddOwner, "Add Owner", () => { BO.Owner oOwner = new BO.Owner(); oOwner.CarID = CarOf(_Node); Edit(PARENT_TYPES.PARENT_TYPE_OWNER, oOwner); });
 			AddMenu(o.MenuOption_GroupByYear, "Group by Year", () => { DCItems oItems = new DCItems(); oItems.Append(new DCItem(DataChangeTypes.GroupByYear)); DoChange(oItems); });
 			AddMenu(o.MenuOption_Refresh, "Refresh", () => Refresh());
-			AddMenu(o.MenuOption_Properties, "Properties", () => DoChange(General.Common.DoObjectProperties(_Type, i_ID)));
+			AddMenu(o.MenuOption_Properties, "Properties", () => DoChange(Properties(_Node)));
 		}
 
 		private void AddMenu(bool b_Show, string s_Text, Action _Action)
@@ -352,6 +352,20 @@ namespace MyGarage.Forms.NaviPanel
 				if (v != null && v.Type == ViewNodeTypes.CAR) return v.ID;
 			}
 			return 0;
+		}
+
+		/// <summary>
+		/// The node's dialog: an insurer's own (with its number of policies), or its parent type's.
+		/// </summary>
+		private static DCItems Properties(ViewNode _Node)
+		{
+			if (_Node.Type != ViewNodeTypes.INSURER)
+				return General.Common.DoObjectProperties(_Node.ParentType, _Node.ID);
+			using (Forms.Dialogue.Insurer frm = new Forms.Dialogue.Insurer())
+			{
+				frm.ShowDialog(_Node.ID);
+				return frm.ChangedData;
+			}
 		}
 
 		private void Edit(PARENT_TYPES _Type, object _BO)

@@ -251,6 +251,8 @@ namespace MyGarage.Forms.Popup
         {
             if (_ChangedItems.Count > 0)
             {
+                // The cached contacts hold the one just added or changed from here.
+                General.CacheData.Instance.DataChanged(_ChangedItems);
                 int iContactID = _ChangedItems[0].ChangeID;
                 if (this.cmb_Filter.SelectedValue != null)
                 {

@@ -27,7 +27,7 @@ namespace MyGarage.Forms.RHS
 			uc_PolicyTable.PolicySelected += new PolicySelectedEventHandler(uc_PolicyTable_PolicySelected);
 			uc_PolicyTable.OnDataChanged += new OnDataChanged_EventHandler(Control_OnDataChanged);
 			uc_PolicyCards.OnDataChanged += new OnDataChanged_EventHandler(Control_OnDataChanged);
-			mobj_Policies.Filter.On_FilterChanged += delegate { uc_PolicyTable.Policies = mobj_Policies; };
+			mobj_Policies.Filter.On_FilterChanged += delegate { mobj_Policies.Load(); uc_PolicyTable.Policies = mobj_Policies; };
 			Name = "Insurance";
 			Text = "Insurance";
 			Caption = "Insurance";
@@ -49,7 +49,10 @@ namespace MyGarage.Forms.RHS
 
 		private void uc_PolicyTable_PolicySelected(object source, int PolicyID)
 		{
-			uc_PolicyCards.SetFilter(INSURANCE_POLICY_FILTER.SPECIFIC, PolicyID);
+			// The cards show the chosen policy's insurer's policies, where "Current Policies" applies.
+			BO.InsurancePolicy oPolicy = mobj_Policies.Find(_P => _P.ID == PolicyID);
+			if (oPolicy != null)
+				uc_PolicyCards.SetFilter(INSURANCE_POLICY_FILTER.INSURER, oPolicy.InsurerID);
 		}
 
 		private void Control_OnDataChanged(object source, MyGarage.DataChanged.DCItems DCItems)
