@@ -455,6 +455,34 @@ namespace MyGarage.Tests
         }
 
         [Fact]
+        public void The_annual_distance_counts_no_unknown_start_and_draws_its_bars_beside_empty_years()
+        {
+            BO.Vehicle oCar = Helpers.NewCar(30000);
+            oCar.RegistrationDate = new DateTime(2019, 1, 1);
+            oCar.Save();
+            CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_VEHICLE);
+            for (int i = 0; i < 3; i++)
+                new BO.Fuel { CarID = oCar.ID, DateStamp = new DateTime(DateTime.Today.Year - 2 + i, 6, 1), Litres = 40, Price = 1.5m, Milage = 10000 + 9000 * i, FuelTypeID = 1, IsFull = true }.Save();
+            Controls.Window.AnnualDistanceChart oChart = new Controls.Window.AnnualDistanceChart();
+            using (Host(oChart))
+            {
+                oChart.Vehicle = oCar;
+                BO.AnnualDistanceData oYears = oChart.YearDistances();
+                // The year before the first reading has no known start.
+                Assert.Equal(0, oYears.Single(_Y => _Y.DateFrom.Year == DateTime.Today.Year - 3).Distance);
+                Assert.InRange(oYears.Single(_Y => _Y.DateFrom.Year == DateTime.Today.Year - 1).Distance, 8000, 10000);
+
+                CalvoVex.TrendChart.Chart oTrend = Helpers.OfType<CalvoVex.TrendChart.Chart>(oChart);
+                using (System.Drawing.Bitmap oImage = new System.Drawing.Bitmap(oTrend.Width, oTrend.Height))
+                {
+                    oTrend.DrawToBitmap(oImage, new System.Drawing.Rectangle(0, 0, oImage.Width, oImage.Height));
+                    System.Drawing.Color o_Bar = System.Drawing.Color.SteelBlue;
+                    Assert.Contains(Enumerable.Range(0, oImage.Width * oImage.Height), i => oImage.GetPixel(i % oImage.Width, i / oImage.Width).ToArgb() == o_Bar.ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void The_odometer_draws_its_reading()
         {
             Controls.Component.Odometer oOdometer = new Controls.Component.Odometer { Value = 4711 };

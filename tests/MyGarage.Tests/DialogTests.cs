@@ -246,13 +246,33 @@ namespace MyGarage.Tests
         public void A_price_guide_source_and_a_guide_from_it_are_saved()
         {
             BO.PriceGuideSource oSource = new BO.PriceGuideSource();
-            AssertItem(Save<Forms.Dialogue.PriceGuideSource>(PARENT_TYPES.PARENT_TYPE_PRICEGUIDESOURCE, oSource, _D => { Text(_D, "Name", "Classic Monthly"); Text(_D, "Value 1 caption", "Concours"); }), DataChangeTypes.PriceGuideSource, oSource.ID);
+            AssertItem(Save<Forms.Dialogue.PriceGuideSource>(PARENT_TYPES.PARENT_TYPE_PRICEGUIDESOURCE, oSource, _D =>
+            {
+                Text(_D, "Name", "Classic Monthly");
+                Text(_D, "Value 1 caption", "Concours");
+                Helpers.Field<CalvoVex.LineColourSelection>(_D, "Value 1 colour").Color = Color.Red;
+            }), DataChangeTypes.PriceGuideSource, oSource.ID);
+            BO.PriceGuideSource oSourceBack = new BO.PriceGuideSource();
+            oSourceBack.Load(oSource.ID);
+            Assert.Equal(Color.Red.ToArgb(), oSourceBack.ColourCondition1.ToArgb());
 
             BO.PriceGuide oGuide = new BO.PriceGuide { PriceGuideSourceID = oSource.ID };
             AssertItem(Save<PriceGuideDetails>(PARENT_TYPES.PARENT_TYPE_PRICEGUIDE, oGuide, _D => Text(_D, "Make / Model", "Mini 1000")), DataChangeTypes.PriceGuide, oGuide.ID);
             BO.PriceGuide oBack = new BO.PriceGuide();
             oBack.Load(oGuide.ID);
             Assert.Equal(new object[] { "Mini 1000", oSource.ID }, new object[] { oBack.MakeModel, oBack.PriceGuideSourceID });
+
+            // A vehicle is linked to the guide, in condition 2.5 of 3.
+            BO.Vehicle oCar = Helpers.NewCar();
+            Save<VehicleDetail>(PARENT_TYPES.PARENT_TYPE_VEHICLE, oCar, _D =>
+            {
+                ComboBox cmb = Helpers.Field<ComboBox>(_D, "Price guide");
+                cmb.SelectedItem = cmb.Items.Cast<Controls.Combos.ComboItem>().Single(_I => _I.ID == oGuide.ID);
+                Number(_D, "Condition (1 to 3)", 2.5m);
+            });
+            BO.Vehicle oLinked = new BO.Vehicle();
+            oLinked.Load(oCar.ID);
+            Assert.Equal(new[] { oGuide.ID, 250 }, new[] { oLinked.PriceGuideID, oLinked.PriceGuideCondition });
         }
     }
 }

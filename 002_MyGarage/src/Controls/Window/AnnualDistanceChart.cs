@@ -22,6 +22,8 @@ namespace MyGarage.Controls.Window
 			uc_Trend.Dock = System.Windows.Forms.DockStyle.Fill;
 			uc_Trend.ChartStyle = (int)ChartStyles.BAR_CHART;
 			uc_Trend.y_Format = "0";
+			// A year with no distance gets a stub, not a bar of no height.
+			uc_Trend.ShowZeroValues = true;
 			Controls.Add(uc_Trend);
 			TitleButton cmd_Settings = Grids.NewButton(this, TitleButton.IconNames.icon_Settings, "Settings", 0);
 			cmd_Settings.Click += new EventHandler(cmd_Settings_Click);
@@ -51,6 +53,10 @@ namespace MyGarage.Controls.Window
 				if (oPoint.DateTo > DateTime.Now) oPoint.DateTo = DateTime.Now.Date;
 				oPoint.OdometerFrom = General.Common.GuessOdometerAtDate(mobj_Vehicle.ID, oPoint.DateFrom);
 				oPoint.OdometerTo = General.Common.GuessOdometerAtDate(mobj_Vehicle.ID, oPoint.DateTo);
+				// A start of 0 after the registration is an unknown reading (none within two
+				// years), not a reading of 0: the year gets no distance.
+				if (oPoint.OdometerFrom == 0 && oPoint.DateFrom >= mobj_Vehicle.RegistrationDate)
+					oPoint.OdometerFrom = oPoint.OdometerTo;
 				oData.Add(oPoint);
 			}
 			return oData;

@@ -18,6 +18,10 @@ namespace MyGarage.Forms.Dialogue
         private TextBox txt_ValueDescription2;
         private TextBox txt_ValueDescription3;
         private TextBox txt_Notes;
+        private CalvoVex.LineColourSelection uc_Colour1;
+        private CalvoVex.LineColourSelection uc_Colour2;
+        private CalvoVex.LineColourSelection uc_Colour3;
+        private PictureBox pic_Picture;
 
         private BO.PriceGuideSource mobj_Source
         {
@@ -47,6 +51,15 @@ namespace MyGarage.Forms.Dialogue
             txt_ValueDescription1 = AddText("Value 1 description", _Source.ValueDescription1);
             txt_ValueDescription2 = AddText("Value 2 description", _Source.ValueDescription2);
             txt_ValueDescription3 = AddText("Value 3 description", _Source.ValueDescription3);
+            uc_Colour1 = AddField("Value 1 colour", new CalvoVex.LineColourSelection { Color = _Source.ColourCondition1 });
+            uc_Colour2 = AddField("Value 2 colour", new CalvoVex.LineColourSelection { Color = _Source.ColourCondition2 });
+            uc_Colour3 = AddField("Value 3 colour", new CalvoVex.LineColourSelection { Color = _Source.ColourCondition3 });
+            pic_Picture = AddField("Picture", new PictureBox { Height = 90, SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle, Image = _Source.Picture });
+            AddField("", new Button { Text = "Choose a picture file..." }).Click += delegate
+            {
+                using (OpenFileDialog dlg = new OpenFileDialog { Filter = "Images|*.jpg;*.jpeg;*.png;*.bmp;*.gif|All files|*.*" })
+                    if (dlg.ShowDialog(this) == DialogResult.OK) pic_Picture.Image = new System.Drawing.Bitmap(dlg.FileName);
+            };
             txt_Notes = AddNotes("Notes", _Source.Notes);
             b_Loaded = true;
             return ShowDialog();
@@ -62,6 +75,10 @@ namespace MyGarage.Forms.Dialogue
             mobj_Source.ValueDescription2 = txt_ValueDescription2.Text;
             mobj_Source.ValueDescription3 = txt_ValueDescription3.Text;
             mobj_Source.Notes = txt_Notes.Text;
+            mobj_Source.ColourCondition1 = uc_Colour1.Color;
+            mobj_Source.ColourCondition2 = uc_Colour2.Color;
+            mobj_Source.ColourCondition3 = uc_Colour3.Color;
+            mobj_Source.Picture = pic_Picture.Image;
         }
 
         protected override void Saved(bool IsNew)

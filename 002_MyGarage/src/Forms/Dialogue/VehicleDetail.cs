@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using MyGarage.DataChanged;
 using MyGCore;
@@ -58,6 +59,8 @@ namespace MyGarage.Forms.Dialogue
         private ComboBox cmb_FuelType;
         private ComboBox cmb_TaxationClass;
         private Controls.Combos.cbo_DistanceTypes cbo_Distance;
+        private ComboBox cmb_PriceGuide;
+        private CalvoVex.NumberBox.NumberBox txt_Condition;
 
         private BO.Vehicle mobj_Car
         {
@@ -133,6 +136,19 @@ namespace MyGarage.Forms.Dialogue
             cmb_TaxationClass = AddCombo("Taxation class", o_Classes, _Car.TaxationClass);
             cbo_Distance = AddField("Distance units", new Controls.Combos.cbo_DistanceTypes());
             cbo_Distance.SelectedDistanceType = _Car.DistanceType;
+            // The price guide the Value tab values the car by, and its condition there (1 to 3,
+            // stored as 100 to 300).
+            List<Controls.Combos.ComboItem> o_Guides = new List<Controls.Combos.ComboItem> { new Controls.Combos.ComboItem("(none)", 0, null) };
+            System.Data.DataTable oSources = new DC.PriceGuideSource().FetchIDs();
+            for (int i = 0; oSources != null && i < oSources.Rows.Count; i++)
+            {
+                BO.PriceGuides oGuides = new BO.PriceGuides();
+                oGuides.Load(DBFunctions.GetField_Int32(oSources.Rows[i][0]));
+                foreach (BO.PriceGuide oGuide in oGuides)
+                    o_Guides.Add(new Controls.Combos.ComboItem(oGuide.ListName, oGuide.ID, oGuide));
+            }
+            cmb_PriceGuide = AddCombo("Price guide", o_Guides, _Car.PriceGuideID);
+            txt_Condition = AddNumber("Condition (1 to 3)", _Car.PriceGuideCondition / 100m, 1, "");
             b_Loaded = true;
             return ShowDialog();
         }
@@ -186,6 +202,8 @@ namespace MyGarage.Forms.Dialogue
             mobj_Car.FuelType = ComboID(cmb_FuelType);
             mobj_Car.TaxationClass = ComboID(cmb_TaxationClass);
             mobj_Car.DistanceType = cbo_Distance.SelectedDistanceType;
+            mobj_Car.PriceGuideID = ComboID(cmb_PriceGuide);
+            mobj_Car.PriceGuideCondition = (int)(txt_Condition.Amount * 100);
         }
 
         protected override void Saved(bool IsNew)
