@@ -11,7 +11,7 @@ standin_start "$data/Cars.db"
 trap standin_stop EXIT
 out=tests/MyGarage.Tests/bin/Debug/net48
 set +e
-(cd "$out" && xvfb-run -a mono xunit.console.exe MyGarage.Tests.dll) | tee "$data/tests.log" | grep -v '^<Band\|^$'
+(cd "$out" && xvfb-run -a mono xunit.console.exe MyGarage.Tests.dll -noappdomain) | tee "$data/tests.log" | grep -v '^<Band\|^$'
 rc=${PIPESTATUS[0]}
 set -e
 # One closing line: "N passed, N failed".
