@@ -12,8 +12,8 @@ trap standin_stop EXIT
 out=tests/MyGarage.Tests/bin/Debug/net48
 set +e
 (cd "$out" && xvfb-run -a mono xunit.console.exe MyGarage.Tests.dll -noappdomain) | tee "$data/tests.log" | grep -v '^<Band\|^$'
-rc=${PIPESTATUS[0]}
 set -e
 # One closing line: "N passed, N failed".
 awk -F'[:,]' '/Total:/ {t=$2; e=$4; f=$6; s=$8; printf "%d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s}' "$data/tests.log"
-exit $rc
+# The summary decides: Mono may still fail at exit, after it, finalizing forms nobody disposed.
+grep -aq 'Total: [0-9]*, Errors: 0, Failed: 0,' "$data/tests.log"

@@ -182,11 +182,12 @@ namespace MyGarage.Reps
                         SQL.Append(" AND Cars.CarID = " + SelectionID.ToString());
                     if (SelectionType == ExpenCarSelectionType.CarFilter)
                     {
-                        // This branch uses Filter.CarCategoryIDs, not the FilteredCars list that
-                        // the fuel query uses. The closing "0" is appended here as well, so the
-                        // string is expected to end with a comma.
+                        // This branch uses Filter.CarCategoryIDs (the cars of the filter's car
+                        // categories, "1,2"), not the FilteredCars list that the fuel query uses;
+                        // an empty list (no categories) leaves the cars unrestricted, as in
+                        // DC/Fuel.
                         sCarIDs = Filter.CarCategoryIDs;
-                        SQL.Append(" AND Cars.CarID in( " + sCarIDs + "0)");
+                        SQL.Append(sCarIDs.Length > 0 ? " AND Cars.CarID in( " + sCarIDs + ")" : "");
                     }
                 }
                 else
@@ -205,7 +206,7 @@ namespace MyGarage.Reps
                     if (SelectionType == ExpenCarSelectionType.CarFilter)
                     {
                         sCarIDs = Filter.CarCategoryIDs;
-                        SQL.Append(" AND Cars.CarID in( " + sCarIDs + "0)");
+                        SQL.Append(sCarIDs.Length > 0 ? " AND Cars.CarID in( " + sCarIDs + ")" : "");
                     }
 
                     // Every column that is not summed has to appear in the GROUP BY, or SQL Server
@@ -238,7 +239,7 @@ namespace MyGarage.Reps
                 if (SelectionType == ExpenCarSelectionType.CarFilter)
                 {
                     sCarIDs = Filter.CarCategoryIDs;
-                    SQL.Append(" AND Cars.CarID in( " + sCarIDs + "0)");
+                    SQL.Append(sCarIDs.Length > 0 ? " AND Cars.CarID in( " + sCarIDs + ")" : "");
                 }
 
                 this.PopulateFromTable(Conn.FetchDataTable(SQL.ToString()));
@@ -284,7 +285,7 @@ namespace MyGarage.Reps
                 if (SelectionType == ExpenCarSelectionType.CarFilter)
                 {
                     sCarIDs = Filter.CarCategoryIDs;
-                    SQL.Append(" AND Cars.CarID in( " + sCarIDs + "0)");
+                    SQL.Append(sCarIDs.Length > 0 ? " AND Cars.CarID in( " + sCarIDs + ")" : "");
                 }
                 this.PopulateFromTable(Conn.FetchDataTable(SQL.ToString()));
             }

@@ -33,6 +33,49 @@ namespace MyGarage.Controls.Window
 			BackColor = Color.White;
 		}
 
+		/// <summary>
+		/// Prints what the view shows through the print dialog.
+		/// </summary>
+		public void Print()
+		{
+			using (System.Drawing.Printing.PrintDocument oDoc = new System.Drawing.Printing.PrintDocument { DocumentName = Title })
+			using (PrintDialog dlg = new PrintDialog { Document = oDoc, UseEXDialog = true })
+			{
+				mi_PrintRow = -1;
+				oDoc.PrintPage += PrintPage;
+				if (dlg.ShowDialog(this) == DialogResult.OK) oDoc.Print();
+			}
+		}
+
+		private int mi_PrintRow = -1;
+
+		/// <summary>
+		/// One page: the title and heading lines on the first, then the column names and as many
+		/// rows as fit, each column the same width.
+		/// </summary>
+		internal void PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+		{
+			RectangleF r = e.MarginBounds;
+			float y = r.Top;
+			if (mi_PrintRow < 0)
+			{
+				e.Graphics.DrawString(Title, lbl_Title.Font, Brushes.Black, r.Left, y);
+				y += lbl_Title.Font.GetHeight(e.Graphics) * 1.5f;
+				e.Graphics.DrawString(HeadingText, Font, Brushes.Black, new RectangleF(r.Left, y, r.Width, r.Height));
+				y += e.Graphics.MeasureString(HeadingText, Font, (int)r.Width).Height;
+				mi_PrintRow = 0;
+			}
+			float f_Line = Font.GetHeight(e.Graphics) + 2, f_Width = r.Width / Math.Max(1, grd.Columns.Count);
+			using (Font oBold = new Font(Font, FontStyle.Bold))
+				for (int c = 0; c < grd.Columns.Count; c++)
+					e.Graphics.DrawString(grd.Columns[c].HeaderText, oBold, Brushes.Black, new RectangleF(r.Left + c * f_Width, y, f_Width, f_Line));
+			y += f_Line;
+			for (; mi_PrintRow < grd.Rows.Count && y + f_Line <= r.Bottom; mi_PrintRow++, y += f_Line)
+				for (int c = 0; c < grd.Columns.Count; c++)
+					e.Graphics.DrawString(Convert.ToString(grd.Rows[mi_PrintRow].Cells[c].FormattedValue), Font, Brushes.Black, new RectangleF(r.Left + c * f_Width, y, f_Width, f_Line));
+			e.HasMorePages = mi_PrintRow < grd.Rows.Count;
+		}
+
 		public string Title { get { return lbl_Title.Text; } }
 		public string HeadingText { get { return lbl_Headings.Text; } }
 		public DataGridView Grid { get { return grd; } }

@@ -45,6 +45,14 @@ namespace MyGarage.Controls.Window
 			uc_Costs.OnDataChanged += new OnDataChanged_EventHandler(Child_OnDataChanged);
 			TitleButton cmd_Edit = Grids.NewButton(this, TitleButton.IconNames.icon_Properties, "Properties", 0);
 			cmd_Edit.Click += new EventHandler(cmd_Edit_Click);
+			// The task's job sheet, as the vehicle header prints the vehicle's detail.
+			TitleButton cmd_Print = Grids.NewButton(this, TitleButton.IconNames.icon_Print, "Print job sheet", 1);
+			cmd_Print.Click += delegate
+			{
+				if (mobj_Task == null || mobj_Task.ID <= 0) return;
+				using (Forms.Dialogue.PrintData frm = new Forms.Dialogue.PrintData())
+					frm.ShowDialog(REPORT_DEFINITION.TASK_JOBSHEET, new object[] { mobj_Task.ID });
+			};
 			Caption = "Task Detail";
 			IconImage = Properties.Resources.gears;
 		}

@@ -15,7 +15,10 @@ namespace MyGarage.Forms.Dialogue
 		{
 			uc_Report = new Controls.Window.ReportView { Dock = DockStyle.Fill };
 			Button cmd_Close = new Button { Text = "Close", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+			Button cmd_Print = new Button { Text = "Print...", Dock = DockStyle.Bottom };
+			cmd_Print.Click += delegate { uc_Report.Print(); };
 			Controls.Add(uc_Report);
+			Controls.Add(cmd_Print);
 			Controls.Add(cmd_Close);
 			CancelButton = cmd_Close;
 			Size = new Size(700, 500);

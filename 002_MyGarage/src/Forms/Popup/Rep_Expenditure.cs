@@ -57,6 +57,8 @@ namespace MyGarage.Forms.Popup
             // Hidden until "Specific Vehicle" is chosen; opt_SpecificCar_CheckedChanged keeps the
             // two in step.
             cbo_SpecificVehicle.Visible = false;
+            // The vehicle the list starts on was chosen before its handler was attached.
+            mi_CarID = cbo_SpecificVehicle.SelectedVehicle.ID;
             
             // Replaces the fixed dates set by the designer with a default range covering the last
             // year.
@@ -139,12 +141,11 @@ namespace MyGarage.Forms.Popup
             String sql = "SELECT ID,Name FROM Filters WHERE Deleted = 0 and FilterType =" +
                          (int)FILTER_TYPES.VEHICLES + " ORDER BY Name asc";
 
-            // The DataSource is set before DisplayMember and ValueMember, so SelectedValue can
-            // give back the whole row until ValueMember is set; the cast then fails and the catch
-            // below sets 0.
-            cmb_CarFilter.DataSource = con.FetchDataTable(sql);
+            // DisplayMember and ValueMember are set before the DataSource, so the first filter,
+            // chosen as the list fills, already gives its ID.
             cmb_CarFilter.DisplayMember = "Name";
             cmb_CarFilter.ValueMember = "ID";
+            cmb_CarFilter.DataSource = con.FetchDataTable(sql);
         }
         //---------------------------------------------------------------------------		
         private void cmb_CarFilter_SelectedIndexChanged(object sender, EventArgs e)

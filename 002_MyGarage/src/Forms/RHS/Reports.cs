@@ -14,7 +14,10 @@ namespace MyGarage.Forms.RHS
 		{
 			FormSet = _Parent;
 			uc_Report = new Controls.Window.ReportView { Dock = DockStyle.Fill };
+			Button cmd_Print = new Button { Text = "Print...", Dock = DockStyle.Bottom };
+			cmd_Print.Click += delegate { uc_Report.Print(); };
 			Controls.Add(uc_Report);
+			Controls.Add(cmd_Print);
 			Name = "Reports";
 			Text = "Reports";
 			Caption = "Reports";
