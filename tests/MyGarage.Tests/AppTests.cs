@@ -123,6 +123,25 @@ namespace MyGarage.Tests
         }
 
         [Fact]
+        public void A_vehicle_restored_from_the_recycle_bin_is_back_in_the_Home_tree_and_the_options_name_the_activities()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            oCar.Delete();
+            MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Home);
+            Helpers.Private(frm, "mnu_RecycleBin_Click", null, System.EventArgs.Empty);
+            Controls.Window.RecycleBinGrid oBin = Helpers.OfType<Controls.Window.RecycleBinGrid>(frm.ActiveFormSet.RHSForm);
+            BO.RecycleBin oItems = (BO.RecycleBin)Helpers.PrivateField(oBin, "mobj_RecycleBin");
+            Helpers.OfType<Controls.Component.MyGGrid>(oBin).SelectByID(oItems.FindIndex(_I => _I.ParentType == PARENT_TYPES.PARENT_TYPE_VEHICLE && _I.ID == oCar.ID));
+            Helpers.Private(oBin, "cmd_Restore_Click", null, System.EventArgs.Empty);
+            Application.DoEvents();
+            Assert.Contains(((Navi_Home)frm.ActiveFormSet.NaviPanel).Cars, _C => _C.ID == oCar.ID);
+
+            CheckedListBox lst = Helpers.OfType<CheckedListBox>(new Controls.Component.ActivityEntryConfig());
+            Assert.DoesNotContain(lst.Items.Cast<object>(), _I => lst.GetItemText(_I).StartsWith("ACTIVITY_"));
+        }
+
+        [Fact]
         public void A_filter_saved_on_the_Vehicles_pane_is_offered_and_holds_on_the_Home_pane()
         {
             BO.Vehicle oSold = Helpers.NewCar();

@@ -42,6 +42,7 @@ namespace MyGarage.Tests
                 Helpers.Private(oStep, "o_FileOpen_FileOk", null, null);
                 Helpers.Click(_W, "cmd_Next", 6);
                 Helpers.Click(_W, "cmd_Finish");
+                Helpers.Click(_W, "cmd_Cancel");
             });
             return new Wizards.Wizards().RunImportWizard();
         }
@@ -50,28 +51,40 @@ namespace MyGarage.Tests
         public void A_vehicle_exported_with_its_records_imports_as_a_new_vehicle_with_the_same_records()
         {
             BO.Vehicle oCar = Helpers.NewCar(5000);
-            new BO.Fuel { CarID = oCar.ID, DateStamp = new DateTime(2021, 5, 1), Litres = 40, Price = 1.3m, Milage = 5100, FuelTypeID = 2, IsFull = true }.Save();
-            BO.Task oTask = new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Clutch" };
-            oTask.Save();
-            BO.Cost oCost = new BO.Cost(oTask.ID, PARENT_TYPES.PARENT_TYPE_TASK) { Item = "Clutch kit", Quantity = 1, Amount = 120, DateStamp = new DateTime(2021, 5, 2) };
-            oCost.Save();
-            new BO.Reminder(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Service" }.Save();
+            oCar.DistanceType = MyGCore.Enums.DISTANCE_TYPES.KMS;
+            oCar.FuelTankCapacity = 55;
+            oCar.Save();
             BO.Contact oContact = new BO.Contact { ListName = "Export Owner " + oCar.Registration };
             oContact.Save();
+            CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_CONTACT);
+            new BO.Fuel { CarID = oCar.ID, DateStamp = new DateTime(2021, 5, 1), Litres = 40, Price = 1.3m, Milage = 5100, FuelTypeID = 2, IsFull = true }.Save();
+            BO.Task oTask = new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Clutch", ActionByContactID = oContact.ID };
+            oTask.Save();
+            BO.Cost oCost = new BO.Cost(oTask.ID, PARENT_TYPES.PARENT_TYPE_TASK) { Item = "Clutch kit", Quantity = 1, Amount = 120, DateStamp = new DateTime(2021, 5, 2), SupplierContactID = oContact.ID };
+            oCost.Save();
+            new BO.Reminder(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Service" }.Save();
             new BO.Owner { CarID = oCar.ID, ContactID = oContact.ID, OwnerNumber = 1, DateFrom = new DateTime(2019, 1, 1) }.Save();
 
             string s_Folder = Path.Combine(Path.GetTempPath(), "export" + oCar.ID);
             Directory.CreateDirectory(s_Folder);
+            string s_Refused = null, s_Result = null;
             Helpers.Answer<Wizards.Export.ExportWizard>(_W =>
             {
                 Helpers.Click(_W, "cmd_Next");
                 Helpers.OfType<Controls.Component.VehicleSelection>(_W).RegistrationFilter = oCar.Registration;
                 Helpers.Click(_W, "cmd_Next");
+                Helpers.Find<TextBox>(_W, "txt_Folder").Text = "";
+                Helpers.AnswerMessage(_Text => s_Refused = _Text);
+                Helpers.Click(_W, "cmd_Next");
                 Helpers.Find<TextBox>(_W, "txt_Folder").Text = s_Folder;
                 Helpers.Click(_W, "cmd_Next", 2);
                 Helpers.Click(_W, "cmd_Finish");
+                s_Result = Helpers.Find<Label>(_W, "lbl_Result").Text;
+                Helpers.Click(_W, "cmd_Cancel");
             });
             Assert.True(new Wizards.Wizards().RunExportWizard());
+            Assert.False(string.IsNullOrWhiteSpace(s_Refused), "an empty folder is refused with a reason");
+            Assert.StartsWith("File saved to", s_Result);
             // The wizard joins folder and file with a backslash, as on Windows.
             string s_File = s_Folder + @"\" + oCar.Registration + ".MyGarageExport.dat";
             Assert.True(File.Exists(s_File));
@@ -80,7 +93,7 @@ namespace MyGarage.Tests
             Assert.True(i_NewID > 0 && i_NewID != oCar.ID);
             BO.Vehicle oNew = new BO.Vehicle();
             oNew.Load(i_NewID);
-            Assert.Equal(new object[] { oCar.Registration, oCar.Make, 5000 }, new object[] { oNew.Registration, oNew.Make, oNew.CurrentMilage });
+            Assert.Equal(new object[] { oCar.Registration, oCar.Make, 5000, MyGCore.Enums.DISTANCE_TYPES.KMS }, new object[] { oNew.Registration, oNew.Make, oNew.CurrentMilage, oNew.DistanceType });
 
             BO.Fuels oFuels = new BO.Fuels();
             oFuels.Load(i_NewID);
@@ -91,6 +104,7 @@ namespace MyGarage.Tests
             oNewTask.Load(oNewTask.ID, true, false);
             Assert.Equal("Clutch", oNewTask.Subject);
             Assert.Equal(new object[] { "Clutch kit", 120m }, new object[] { oNewTask.Costs.Single().Item, oNewTask.Costs.Single().Amount });
+            Assert.Equal(new[] { oContact.ListName, oContact.ListName }, new[] { oNewTask.ActionBy, oNewTask.Costs.Single().Supplier });
             BO.Reminders oReminders = new BO.Reminders();
             oReminders.Load(PARENT_TYPES.PARENT_TYPE_VEHICLE, i_NewID);
             Assert.Equal("Service", oReminders.Single().Subject);
@@ -149,6 +163,7 @@ namespace MyGarage.Tests
                 Helpers.Find<CheckBox>(_W, "chk_UseFileName").Checked = true;
                 Helpers.Click(_W, "cmd_Next");
                 Helpers.Click(_W, "cmd_Finish");
+                Helpers.Click(_W, "cmd_Cancel");
             });
             Assert.True(new Wizards.Wizards().RunBulkImageUpload(oGallery.ID, 0));
             Assert.Equal("Please select at least one file.", s_Message);

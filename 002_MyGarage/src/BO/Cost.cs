@@ -169,7 +169,12 @@ namespace MyGarage.BO
 		public int SupplierContactID
         {
             get { return MyProps.SupplierContactID; }
-            set { SetValue(ref MyProps.SupplierContactID, value); }
+            set
+            {
+                SetValue(ref MyProps.SupplierContactID, value);
+                // A supplier not named follows the contact (the import sets only the ID).
+                if (MyProps.Supplier == "" && value > 0) Supplier = Task.ContactName(value);
+            }
         }
 
 		/// <summary>

@@ -110,7 +110,26 @@ namespace MyGarage.BO
         public int ActionByContactID
         {
             get { return MyProps.ActionByContactID; }
-            set { SetValue(ref MyProps.ActionByContactID, value); }
+            set
+            {
+                SetValue(ref MyProps.ActionByContactID, value);
+                // A name not given follows the contact (the import sets only the ID).
+                if (MyProps.ActionBy == "" && value > 0) ActionBy = ContactName(value);
+            }
+        }
+
+        /// <summary>
+        /// The list name of the contact with this ID, from the cached contacts or else the store.
+        /// </summary>
+        internal static string ContactName(int i_ID)
+        {
+            RO.Contact oContact = General.CacheData.Instance.get_ROContact(i_ID);
+            if (oContact == null)
+            {
+                oContact = new RO.Contact();
+                oContact.Load(i_ID);
+            }
+            return oContact.ListName ?? "";
         }
 
         public string ActionBy

@@ -21,6 +21,8 @@ namespace MyGarage.Controls.Component
 			lst_Types.Location = new Point(0, 0);
 			lst_Types.Size = new Size(260, 340);
 			lst_Types.CheckOnClick = true;
+			// The names are shown through the Format handler below.
+			lst_Types.FormattingEnabled = true;
 			foreach (ACTIVITY_TYPES _Type in Enum.GetValues(typeof(ACTIVITY_TYPES)))
 				lst_Types.Items.Add(_Type);
 			lst_Types.Format += delegate (object s, ListControlConvertEventArgs e) { e.Value = e.ListItem.ToString().Replace("ACTIVITY_", "").Replace("_", " "); };

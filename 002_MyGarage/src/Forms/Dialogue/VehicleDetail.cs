@@ -123,8 +123,9 @@ namespace MyGarage.Forms.Dialogue
             txt_AmountPaid = AddMoney("Price paid", _Car.AmountPaid);
             txt_SoldFor = AddMoney("Sold for", _Car.SoldFor);
             txt_CurrentValue = AddMoney("Current value", _Car.CurrentValue);
-            txt_BHP = AddNumber("BHP", (decimal)_Car.BHP, 1, "");
-            txt_FuelTankCapacity = AddNumber("Tank capacity (litres)", (decimal)_Car.FuelTankCapacity, 1, "");
+            // Whole numbers, as the import reads them.
+            txt_BHP = AddNumber("BHP", (decimal)_Car.BHP, 0, "");
+            txt_FuelTankCapacity = AddNumber("Tank capacity (litres)", (decimal)_Car.FuelTankCapacity, 0, "");
             chk_Sold = AddCheck("Sold", _Car.Sold);
             chk_SORN = AddCheck(MyGCore.LabelText.SORN, _Car.SORN);
             chk_ExcludeMonitor = AddCheck("Do not monitor", _Car.ExcludeMonitor);

@@ -35,6 +35,8 @@ namespace MyGarage.Forms.RHS
 		{
 			this.FormSet = _Parent;
 			InitializeComponent();
+			// A restore is told to the whole program, like every other change.
+			this.uc_RecycleBin.OnDataChanged += delegate (object source, MyGarage.DataChanged.DCItems DCItems) { this.FormSet.MainForm.DataChanged(DCItems); };
 		}
 
 		#endregion	// Constructors

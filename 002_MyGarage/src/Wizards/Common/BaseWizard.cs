@@ -18,6 +18,7 @@ namespace MyGarage.Wizards.Common
         private Button cmd_Next;
         private Button cmd_Finish;
         private Button cmd_Cancel;
+        private bool mb_Finished;
 
         public BaseWizard()
         {
@@ -28,10 +29,18 @@ namespace MyGarage.Wizards.Common
             cmd_Next = new Button { Text = "Next >", Name = "cmd_Next" };
             cmd_Back = new Button { Text = "< Back", Name = "cmd_Back" };
             pnl_Buttons.Controls.AddRange(new Control[] { cmd_Cancel, cmd_Finish, cmd_Next, cmd_Back });
-            cmd_Cancel.Click += delegate { DoCancel(); };
+            // Once Finish has run, the last step stays to show what happened, and Close ends it.
+            cmd_Cancel.Click += delegate { if (mb_Finished) DialogResult = DialogResult.OK; else DoCancel(); };
             cmd_Back.Click += delegate { ShowStep(mi_Active - 1); };
             cmd_Next.Click += delegate { if (CheckValid()) NextStep(); };
-            cmd_Finish.Click += delegate { if (CheckValid()) { RunFinishProcess(); DialogResult = DialogResult.OK; } };
+            cmd_Finish.Click += delegate
+            {
+                if (!CheckValid()) return;
+                RunFinishProcess();
+                mb_Finished = true;
+                cmd_Finish.Enabled = cmd_Back.Enabled = false;
+                cmd_Cancel.Text = "Close";
+            };
             Controls.Add(pnl_Buttons);
             Controls.Add(lbl_Title);
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -66,7 +75,8 @@ namespace MyGarage.Wizards.Common
         {
             WizardStep oStep = ActiveStep;
             if (oStep == null || oStep.IsValid) return true;
-            MessageBox.Show(this, oStep.InvalidText, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            // A step that gives no reason is not shown as an empty message: it asks to be completed.
+            MessageBox.Show(this, oStep.InvalidText != "" ? oStep.InvalidText : "Please complete this step.", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return false;
         }
 

@@ -293,7 +293,7 @@ namespace MyGarage.Wizards.Export
             this.AddNode(_XML, carNode, "BodyNumber", vehicle.BodyNumber);
             this.AddNode(_XML, carNode, "HistoryNotes", vehicle.HistoryNotes);
             this.AddNode(_XML, carNode, "FuelTankCapacity", vehicle.FuelTankCapacity.ToString());
-            this.AddNode(_XML, carNode, "DistanceType", vehicle.FuelTankCapacity.ToString());
+            this.AddNode(_XML, carNode, "DistanceType", ((int)vehicle.DistanceType).ToString());
             this.AddNode(_XML, carNode, "TaxationClass", vehicle.TaxationClass.ToString());
             this.AddNode(_XML, carNode, "Emmissions", vehicle.Emmissions.ToString());
             this.AddNode(_XML, carNode, "KerbWeight", vehicle.KerbWeight.ToString());
