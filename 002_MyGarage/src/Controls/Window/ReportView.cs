@@ -43,7 +43,10 @@ namespace MyGarage.Controls.Window
 			{
 				mi_PrintRow = -1;
 				oDoc.PrintPage += PrintPage;
-				if (dlg.ShowDialog(this) == DialogResult.OK) oDoc.Print();
+				// With no printer the host's answer is shown, and the program goes on.
+				if (dlg.ShowDialog(this) == DialogResult.OK)
+					try { oDoc.Print(); }
+					catch (System.Drawing.Printing.InvalidPrinterException ex) { MessageBox.Show(this, ex.Message, Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }
 			}
 		}
 
