@@ -182,12 +182,8 @@ namespace MyGarage.Reps
                         SQL.Append(" AND Cars.CarID = " + SelectionID.ToString());
                     if (SelectionType == ExpenCarSelectionType.CarFilter)
                     {
-                        // This branch uses Filter.CarCategoryIDs (the cars of the filter's car
-                        // categories, "1,2"), not the FilteredCars list that the fuel query uses;
-                        // an empty list (no categories) leaves the cars unrestricted, as in
-                        // DC/Fuel.
-                        sCarIDs = Filter.CarCategoryIDs;
-                        SQL.Append(sCarIDs.Length > 0 ? " AND Cars.CarID in( " + sCarIDs + ")" : "");
+                        // The same cars as the fuel query: the filter's own cars (FilteredCars).
+                        SQL.Append(" AND Cars.CarID in( " + FilteredCarIDs + ")");
                     }
                 }
                 else
@@ -205,8 +201,7 @@ namespace MyGarage.Reps
                         SQL.Append(" AND Cars.CarID = " + SelectionID.ToString());
                     if (SelectionType == ExpenCarSelectionType.CarFilter)
                     {
-                        sCarIDs = Filter.CarCategoryIDs;
-                        SQL.Append(sCarIDs.Length > 0 ? " AND Cars.CarID in( " + sCarIDs + ")" : "");
+                        SQL.Append(" AND Cars.CarID in( " + FilteredCarIDs + ")");
                     }
 
                     // Every column that is not summed has to appear in the GROUP BY, or SQL Server
@@ -238,8 +233,7 @@ namespace MyGarage.Reps
                     SQL.Append(" AND Cars.CarID = " + SelectionID.ToString());
                 if (SelectionType == ExpenCarSelectionType.CarFilter)
                 {
-                    sCarIDs = Filter.CarCategoryIDs;
-                    SQL.Append(sCarIDs.Length > 0 ? " AND Cars.CarID in( " + sCarIDs + ")" : "");
+                    SQL.Append(" AND Cars.CarID in( " + FilteredCarIDs + ")");
                 }
 
                 this.PopulateFromTable(Conn.FetchDataTable(SQL.ToString()));
@@ -284,8 +278,7 @@ namespace MyGarage.Reps
                     SQL.Append(" AND Cars.CarID = " + SelectionID.ToString());
                 if (SelectionType == ExpenCarSelectionType.CarFilter)
                 {
-                    sCarIDs = Filter.CarCategoryIDs;
-                    SQL.Append(sCarIDs.Length > 0 ? " AND Cars.CarID in( " + sCarIDs + ")" : "");
+                    SQL.Append(" AND Cars.CarID in( " + FilteredCarIDs + ")");
                 }
                 this.PopulateFromTable(Conn.FetchDataTable(SQL.ToString()));
             }
@@ -461,6 +454,20 @@ namespace MyGarage.Reps
                     }
                 }
                 return mobj_FilteredCars;
+            }
+        }
+
+        /// <summary>
+        /// The IDs of FilteredCars for an IN list, closed by "0" as in the fuel query ("5,9,0").
+        /// </summary>
+        private string FilteredCarIDs
+        {
+            get
+            {
+                string sCarIDs = "";
+                foreach (MyGarage.RO.Vehicle oCar in FilteredCars)
+                    sCarIDs = sCarIDs + oCar.ID.ToString() + ",";
+                return sCarIDs + "0";
             }
         }
         #endregion

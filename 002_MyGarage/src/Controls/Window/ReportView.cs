@@ -54,7 +54,7 @@ namespace MyGarage.Controls.Window
 
 		/// <summary>
 		/// One page: the title and heading lines on the first, then the column names and as many
-		/// rows as fit, each column the same width.
+		/// rows as fit, each column as wide as its share of the grid.
 		/// </summary>
 		internal void PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
@@ -68,14 +68,19 @@ namespace MyGarage.Controls.Window
 				y += e.Graphics.MeasureString(HeadingText, Font, (int)r.Width).Height;
 				mi_PrintRow = 0;
 			}
-			float f_Line = Font.GetHeight(e.Graphics) + 2, f_Width = r.Width / Math.Max(1, grd.Columns.Count);
+			float f_Line = Font.GetHeight(e.Graphics) + 2, f_Grid = 0;
+			foreach (DataGridViewColumn oColumn in grd.Columns) f_Grid += oColumn.Width;
+			// Each column's left edge: the page's width shared in proportion to the grid's columns.
+			float[] a_Left = new float[grd.Columns.Count + 1];
+			a_Left[0] = r.Left;
+			for (int c = 0; c < grd.Columns.Count; c++) a_Left[c + 1] = a_Left[c] + r.Width * grd.Columns[c].Width / f_Grid;
 			using (Font oBold = new Font(Font, FontStyle.Bold))
 				for (int c = 0; c < grd.Columns.Count; c++)
-					e.Graphics.DrawString(grd.Columns[c].HeaderText, oBold, Brushes.Black, new RectangleF(r.Left + c * f_Width, y, f_Width, f_Line));
+					e.Graphics.DrawString(grd.Columns[c].HeaderText, oBold, Brushes.Black, new RectangleF(a_Left[c], y, a_Left[c + 1] - a_Left[c], f_Line));
 			y += f_Line;
 			for (; mi_PrintRow < grd.Rows.Count && y + f_Line <= r.Bottom; mi_PrintRow++, y += f_Line)
 				for (int c = 0; c < grd.Columns.Count; c++)
-					e.Graphics.DrawString(Convert.ToString(grd.Rows[mi_PrintRow].Cells[c].FormattedValue), Font, Brushes.Black, new RectangleF(r.Left + c * f_Width, y, f_Width, f_Line));
+					e.Graphics.DrawString(Convert.ToString(grd.Rows[mi_PrintRow].Cells[c].FormattedValue), Font, Brushes.Black, new RectangleF(a_Left[c], y, a_Left[c + 1] - a_Left[c], f_Line));
 			e.HasMorePages = mi_PrintRow < grd.Rows.Count;
 		}
 
