@@ -90,7 +90,7 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void The_Home_tree_keeps_its_place_and_the_vehicles_notes_across_its_dialog()
+        public void The_Home_tree_keeps_its_place_and_the_vehicles_notes_across_its_dialog_and_falls_back_to_Home_when_it_is_deleted()
         {
             const string RTF = @"{\rtf1\ansi Needs tyres\par}";
             BO.Vehicle oCar = Helpers.NewCar();
@@ -120,6 +120,19 @@ namespace MyGarage.Tests
             BO.Vehicle oSaved = new BO.Vehicle();
             oSaved.Load(oCar.ID);
             Assert.Equal(RTF, oSaved.Notes);
+
+            // The vehicle on screen deleted from its Properties: its node goes, and the Home node
+            // it falls back to shows its panel.
+            oNavi.BuildMenu((ViewNode)oTree.SelectedNode);
+            Helpers.Answer<Forms.Dialogue.VehicleDetail>(_Dialog =>
+            {
+                Helpers.AnswerMessage(_Text => { }, DialogResult.Yes);
+                Helpers.Click(_Dialog, "cmd_Delete");
+            });
+            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(ViewNodeTypes.HOME, ((ViewNode)oTree.SelectedNode).Type);
+            Assert.IsType<Forms.RHS.HomePage>(frm.ActiveFormSet.RHSForm);
         }
 
         [Fact]

@@ -253,7 +253,7 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void A_vehicles_task_table_shows_the_stored_tasks_and_a_deleted_filter_gives_way_to_all()
+        public void A_vehicles_task_table_shows_the_stored_tasks_keeps_a_saved_task_selected_and_a_deleted_filter_gives_way_to_all()
         {
             BO.Vehicle oCar = Helpers.NewCar();
             Controls.Window.TaskTable oTable = new Controls.Window.TaskTable();
@@ -281,11 +281,29 @@ namespace MyGarage.Tests
                 Assert.Contains("Brakes", Subjects());
                 Assert.Contains(CacheData.Instance.TaskCategories, _C => _C.Description == s_Category);
 
+                // A task saved with a later date moves up the list and stays the one selected.
+                BO.Task oWipers = new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Wipers", DateStamp = new DateTime(2001, 1, 1) };
+                oWipers.Save();
+                oTable.Tasks.Reload();
+                oTable.Refresh();
+                Controls.Component.MyGGrid grd = Helpers.OfType<Controls.Component.MyGGrid>(oTable);
+                grd.ClearSelection();
+                grd.SelectByID(oWipers.ID);
+                oWipers.DateStamp = DateTime.Today.AddDays(1);
+                oWipers.Save();
+                DataChanged.DCItems oSaved = new DataChanged.DCItems();
+                oSaved.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Task, oWipers.ID, oWipers, false, false));
+                oTable.UpdateFromDataChanged(oSaved);
+                Assert.Equal("Wipers", Subjects().First());
+                Assert.Equal(new object[] { oWipers.ID }, grd.SelectedRows.Cast<DataGridViewRow>().Select(_R => _R.Cells[0].Value));
+
                 BO.Filter.Filter oFilter = oTable.Tasks.Filter;
                 oFilter.Name = "None " + oCar.Registration;
                 oFilter.FilterByTaskCategories = true;
                 oFilter.SelectedTaskCategories = "No such category";
                 oFilter.Save();
+                int i_Deleted = oFilter.ID;
+                new BO.Filter.Filter(FILTER_TYPES.VEHICLE_TASKS) { Name = "Kept " + oCar.Registration }.Save();
                 oTable.Tasks.Reload();
                 oTable.Refresh();
                 Assert.DoesNotContain("Brakes", Subjects());
@@ -297,6 +315,17 @@ namespace MyGarage.Tests
                 Helpers.Private(oTable, "cmd_EditFilter_Click", null, EventArgs.Empty);
                 Assert.True(Helpers.WaitFor(() => Subjects().Contains("Brakes")), "all tasks again");
                 Assert.Equal(0, (int)Helpers.Private(oTable, "GetLastFilterID", oCar.ID));
+                // With all tasks shown the box shows no filter chosen, not a saved one.
+                ComboBox cmb_Filter = Helpers.Find<ComboBox>(oTable, "cmb_Filter");
+                Assert.Equal(new object[] { -1, true }, new object[] { cmb_Filter.SelectedIndex, cmb_Filter.Items.Count > 0 });
+
+                // Where the deleted filter is still the stored one (another car's), it gives way to
+                // all tasks too.
+                Helpers.Private(oTable, "SaveFilterID", i_Deleted);
+                oTable.ShowVehicleTaskFilter(oCar.ID);
+                Assert.Equal(-1, cmb_Filter.SelectedIndex);
+                Assert.NotEqual(i_Deleted, oTable.Tasks.Filter.ID);
+                Assert.True(Helpers.WaitFor(() => Subjects().Contains("Brakes")), "all tasks");
             }
         }
 
@@ -380,6 +409,22 @@ namespace MyGarage.Tests
                 cmd_Save.PerformClick();
                 Assert.NotEqual(0, oFilter.ID);
                 Assert.NotEqual(i_Old, oFilter.ID);
+            }
+        }
+
+        [Fact]
+        public void The_fuel_filter_pane_takes_a_typed_count_units_and_categories_without_leaving_them()
+        {
+            BO.Filter.Filter oFilter = new BO.Filter.Filter(FILTER_TYPES.FUELS);
+            Controls.Filter.Filter oPanel = new Controls.Filter.Filter { FilterType = PARENT_TYPES.PARENT_TYPE_FUEL };
+            using (Host(oPanel))
+            {
+                oPanel.BOFilter = oFilter;
+                CalvoVex.WMYSelection uc_Last = Helpers.OfType<CalvoVex.WMYSelection>(oPanel);
+                Helpers.OfType<CalvoVex.NumberBox.NumberBox>(uc_Last).Text = "10";
+                Helpers.OfType<ComboBox>(uc_Last).SelectedIndex = 2;
+                Helpers.All(oPanel).OfType<TextBox>().Single(_T => _T.GetType() == typeof(TextBox)).Text = "Family";
+                Assert.Equal(new object[] { 10, 1, "Family", true }, new object[] { oFilter.LastInterval, oFilter.LastIntervalUnits, oFilter.SelectedCarCategories, oFilter.FilterByCarCategories });
             }
         }
 

@@ -102,7 +102,13 @@ namespace MyGarage.Controls.Filter
 					AddCarCategories();
 					AddCheck("Last", mobj_Filter.ByLastInterval, b => mobj_Filter.ByLastInterval = b);
 					CalvoVex.WMYSelection uc_Last = new CalvoVex.WMYSelection { Quantity = mobj_Filter.LastInterval, UnitsValue = mobj_Filter.LastIntervalUnits };
-					uc_Last.Leave += delegate { if (!mb_Loading) { mobj_Filter.LastInterval = uc_Last.Quantity; mobj_Filter.LastIntervalUnits = uc_Last.UnitsValue; } };
+					// Applied on each change of the count or the units; the filter's delay groups the keystrokes.
+					EventHandler ApplyLast = delegate { if (!mb_Loading) { mobj_Filter.LastInterval = uc_Last.Quantity; mobj_Filter.LastIntervalUnits = uc_Last.UnitsValue; } };
+					foreach (Control oPart in uc_Last.Controls)
+					{
+						oPart.TextChanged += ApplyLast;
+						if (oPart is ComboBox) ((ComboBox)oPart).SelectedIndexChanged += ApplyLast;
+					}
 					pnl_Options.Controls.Add(uc_Last);
 					AddCheck("Between dates", mobj_Filter.FilterByDates, b => mobj_Filter.FilterByDates = b);
 					AddDate(mobj_Filter.DateRange_Start, d => mobj_Filter.DateRange_Start = d);
@@ -159,7 +165,7 @@ namespace MyGarage.Controls.Filter
 		{
 			AddCaption(s_Caption + " (separate with ;)");
 			TextBox txt = new TextBox { Text = s_Value, Width = 180 };
-			txt.Leave += delegate { if (!mb_Loading) _Apply(txt.Text.Trim()); };
+			txt.TextChanged += delegate { if (!mb_Loading) _Apply(txt.Text.Trim()); };
 			pnl_Options.Controls.Add(txt);
 		}
 

@@ -778,12 +778,14 @@ namespace MyGarage.Controls.Window
         {
             BO.Task oTask;
             bool b_Reload = false;
+            int i_SelectedID = grdTasks.SelectedObjectRef, i_ChangedID = 0;
 
             foreach (DataChanged.DCItem oChange in DCItems)
             {
                 if (oChange.ChangeType == MyGarage.DataChanged.DataChangeTypes.Task)
                 {
                     b_Reload = true;
+                    if (!oChange.IsDeleted) i_ChangedID = oChange.ChangeID;
 
                     switch (oChange.IsNew)
                     {
@@ -856,8 +858,29 @@ namespace MyGarage.Controls.Window
                 }
             }
             // The grid is built again from the task list (under Mono around every dialog too), so a
-            // task change also reloads the list from the store.
-            if (b_Reload) Reload();
+            // task change also reloads the list from the store. The rows are sorted again, so the
+            // changed task, or else the one that was selected, is selected by its ID.
+            if (b_Reload)
+            {
+                Reload();
+                SelectTask(i_SelectedID);
+                SelectTask(i_ChangedID);
+            }
+        }
+
+        /// <summary>
+        /// Selects the task's row alone, when it is listed (under Mono a row selected in code is
+        /// added to the rows already selected).
+        /// </summary>
+        private void SelectTask(int i_ID)
+        {
+            foreach (DataGridViewRow oRow in grdTasks.Rows)
+                if (Convert.ToInt32(oRow.Cells[0].Value) == i_ID)
+                {
+                    grdTasks.ClearSelection();
+                    grdTasks.SelectByID(i_ID);
+                    return;
+                }
         }
 
         /// <summary>
@@ -971,6 +994,8 @@ namespace MyGarage.Controls.Window
             // The list is bound before the filter is loaded. Binding is suppressed, so the saved
             // choice is applied only once, by LoadTaskFilter.
             LoadFilterDropDownList(iLastFilterID);
+            // A stored filter that is no longer among the saved filters gives way to all tasks.
+            if (cmb_Filter.SelectedValue == null) iLastFilterID = 0;
             LoadTaskFilter(iLastFilterID);
             cmd_Add.Visible = true;
         }
@@ -986,10 +1011,12 @@ namespace MyGarage.Controls.Window
             cmb_Filter.DataSource = oConnection.FetchDataTable(sSQL);
             cmb_Filter.DisplayMember = "DisplayName";
             cmb_Filter.ValueMember = "ID";
+            // No filter is shown chosen when none is in force.
+            cmb_Filter.SelectedIndex = -1;
             try
             {
                 // Selecting an ID that is not in the list can throw. In that case the error is
-                // ignored and the default selection stays.
+                // ignored and no filter is shown chosen.
                 if (i_LastFilterID > 0)
                 {
                     cmb_Filter.SelectedValue = i_LastFilterID;

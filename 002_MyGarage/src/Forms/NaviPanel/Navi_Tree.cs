@@ -71,14 +71,16 @@ namespace MyGarage.Forms.NaviPanel
 
 		/// <summary>
 		/// After a rebuild the user's node is expanded to and selected again, without opening its
-		/// panel a second time.
+		/// panel a second time. When it is gone (deleted), the nearest node still there is selected
+		/// as a click would select it, so its panel opens.
 		/// </summary>
 		public override void Refresh()
 		{
 			base.Refresh();
 			TreeNode o_Place = null;
 			TreeNodeCollection o_Nodes = tv_Main.Nodes;
-			for (int i = 0; i < mo_Place.Count; i++)
+			int i = 0;
+			for (; i < mo_Place.Count; i++)
 			{
 				TreeNode o_Next = null;
 				foreach (TreeNode n in o_Nodes)
@@ -92,6 +94,7 @@ namespace MyGarage.Forms.NaviPanel
 			StopSelection = true;
 			tv_Main.SelectedNode = o_Place;
 			StopSelection = false;
+			if (i < mo_Place.Count) tv_Main_AfterSelect(tv_Main, new TreeViewEventArgs(o_Place));
 		}
 
 		/// <summary>
