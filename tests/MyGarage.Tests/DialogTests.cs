@@ -201,7 +201,7 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void A_contact_added_in_the_contact_pick_is_listed_and_returned_and_the_vehicles_contacts_are_offered()
+        public void A_contact_added_in_the_contact_pick_is_listed_returned_and_in_the_open_Contacts_section_and_the_vehicles_contacts_are_offered()
         {
             BO.Vehicle oCar = Helpers.NewCar();
             BO.Contact oKeeper = new BO.Contact { ListName = "Keeper " + oCar.Registration };
@@ -209,6 +209,8 @@ namespace MyGarage.Tests
             new BO.Owner { CarID = oCar.ID, ContactID = oKeeper.ID, OwnerNumber = 1, DateFrom = new DateTime(2001, 1, 1) }.Save();
             new BO.Filter.Filter(FILTER_TYPES.CONTACTS) { Name = "Garages " + oCar.Registration }.Save();
             CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_CONTACT);
+            Forms.MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(Forms.formSetTypes.Contact);
             string s_New = "Added " + oCar.Registration;
             string[] a_Filters = null;
             RO.Contact[] a_ForCar = null;
@@ -223,6 +225,8 @@ namespace MyGarage.Tests
                 _P.DialogResult = DialogResult.OK;
             });
             int i_Picked = new Forms.Popup.SelectContact().GetSelection(0, oCar.ID);
+            Helpers.HideMainWindow();
+            Assert.Contains(frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Contacts>().Single().ContactList, _C => _C.ID == i_Picked);
             Assert.Contains("Garages " + oCar.Registration, a_Filters);
             Assert.Equal(new[] { oKeeper.ID }, a_ForCar.Select(_C => _C.ID));
             Assert.Equal(s_New, CacheData.Instance.get_ROContact(i_Picked).ListName);
@@ -243,7 +247,7 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void A_price_guide_source_and_a_guide_from_it_are_saved()
+        public void A_price_guide_source_and_a_guide_from_it_are_saved_and_the_vehicle_dialog_links_it_with_a_whole_BHP()
         {
             BO.PriceGuideSource oSource = new BO.PriceGuideSource();
             AssertItem(Save<Forms.Dialogue.PriceGuideSource>(PARENT_TYPES.PARENT_TYPE_PRICEGUIDESOURCE, oSource, _D =>
@@ -269,10 +273,13 @@ namespace MyGarage.Tests
                 ComboBox cmb = Helpers.Field<ComboBox>(_D, "Price guide");
                 cmb.SelectedItem = cmb.Items.Cast<Controls.Combos.ComboItem>().Single(_I => _I.ID == oGuide.ID);
                 Number(_D, "Condition (1 to 3)", 2.5m);
+                // A decimal pasted in is stored whole, as the import reads it.
+                Helpers.Field<NumberBox>(_D, "BHP").Text = "75.5";
             });
             BO.Vehicle oLinked = new BO.Vehicle();
             oLinked.Load(oCar.ID);
             Assert.Equal(new[] { oGuide.ID, 250 }, new[] { oLinked.PriceGuideID, oLinked.PriceGuideCondition });
+            Assert.Equal(75f, oLinked.BHP);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void A_picture_saved_into_a_gallery_comes_back_with_its_thumbnail_and_counts()
+        public void A_picture_saved_into_a_gallery_comes_back_with_its_thumbnail_and_counts_and_one_kept_in_a_file_saves_without_it()
         {
             BO.Gallery oGallery = new BO.Gallery { Name = "Restoration" };
             oGallery.Save();
@@ -65,6 +65,21 @@ namespace MyGarage.Tests
             Assert.True(oBack.Pictures[0].Thumbnail.Width <= 128);
             Assert.Equal(400, oBack.Pictures[0].MainImage.Width);
             Assert.NotNull(oBack.PreviewImages[0]);
+
+            // A picture kept in a file is saved again without reading its file, here gone.
+            Picture oLinked = oGallery.Pictures.Add();
+            oLinked.Caption = "After";
+            oLinked.LinkToFile = true;
+            oLinked.Save();
+            Picture oMoved = new Picture();
+            oMoved.Load(oLinked.ID);
+            oMoved.Sequence = 55;
+            string s_Refused = null;
+            using (System.Windows.Forms.Timer oAnswer = Helpers.AnswerMessage(_Text => s_Refused = _Text))
+                oMoved.Save();
+            Assert.Null(s_Refused);
+            oMoved.Load(oLinked.ID);
+            Assert.Equal(55, oMoved.Sequence);
         }
 
         [Fact]
@@ -107,7 +122,7 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void The_activity_list_shows_a_cars_MOT_reminder_and_fuel_with_their_dates()
+        public void The_activity_list_shows_a_cars_MOT_reminder_fuel_and_miles_left_on_its_policy()
         {
             BO.Vehicle oCar = Helpers.NewCar(5000);
             oCar.MOTDue = DateTime.Today.AddDays(10);
@@ -116,6 +131,10 @@ namespace MyGarage.Tests
             BO.Reminder oReminder = new BO.Reminder(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Wipers", TriggerType = 1, Monitoring = true };
             oReminder.ReminderDate = DateTime.Today.AddDays(-1);
             oReminder.Save();
+            // 100 miles driven since the policy's start, of its 180.
+            BO.InsurancePolicy oPolicy = new BO.InsurancePolicy(0) { PolicyNumber = "M-1", StartDate = DateTime.Today.AddDays(-5), Expires = DateTime.Today.AddMonths(11) };
+            oPolicy.CarPolicies.NewCarPolicy(oCar.ID).Mileage = 180;
+            oPolicy.Save();
             CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_VEHICLE);
 
             ActivityEntries oEntries = new ActivityEntries();
@@ -124,6 +143,7 @@ namespace MyGarage.Tests
             Assert.Contains(oMine, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_MOT && _E.DateStamp == DateTime.Today.AddDays(10));
             Assert.Contains(oMine, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_FUEL && _E.DateStamp == DateTime.Today.AddDays(-2));
             Assert.Contains(oMine, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_REMINDER && _E.ParentID == oReminder.ID);
+            Assert.Contains(oMine, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING && _E.Subject == "Mileage Warning : Only 80 miles left on this insurance policy");
             Assert.Contains(oEntries, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_TODAY);
         }
 

@@ -21,7 +21,7 @@ namespace MyGarage.Tests
 
         /// <summary>
         /// Runs the import wizard on a file: Next from the introduction, the file chosen, then
-        /// Next through the pre-processing pages and Finish.
+        /// Next through the pre-processing pages and Finish; it is closed by its title bar's X.
         /// </summary>
         private static int Import(string s_File, Action<string> _Refused = null)
         {
@@ -36,13 +36,13 @@ namespace MyGarage.Tests
                     Helpers.Private(oStep, "o_FileOpen_FileOk", null, null);
                     Helpers.AnswerMessage(_Refused);
                     Helpers.Click(_W, "cmd_Next");
-                    Helpers.Click(_W, "cmd_Cancel");
+                    _W.Close();
                     return;
                 }
                 Helpers.Private(oStep, "o_FileOpen_FileOk", null, null);
                 Helpers.Click(_W, "cmd_Next", 6);
                 Helpers.Click(_W, "cmd_Finish");
-                Helpers.Click(_W, "cmd_Cancel");
+                _W.Close();
             });
             return new Wizards.Wizards().RunImportWizard();
         }
@@ -131,17 +131,18 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void A_file_that_is_not_an_export_is_refused()
+        public void A_file_that_is_not_an_export_is_refused_and_closing_the_wizard_rolls_it_back()
         {
             string s_File = Path.GetTempFileName();
             File.WriteAllText(s_File, "<notes>not an export</notes>");
             string s_Message = null;
             Assert.Equal(0, Import(s_File, _Text => s_Message = _Text));
             Assert.Equal("Please select a valid MyGarage export file", s_Message);
+            Assert.False(DC.DBConnection.Instance.InTransaction);
         }
 
         [Fact]
-        public void Two_image_files_become_two_pictures_and_no_file_is_not_valid()
+        public void Two_image_files_become_two_pictures_after_the_gallerys_last_and_no_file_is_not_valid()
         {
             BO.Vehicle oCar = Helpers.NewCar();
             BO.Gallery oGallery = new BO.Gallery { ParentID = oCar.ID, ParentType = PARENT_TYPES.PARENT_TYPE_VEHICLE, Name = "Bulk" };
@@ -149,6 +150,21 @@ namespace MyGarage.Tests
             string[] a_Files = { Path.GetTempFileName() + ".png", Path.GetTempFileName() + ".png" };
             foreach (string s_File in a_Files)
                 new Bitmap(40, 30).Save(s_File, System.Drawing.Imaging.ImageFormat.Png);
+
+            Controls.Window.Gallery oWindow = new Controls.Window.Gallery { Dock = DockStyle.Fill };
+            Form frm = new Form();
+            frm.Controls.Add(oWindow);
+            frm.Show();
+            oWindow.GalleryObject = oGallery;
+            // A picture added once the gallery is shown, the change passed on as the program does.
+            BO.Picture oFirst = oGallery.Pictures.Add();
+            oFirst.Caption = "First";
+            oFirst.LinkToFile = false;
+            oFirst.MainImage = new Bitmap(40, 30);
+            oFirst.Save();
+            DataChanged.DCItems oAdded = new DataChanged.DCItems();
+            oAdded.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Picture, oFirst.ID, oFirst, true, false));
+            oWindow.UpdateFromDataChanged(oAdded);
 
             string s_Message = null;
             Helpers.Answer<Wizards.BulkImage.BulkImage>(_W =>
@@ -165,12 +181,14 @@ namespace MyGarage.Tests
                 Helpers.Click(_W, "cmd_Finish");
                 Helpers.Click(_W, "cmd_Cancel");
             });
-            Assert.True(new Wizards.Wizards().RunBulkImageUpload(oGallery.ID, 0));
+            Helpers.Private(oWindow, "cmd_BulkImage_Click", null, EventArgs.Empty);
+            frm.Dispose();
             Assert.Equal("Please select at least one file.", s_Message);
 
             BO.Pictures oPictures = new BO.Pictures();
             oPictures.Load(oGallery.ID);
-            Assert.Equal(a_Files.Select(Path.GetFileName).OrderBy(_S => _S), oPictures.Select(_P => _P.Caption).OrderBy(_S => _S));
+            Assert.Equal(new[] { "First" }.Concat(a_Files.Select(Path.GetFileName)), oPictures.Select(_P => _P.Caption));
+            Assert.Equal(new[] { 10, 20, 30 }, oPictures.Select(_P => _P.Sequence));
         }
     }
 }

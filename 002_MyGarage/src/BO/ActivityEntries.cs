@@ -128,7 +128,7 @@ namespace MyGarage.BO
                     if (i_Left < 0)
                         AddAlways(ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING_EXCEEDED, DateTime.Now.Date, PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY, o_Policy.ID, o_Car.CarID, "Mileage Warning : policy mileage exceeded");
                     else if (i_Left < Properties.Options.Default.WarningMiles)
-                        AddAlways(ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING, DateTime.Now.Date, PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY, o_Policy.ID, o_Car.CarID, "{MILES_LEFT}");
+                        AddAlways(ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING, DateTime.Now.Date, PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY, o_Policy.ID, o_Car.CarID, "Mileage Warning : Only " + i_Left + " miles left on this insurance policy");
                 }
             }
         }

@@ -371,9 +371,9 @@ namespace MyGarage.BO
         #region SaveLogic
         public override void Save()
         {
-            // A stored picture's image is read before it is written back, so a picture saved
-            // without being shown large keeps it.
-            if (ID > 0) { Image o_Stored = MainImage; }
+            // A picture stored in the database has its image read before it is written back, so a
+            // picture saved without being shown large keeps it; a linked picture's file is left alone.
+            if (ID > 0 && !LinkToFile) { Image o_Stored = MainImage; }
             base.Save();
             // Linked pictures are written to disk only after the base save, because the file name
             // is built from the ID, which must be positive first. Errors are shown to the user,

@@ -271,7 +271,7 @@ namespace MyGarage.Controls.Window
             Wizards.Wizards wz = new MyGarage.Wizards.Wizards();
 
             // The window refreshes only when the wizard returns true.
-            if(wz.RunBulkImageUpload(mobj_Gallery.ID, mobj_Gallery.NumPictures))
+            if(wz.RunBulkImageUpload(mobj_Gallery.ID, mobj_Gallery.Pictures.Count))
                 Refresh();
         }
 

@@ -195,8 +195,8 @@ namespace MyGarage.Forms.Dialogue
             mobj_Car.AmountPaid = txt_AmountPaid.Amount;
             mobj_Car.SoldFor = txt_SoldFor.Amount;
             mobj_Car.CurrentValue = txt_CurrentValue.Amount;
-            mobj_Car.BHP = (float)txt_BHP.Amount;
-            mobj_Car.FuelTankCapacity = (float)txt_FuelTankCapacity.Amount;
+            mobj_Car.BHP = (int)txt_BHP.Amount;
+            mobj_Car.FuelTankCapacity = (int)txt_FuelTankCapacity.Amount;
             mobj_Car.Sold = chk_Sold.Checked;
             mobj_Car.SORN = chk_SORN.Checked;
             mobj_Car.ExcludeMonitor = chk_ExcludeMonitor.Checked;

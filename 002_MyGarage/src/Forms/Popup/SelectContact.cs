@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using MyGarage.DC;
@@ -251,8 +252,10 @@ namespace MyGarage.Forms.Popup
         {
             if (_ChangedItems.Count > 0)
             {
-                // The cached contacts hold the one just added or changed from here.
-                General.CacheData.Instance.DataChanged(_ChangedItems);
+                // The change reaches the program's change broadcast, as the other dialogs' saves
+                // do, so the open panels and the cached contacts hold the one added or changed here.
+                foreach (MainForm frm_Main in Application.OpenForms.OfType<MainForm>().ToList())
+                    frm_Main.DataChanged(_ChangedItems);
                 int iContactID = _ChangedItems[0].ChangeID;
                 if (this.cmb_Filter.SelectedValue != null)
                 {

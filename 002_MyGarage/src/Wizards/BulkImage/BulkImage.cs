@@ -44,7 +44,7 @@ namespace MyGarage.Wizards.BulkImage
                 int pos = 0;
 
                 // Blank names are skipped but still use up an index, so Sequence keeps gaps, e.g.
-                // count 5, file 2 blank, gives 50, 60, 80, 90 after 5 existing images.
+                // count 5, file 2 blank, gives 60, 70, 90, 100 after 5 existing images.
                 for (int i = 0; i < count; i++)
                 {
                     string s = step_Files.FileName(i);
@@ -79,7 +79,7 @@ namespace MyGarage.Wizards.BulkImage
                         pic.LinkToFile = true;
                         pic.Notes = step_Settings.Notes;
                         // Steps of 10 leave room to place images between these later.
-                        pic.Sequence = ((i + mi_CurrentImageCount) * 10);
+                        pic.Sequence = ((i + mi_CurrentImageCount + 1) * 10);
 
                         pic.MainImage = Image.FromFile(s);
 

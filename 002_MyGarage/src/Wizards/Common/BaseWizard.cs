@@ -19,6 +19,7 @@ namespace MyGarage.Wizards.Common
         private Button cmd_Finish;
         private Button cmd_Cancel;
         private bool mb_Finished;
+        private bool mb_Closing;
 
         public BaseWizard()
         {
@@ -30,7 +31,7 @@ namespace MyGarage.Wizards.Common
             cmd_Back = new Button { Text = "< Back", Name = "cmd_Back" };
             pnl_Buttons.Controls.AddRange(new Control[] { cmd_Cancel, cmd_Finish, cmd_Next, cmd_Back });
             // Once Finish has run, the last step stays to show what happened, and Close ends it.
-            cmd_Cancel.Click += delegate { if (mb_Finished) DialogResult = DialogResult.OK; else DoCancel(); };
+            cmd_Cancel.Click += delegate { Close(); };
             cmd_Back.Click += delegate { ShowStep(mi_Active - 1); };
             cmd_Next.Click += delegate { if (CheckValid()) NextStep(); };
             cmd_Finish.Click += delegate
@@ -107,6 +108,20 @@ namespace MyGarage.Wizards.Common
         /// </summary>
         internal virtual void RunFinishProcess()
         {
+        }
+
+        /// <summary>
+        /// Cancel, Close and the title bar's X all end here: before Finish the wizard is
+        /// cancelled, after it the wizard ends with OK.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (!mb_Closing)
+            {
+                mb_Closing = true;
+                if (mb_Finished) DialogResult = DialogResult.OK; else DoCancel();
+            }
+            base.OnFormClosing(e);
         }
 
         internal virtual void DoCancel()
