@@ -129,7 +129,6 @@ namespace MyGarage.Reps
 
             DBConnection Conn = DBConnection.Instance;
             StringBuilder SQL = new StringBuilder();
-            string sCarIDs = "";
 
             if (IncludeFuelPurchases)
             {
@@ -150,14 +149,7 @@ namespace MyGarage.Reps
                     SQL.Append(" AND Fuel.CarID = " + SelectionID.ToString());
                 if (SelectionType == ExpenCarSelectionType.CarFilter)
                 {
-                    foreach (MyGarage.RO.Vehicle oCar in FilteredCars)
-                    {
-                        sCarIDs = sCarIDs + oCar.ID.ToString() + ",";
-                    }
-                    // The trailing "0" closes the comma-separated list and keeps IN valid when no
-                    // cars match. For example, cars 5 and 9 give "in( 5,9,0)", and an empty filter
-                    // gives "in( 0)".
-                    SQL.Append(" AND Fuel.CarID in( " + sCarIDs + "0)");
+                    SQL.Append(" AND Fuel.CarID in( " + FilteredCarIDs + ")");
                 }
                 this.PopulateFromTable(Conn.FetchDataTable(SQL.ToString()));
 
@@ -182,7 +174,7 @@ namespace MyGarage.Reps
                         SQL.Append(" AND Cars.CarID = " + SelectionID.ToString());
                     if (SelectionType == ExpenCarSelectionType.CarFilter)
                     {
-                        // The same cars as the fuel query: the filter's own cars (FilteredCars).
+                        // The same cars as the fuel query: the filter's own cars.
                         SQL.Append(" AND Cars.CarID in( " + FilteredCarIDs + ")");
                     }
                 }
@@ -458,7 +450,9 @@ namespace MyGarage.Reps
         }
 
         /// <summary>
-        /// The IDs of FilteredCars for an IN list, closed by "0" as in the fuel query ("5,9,0").
+        /// The IDs of FilteredCars for an IN list. The trailing "0" closes the comma-separated list
+        /// and keeps IN valid when no cars match. For example, cars 5 and 9 give "5,9,0", and an
+        /// empty filter gives "0".
         /// </summary>
         private string FilteredCarIDs
         {
