@@ -135,6 +135,78 @@ namespace MyGarage.Tests
             Assert.IsType<Forms.RHS.HomePage>(frm.ActiveFormSet.RHSForm);
         }
 
+        /// <summary>
+        /// Deletes the selected node's record from its Properties dialog, as the tree's menu runs it.
+        /// </summary>
+        private static void DeleteSelected(Navi_Tree oNavi, System.Windows.Forms.TreeView oTree)
+        {
+            oNavi.BuildMenu((ViewNode)oTree.SelectedNode);
+            Helpers.Answer<Forms.Dialogue.PropsForm>(_Dialog =>
+            {
+                Helpers.AnswerMessage(_Text => { }, DialogResult.Yes);
+                Helpers.Click(_Dialog, "cmd_Delete");
+            });
+            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void A_deleted_node_opens_the_nearest_panel_up_its_path_and_a_section_off_screen_shows_nothing_over_the_one_on_screen()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            BO.Task oTask = new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Task A" };
+            oTask.Save();
+            MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Home);
+            FormSet oHome = frm.ActiveFormSet;
+            Navi_Tree oNavi = (Navi_Tree)oHome.NaviPanel;
+            oNavi.Refresh();
+            System.Windows.Forms.TreeView oTree = Helpers.Find<System.Windows.Forms.TreeView>(oNavi, "tv_Main");
+            ViewNode oCarNode = oTree.Nodes[0].Nodes.OfType<ViewNode>().Single(_N => _N.Type == ViewNodeTypes.CAR && _N.ID == oCar.ID);
+            oCarNode.Expand();
+            ViewNode oTasks = oCarNode.Nodes.OfType<ViewNode>().Single(_N => _N.Type == ViewNodeTypes.TASKS);
+            oTasks.Expand();
+            oTree.SelectedNode = oTasks.Nodes.OfType<ViewNode>().Single(_N => _N.ID == oTask.ID);
+            Assert.IsType<Forms.RHS.Task>(oHome.RHSForm);
+
+            // The task's group has no panel: its car's opens.
+            DeleteSelected(oNavi, oTree);
+            Assert.Equal(ViewNodeTypes.TASKS, ((ViewNode)oTree.SelectedNode).Type);
+            Assert.IsType<Forms.RHS.Vehicle>(oHome.RHSForm);
+            Assert.True(oHome.RHSForm.Visible);
+
+            // The car deleted from the Vehicles section: Home falls back unseen, and shows its page on return.
+            frm.ShowFormSet(formSetTypes.Vehicles);
+            Helpers.Answer<Forms.Dialogue.PropsForm>(_Dialog =>
+            {
+                Helpers.AnswerMessage(_Text => { }, DialogResult.Yes);
+                Helpers.Click(_Dialog, "cmd_Delete");
+            });
+            frm.DataChanged(Common.DoObjectProperties(PARENT_TYPES.PARENT_TYPE_VEHICLE, oCar.ID));
+            Application.DoEvents();
+            Assert.IsType<Forms.RHS.HomePage>(oHome.RHSForm);
+            Assert.False(oHome.RHSForm.Visible);
+            Assert.True(frm.ActiveFormSet.RHSForm.Visible);
+            frm.ShowFormSet(formSetTypes.Home);
+            Assert.True(oHome.RHSForm.Visible);
+
+            // A price guide's source has no panel, nor has any node above it: no guide is shown.
+            BO.PriceGuideSource oSource = new BO.PriceGuideSource { Name = "Temp guide" };
+            oSource.Save();
+            new BO.PriceGuide { MakeModel = "Vauxhall Corsa", PriceGuideSourceID = oSource.ID }.Save();
+            frm.ShowFormSet(formSetTypes.Values);
+            oNavi = (Navi_Tree)frm.ActiveFormSet.NaviPanel;
+            oNavi.Refresh();
+            oTree = Helpers.Find<System.Windows.Forms.TreeView>(oNavi, "tv_Main");
+            TreeNode oSourceNode = oTree.Nodes[0].Nodes.OfType<ViewNode>().Single(_N => _N.ID == oSource.ID);
+            oSourceNode.Expand();
+            oTree.SelectedNode = oSourceNode.Nodes[0];
+            Control uc_Table = Helpers.Find<Control>(frm.ActiveFormSet.RHSForm, "uc_ValuesTable");
+            Assert.True(uc_Table.Visible);
+            DeleteSelected(oNavi, oTree);
+            Assert.False(uc_Table.Visible);
+        }
+
         [Fact]
         public void A_vehicle_restored_from_the_recycle_bin_is_back_in_the_Home_tree_and_the_options_name_the_activities()
         {

@@ -338,10 +338,13 @@ namespace MyGarage.Forms {
         }
 
         /// <summary>
-        /// A panel being shown comes to the front of the section's panel area.
+        /// A panel being shown comes to the front of the section's panel area. A section that is
+        /// not on screen keeps it hidden; Show shows its current panel when the user comes back.
         /// </summary>
         public void SetPanelVisible(RHSPanel _Panel, bool _Visible) {
-            if (_Visible) {
+            if (!IsActive) {
+                _Panel.Hide();
+            } else if (_Visible) {
                 _Panel.BringToFront();
             }
         }

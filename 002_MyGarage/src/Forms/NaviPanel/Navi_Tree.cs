@@ -71,8 +71,9 @@ namespace MyGarage.Forms.NaviPanel
 
 		/// <summary>
 		/// After a rebuild the user's node is expanded to and selected again, without opening its
-		/// panel a second time. When it is gone (deleted), the nearest node still there is selected
-		/// as a click would select it, so its panel opens.
+		/// panel a second time. When it is gone (deleted), the nearest node still there is selected,
+		/// and the panel of the nearest node up its path that has one opens; where none has (the
+		/// price guide tree), the section's panel shows no guide.
 		/// </summary>
 		public override void Refresh()
 		{
@@ -94,7 +95,10 @@ namespace MyGarage.Forms.NaviPanel
 			StopSelection = true;
 			tv_Main.SelectedNode = o_Place;
 			StopSelection = false;
-			if (i < mo_Place.Count) tv_Main_AfterSelect(tv_Main, new TreeViewEventArgs(o_Place));
+			if (i == mo_Place.Count || FormSet == null) return;
+			for (TreeNode n = o_Place; n != null; n = n.Parent)
+				if (OpenPanel(n as ViewNode)) return;
+			((RHS.Values)FormSet.DisplayRHS(formSet_RHS.Values)).Show(0);
 		}
 
 		/// <summary>
@@ -263,8 +267,15 @@ namespace MyGarage.Forms.NaviPanel
 		private void tv_Main_AfterSelect(object sender, TreeViewEventArgs e)
 		{
 			if (StopSelection || FormSet == null) return;
-			ViewNode oNode = e.Node as ViewNode;
-			if (oNode == null) return;
+			OpenPanel(e.Node as ViewNode);
+		}
+
+		/// <summary>
+		/// Opens the node's panel; false for a node that has none.
+		/// </summary>
+		private bool OpenPanel(ViewNode oNode)
+		{
+			if (oNode == null) return false;
 			switch (oNode.Type)
 			{
 				case ViewNodeTypes.HOME:
@@ -282,7 +293,10 @@ namespace MyGarage.Forms.NaviPanel
 				case ViewNodeTypes.PRICEGUIDE:
 					((RHS.Values)FormSet.DisplayRHS(formSet_RHS.Values)).Show(oNode.ID);
 					break;
+				default:
+					return false;
 			}
+			return true;
 		}
 
 		private void tv_Main_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
