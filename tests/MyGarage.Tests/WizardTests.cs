@@ -25,6 +25,12 @@ namespace MyGarage.Tests
         /// </summary>
         private static int Import(string s_File, Action<string> _Refused = null)
         {
+            AnswerImport(s_File, _Refused);
+            return new Wizards.Wizards().RunImportWizard();
+        }
+
+        private static void AnswerImport(string s_File, Action<string> _Refused = null)
+        {
             Helpers.Answer<Wizards.Import.ImportWizard>(_W =>
             {
                 Helpers.Click(_W, "cmd_Next");
@@ -44,7 +50,31 @@ namespace MyGarage.Tests
                 Helpers.Click(_W, "cmd_Finish");
                 _W.Close();
             });
-            return new Wizards.Wizards().RunImportWizard();
+        }
+
+        /// <summary>
+        /// Runs the export wizard on a car into a new folder and returns the file it writes;
+        /// _AtFolder sees the folder page before the folder is given, _AtEnd the page after Finish.
+        /// </summary>
+        private static string Export(BO.Vehicle oCar, Action<Form> _AtFolder = null, Action<Form> _AtEnd = null)
+        {
+            string s_Folder = Path.Combine(Path.GetTempPath(), "export" + oCar.ID);
+            Directory.CreateDirectory(s_Folder);
+            Helpers.Answer<Wizards.Export.ExportWizard>(_W =>
+            {
+                Helpers.Click(_W, "cmd_Next");
+                Helpers.OfType<Controls.Component.VehicleSelection>(_W).RegistrationFilter = oCar.Registration;
+                Helpers.Click(_W, "cmd_Next");
+                if (_AtFolder != null) _AtFolder(_W);
+                Helpers.Find<TextBox>(_W, "txt_Folder").Text = s_Folder;
+                Helpers.Click(_W, "cmd_Next", 2);
+                Helpers.Click(_W, "cmd_Finish");
+                if (_AtEnd != null) _AtEnd(_W);
+                Helpers.Click(_W, "cmd_Cancel");
+            });
+            Assert.True(new Wizards.Wizards().RunExportWizard());
+            // The wizard joins folder and file with a backslash, as on Windows.
+            return s_Folder + @"\" + oCar.Registration + ".MyGarageExport.dat";
         }
 
         [Fact]
@@ -65,28 +95,15 @@ namespace MyGarage.Tests
             new BO.Reminder(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Service" }.Save();
             new BO.Owner { CarID = oCar.ID, ContactID = oContact.ID, OwnerNumber = 1, DateFrom = new DateTime(2019, 1, 1) }.Save();
 
-            string s_Folder = Path.Combine(Path.GetTempPath(), "export" + oCar.ID);
-            Directory.CreateDirectory(s_Folder);
             string s_Refused = null, s_Result = null;
-            Helpers.Answer<Wizards.Export.ExportWizard>(_W =>
+            string s_File = Export(oCar, _W =>
             {
-                Helpers.Click(_W, "cmd_Next");
-                Helpers.OfType<Controls.Component.VehicleSelection>(_W).RegistrationFilter = oCar.Registration;
-                Helpers.Click(_W, "cmd_Next");
                 Helpers.Find<TextBox>(_W, "txt_Folder").Text = "";
                 Helpers.AnswerMessage(_Text => s_Refused = _Text);
                 Helpers.Click(_W, "cmd_Next");
-                Helpers.Find<TextBox>(_W, "txt_Folder").Text = s_Folder;
-                Helpers.Click(_W, "cmd_Next", 2);
-                Helpers.Click(_W, "cmd_Finish");
-                s_Result = Helpers.Find<Label>(_W, "lbl_Result").Text;
-                Helpers.Click(_W, "cmd_Cancel");
-            });
-            Assert.True(new Wizards.Wizards().RunExportWizard());
+            }, _W => s_Result = Helpers.Find<Label>(_W, "lbl_Result").Text);
             Assert.False(string.IsNullOrWhiteSpace(s_Refused), "an empty folder is refused with a reason");
             Assert.StartsWith("File saved to", s_Result);
-            // The wizard joins folder and file with a backslash, as on Windows.
-            string s_File = s_Folder + @"\" + oCar.Registration + ".MyGarageExport.dat";
             Assert.True(File.Exists(s_File));
 
             int i_NewID = Import(s_File);
@@ -111,6 +128,41 @@ namespace MyGarage.Tests
             BO.Owners oOwners = new BO.Owners();
             oOwners.Load(i_NewID, PARENT_TYPES.PARENT_TYPE_VEHICLE);
             Assert.Equal(oContact.ID, oOwners.Single().ContactID);
+        }
+
+        [Fact]
+        public void The_contacts_and_fuel_types_an_import_adds_reach_the_running_program()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            BO.Contact oContact = new BO.Contact { ListName = "Bob's Garage " + oCar.Registration };
+            oContact.Save();
+            BO.FuelType oType = new BO.FuelType { Description = "Biofuel " + oCar.Registration };
+            oType.Save();
+            new BO.Fuel { CarID = oCar.ID, DateStamp = new DateTime(2022, 3, 1), Litres = 30, Price = 1.5m, Milage = 1100, FuelTypeID = oType.ID, IsFull = true }.Save();
+            new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Brakes", ActionByContactID = oContact.ID }.Save();
+            string s_File = Export(oCar);
+            // Renamed, so that the import adds the file's contact and fuel type to the database;
+            // the program is told, as the dialogs that rename them tell it.
+            oContact.ListName += " (old)";
+            oContact.Save();
+            oType.Description += " (old)";
+            oType.Save();
+            Forms.MainForm frm = Helpers.MainWindow();
+            DataChanged.DCItems oRenamed = new DataChanged.DCItems();
+            oRenamed.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Contact));
+            oRenamed.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Config));
+            frm.DataChanged(oRenamed);
+            frm.ShowFormSet(Forms.formSetTypes.Contact);
+            // The lists the contact and fuel type picks show are cached before the import.
+            Assert.DoesNotContain(CacheData.Instance.ROContacts, _C => _C.ListName == "Bob's Garage " + oCar.Registration);
+            Assert.DoesNotContain(CacheData.Instance.FuelTypes, _T => _T.Description == "Biofuel " + oCar.Registration);
+            AnswerImport(s_File);
+            Helpers.Private(frm, "mnu_Import_Click", null, EventArgs.Empty);
+            Helpers.HideMainWindow();
+
+            Assert.Contains(CacheData.Instance.ROContacts, _C => _C.ListName == "Bob's Garage " + oCar.Registration);
+            Assert.Contains(frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Contacts>().Single().ContactList, _C => _C.ListName == "Bob's Garage " + oCar.Registration);
+            Assert.Contains(CacheData.Instance.FuelTypes, _T => _T.Description == "Biofuel " + oCar.Registration);
         }
 
         [Fact]

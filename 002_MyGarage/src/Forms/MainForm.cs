@@ -150,6 +150,9 @@ namespace MyGarage.Forms
 			{
 				DCItems oItems = new DCItems();
 				oItems.Append(new DCItem(DataChangeTypes.Car, i_CarID, null, true, false));
+				// The import may also have added contacts, fuel and cost types and categories.
+				oItems.Append(new DCItem(DataChangeTypes.Contact));
+				oItems.Append(new DCItem(DataChangeTypes.Config));
 				DataChanged(oItems);
 			}
 		}
