@@ -68,12 +68,12 @@ namespace MyGarage.RO
         }
 
         /// <summary>
-        /// The vehicles that are neither sold nor deleted.
+        /// The vehicles that are not deleted, sold ones included.
         /// </summary>
         public Vehicles CurrentVehicles()
         {
             Vehicles o_Current = new Vehicles();
-            o_Current.AddRange(FindAll(_Car => !_Car.Sold && !_Car.IsDeleted));
+            o_Current.AddRange(FindAll(_Car => !_Car.IsDeleted));
             return o_Current;
         }
 

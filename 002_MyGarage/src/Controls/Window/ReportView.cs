@@ -113,6 +113,8 @@ namespace MyGarage.Controls.Window
 				default:
 					return false;
 			}
+			// Under Mono the automatic sizing leaves the last row added out of the widths.
+			grd.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
 			return true;
 		}
 
