@@ -123,16 +123,21 @@ namespace MyGarage.Tests
 
             // The vehicle on screen deleted from its Properties: its node goes, and the Home node
             // it falls back to shows its panel.
-            oNavi.BuildMenu((ViewNode)oTree.SelectedNode);
-            Helpers.Answer<Forms.Dialogue.VehicleDetail>(_Dialog =>
+            DeleteSelected(oNavi, oTree);
+            Assert.Equal(ViewNodeTypes.HOME, ((ViewNode)oTree.SelectedNode).Type);
+            Assert.IsType<Forms.RHS.HomePage>(frm.ActiveFormSet.RHSForm);
+        }
+
+        /// <summary>
+        /// The next edit dialog deletes its record, the user confirming.
+        /// </summary>
+        private static void AnswerDelete()
+        {
+            Helpers.Answer<Forms.Dialogue.PropsForm>(_Dialog =>
             {
                 Helpers.AnswerMessage(_Text => { }, DialogResult.Yes);
                 Helpers.Click(_Dialog, "cmd_Delete");
             });
-            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
-            Application.DoEvents();
-            Assert.Equal(ViewNodeTypes.HOME, ((ViewNode)oTree.SelectedNode).Type);
-            Assert.IsType<Forms.RHS.HomePage>(frm.ActiveFormSet.RHSForm);
         }
 
         /// <summary>
@@ -141,11 +146,7 @@ namespace MyGarage.Tests
         private static void DeleteSelected(Navi_Tree oNavi, System.Windows.Forms.TreeView oTree)
         {
             oNavi.BuildMenu((ViewNode)oTree.SelectedNode);
-            Helpers.Answer<Forms.Dialogue.PropsForm>(_Dialog =>
-            {
-                Helpers.AnswerMessage(_Text => { }, DialogResult.Yes);
-                Helpers.Click(_Dialog, "cmd_Delete");
-            });
+            AnswerDelete();
             oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
             Application.DoEvents();
         }
@@ -177,11 +178,7 @@ namespace MyGarage.Tests
 
             // The car deleted from the Vehicles section: Home falls back unseen, and shows its page on return.
             frm.ShowFormSet(formSetTypes.Vehicles);
-            Helpers.Answer<Forms.Dialogue.PropsForm>(_Dialog =>
-            {
-                Helpers.AnswerMessage(_Text => { }, DialogResult.Yes);
-                Helpers.Click(_Dialog, "cmd_Delete");
-            });
+            AnswerDelete();
             frm.DataChanged(Common.DoObjectProperties(PARENT_TYPES.PARENT_TYPE_VEHICLE, oCar.ID));
             Application.DoEvents();
             Assert.IsType<Forms.RHS.HomePage>(oHome.RHSForm);
