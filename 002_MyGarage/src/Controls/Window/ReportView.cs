@@ -24,8 +24,7 @@ namespace MyGarage.Controls.Window
 			grd = new DataGridView
 			{
 				Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-				RowHeadersVisible = false, BackgroundColor = SystemColors.Window,
-				AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
+				RowHeadersVisible = false, BackgroundColor = SystemColors.Window
 			};
 			Controls.Add(grd);
 			Controls.Add(lbl_Headings);
@@ -113,7 +112,7 @@ namespace MyGarage.Controls.Window
 				default:
 					return false;
 			}
-			// Under Mono the automatic sizing leaves the last row added out of the widths.
+			// Sized once the rows are in: under Mono the automatic sizing left the last row added out.
 			grd.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
 			return true;
 		}
