@@ -131,27 +131,40 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void The_contacts_and_fuel_types_an_import_adds_reach_the_running_program()
+        public void The_contacts_fuel_and_cost_types_an_import_adds_reach_the_running_program()
         {
             BO.Vehicle oCar = Helpers.NewCar();
             BO.Contact oContact = new BO.Contact { ListName = "Bob's Garage " + oCar.Registration };
             oContact.Save();
             BO.FuelType oType = new BO.FuelType { Description = "Biofuel " + oCar.Registration };
             oType.Save();
+            BO.LUT_Item oCostType = new BO.LUT_Item { LUT_Type = LUT_TYPES.LUT_TYPE_COST, Description = "Parts " + oCar.Registration };
+            oCostType.Save();
             new BO.Fuel { CarID = oCar.ID, DateStamp = new DateTime(2022, 3, 1), Litres = 30, Price = 1.5m, Milage = 1100, FuelTypeID = oType.ID, IsFull = true }.Save();
-            new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Brakes", ActionByContactID = oContact.ID }.Save();
+            BO.Task oTask = new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Brakes", ActionByContactID = oContact.ID };
+            oTask.Save();
+            new BO.Cost(oTask.ID, PARENT_TYPES.PARENT_TYPE_TASK) { Item = "Pads", Quantity = 1, Amount = 40, CostType = oCostType.ID }.Save();
             string s_File = Export(oCar);
-            // Renamed, so that the import adds the file's contact and fuel type to the database;
-            // the program is told, as the dialogs that rename them tell it.
+            // Renamed, so that the import adds the file's contact, fuel and cost types to the
+            // database; the program is told, as the dialogs that rename them tell it.
             oContact.ListName += " (old)";
             oContact.Save();
             oType.Description += " (old)";
             oType.Save();
+            oCostType.Description += " (old)";
+            oCostType.Save();
             Forms.MainForm frm = Helpers.MainWindow();
             DataChanged.DCItems oRenamed = new DataChanged.DCItems();
             oRenamed.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Contact));
             oRenamed.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Config));
             frm.DataChanged(oRenamed);
+            // The Fuel section's list, open before the import, refills with the new fuel type;
+            // the Tasks section's list takes the new task.
+            frm.ShowFormSet(Forms.formSetTypes.Fuel);
+            frm.ShowFormSet(Forms.formSetTypes.Tasks);
+            BO.Tasks oTasks = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Tasks>().Single().TaskList;
+            // The reload its filter starts on the first show is let run before the import.
+            Helpers.WaitFor(() => !((Timer)typeof(BO.Filter.BaseFilter).GetField("mo_Timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(oTasks.Filter)).Enabled);
             frm.ShowFormSet(Forms.formSetTypes.Contact);
             // The lists the contact and fuel type picks show are cached before the import.
             Assert.DoesNotContain(CacheData.Instance.ROContacts, _C => _C.ListName == "Bob's Garage " + oCar.Registration);
@@ -163,6 +176,8 @@ namespace MyGarage.Tests
             Assert.Contains(CacheData.Instance.ROContacts, _C => _C.ListName == "Bob's Garage " + oCar.Registration);
             Assert.Contains(frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Contacts>().Single().ContactList, _C => _C.ListName == "Bob's Garage " + oCar.Registration);
             Assert.Contains(CacheData.Instance.FuelTypes, _T => _T.Description == "Biofuel " + oCar.Registration);
+            Assert.Contains(CacheData.Instance.CostTypes, _T => _T.Description == "Parts " + oCar.Registration);
+            Assert.Contains(oTasks, _T => _T.Subject == "Brakes" && _T.VehicleID > oCar.ID);
         }
 
         [Fact]

@@ -3,10 +3,13 @@ using MyGCore;
 namespace MyGarage.BO
 {
     /// <summary>
-    /// Lookup-table item with no members of its own.
+    /// Lookup-table item of the cost type, as FuelType is of the fuel type.
     /// </summary>
     internal class CostType : LUT_Item
     {
-        public CostType() { }
+        public CostType()
+        {
+            this.LUT_Type = MyGarage.LUT_TYPES.LUT_TYPE_COST;
+        }
     }
 }

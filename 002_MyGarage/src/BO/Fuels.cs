@@ -404,7 +404,9 @@ namespace MyGarage.BO
             //Only populate if there is a Table
             if (oTable != null)
             {
-                // A null table adds nothing.
+                // A null table adds nothing. The cached fuel types are taken anew, so a type
+                // added since this list was made is known.
+                mobj_FuelTypes = MyGarage.General.CacheData.Instance.FuelTypes;
                 for (int l_Counter = 0; l_Counter < oTable.Rows.Count; l_Counter++)
                 {
                     Fuel l_Fuel = new Fuel();

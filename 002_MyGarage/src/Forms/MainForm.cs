@@ -150,7 +150,8 @@ namespace MyGarage.Forms
 			{
 				DCItems oItems = new DCItems();
 				oItems.Append(new DCItem(DataChangeTypes.Car, i_CarID, null, true, false));
-				// The import may also have added contacts, fuel and cost types and categories.
+				// The import may also have added tasks, contacts, fuel and cost types and categories.
+				oItems.Append(new DCItem(DataChangeTypes.Task));
 				oItems.Append(new DCItem(DataChangeTypes.Contact));
 				oItems.Append(new DCItem(DataChangeTypes.Config));
 				DataChanged(oItems);

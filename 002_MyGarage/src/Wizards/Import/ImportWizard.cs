@@ -176,6 +176,12 @@ namespace MyGarage.Wizards.Import
                 {
                     // Things went OK
                     mobj_Connection.CommitTrans();
+                    // The cache drops its vehicles and its fuel and cost types at once: the open
+                    // panels refill when the wizard closes, before the program is told of the import.
+                    DataChanged.DCItems oItems = new DataChanged.DCItems();
+                    oItems.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Car));
+                    oItems.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Config));
+                    General.CacheData.Instance.DataChanged(oItems);
                     // NewCarID is set only after a successful commit. It stays 0 on failure.
                     this.NewCarID = v_Car.ID;
                 }
