@@ -187,10 +187,14 @@ namespace MyGarage.Tests
             frm.ShowFormSet(formSetTypes.Home);
             Assert.True(oHome.RHSForm.Visible);
 
-            // A price guide's source has no panel, nor has any node above it: no guide is shown.
+            // A price guide moved to another source stays shown, under the new source; deleted,
+            // as its source has no panel, nor has any node above it, no guide is shown.
             BO.PriceGuideSource oSource = new BO.PriceGuideSource { Name = "Temp guide" };
             oSource.Save();
-            new BO.PriceGuide { MakeModel = "Vauxhall Corsa", PriceGuideSourceID = oSource.ID }.Save();
+            BO.PriceGuideSource oOther = new BO.PriceGuideSource { Name = "Other guide " + oCar.ID };
+            oOther.Save();
+            BO.PriceGuide oGuide = new BO.PriceGuide { MakeModel = "Vauxhall Corsa", PriceGuideSourceID = oSource.ID };
+            oGuide.Save();
             frm.ShowFormSet(formSetTypes.Values);
             oNavi = (Navi_Tree)frm.ActiveFormSet.NaviPanel;
             oNavi.Refresh();
@@ -200,8 +204,86 @@ namespace MyGarage.Tests
             oTree.SelectedNode = oSourceNode.Nodes[0];
             Control uc_Table = Helpers.Find<Control>(frm.ActiveFormSet.RHSForm, "uc_ValuesTable");
             Assert.True(uc_Table.Visible);
+            oNavi.BuildMenu((ViewNode)oTree.SelectedNode);
+            Helpers.Answer<Forms.Dialogue.PropsForm>(_Dialog =>
+            {
+                ComboBox cmb_Source = Helpers.Field<ComboBox>(_Dialog, "Source");
+                cmb_Source.SelectedItem = cmb_Source.Items.Cast<object>().Single(_I => _I.ToString() == oOther.Name);
+                Helpers.Click(_Dialog, "cmd_Save");
+            });
+            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(new[] { oOther.ID, oGuide.ID }, new[] { ((ViewNode)oTree.SelectedNode.Parent).ID, ((ViewNode)oTree.SelectedNode).ID });
+            Assert.True(uc_Table.Visible);
             DeleteSelected(oNavi, oTree);
             Assert.False(uc_Table.Visible);
+        }
+
+        [Fact]
+        public void The_Home_trees_insurers_follow_their_policies_and_an_insurer_renamed_in_its_dialog_is_renamed_everywhere()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            BO.Contact oInsurer = new BO.Contact { ListName = "Insurer " + oCar.Registration };
+            oInsurer.Save();
+            MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Contact);
+            Forms.RHS.Contacts oContacts = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Contacts>().Single();
+            frm.ShowFormSet(formSetTypes.Home);
+            Navi_Tree oNavi = (Navi_Tree)frm.ActiveFormSet.NaviPanel;
+            System.Windows.Forms.TreeView oTree = Helpers.Find<System.Windows.Forms.TreeView>(oNavi, "tv_Main");
+            System.Func<ViewNode> Listed = () =>
+            {
+                Application.DoEvents();
+                ViewNode oInsurers = oTree.Nodes[0].Nodes.OfType<ViewNode>().Single(_N => _N.Type == ViewNodeTypes.INSURERS);
+                oInsurers.Expand();
+                return oInsurers.Nodes.OfType<ViewNode>().SingleOrDefault(_N => _N.ID == oInsurer.ID);
+            };
+            Assert.Null(Listed());
+
+            // A first policy, as its dialog passes it on, puts the insurer under Insurers.
+            BO.InsurancePolicy oPolicy = new BO.InsurancePolicy(0) { InsurerID = oInsurer.ID, PolicyNumber = oCar.Registration, StartDate = System.DateTime.Today, Expires = System.DateTime.Today.AddYears(1) };
+            oPolicy.Save();
+            DataChanged.DCItems oItems = new DataChanged.DCItems();
+            oItems.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.InsurancePolicy, oPolicy.ID, oPolicy, true, false));
+            frm.DataChanged(oItems);
+            oTree.SelectedNode = Listed();
+
+            // Renamed in the Insurer dialog, from the tree's menu.
+            oNavi.BuildMenu((ViewNode)oTree.SelectedNode);
+            Helpers.Answer<Forms.Dialogue.Insurer>(_D =>
+            {
+                Helpers.Field<TextBox>(_D, "List name").Text = "Renamed " + oCar.Registration;
+                Helpers.Click(_D, "cmd_Save");
+            });
+            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
+            Assert.StartsWith("Renamed", Listed().Text);
+            Assert.Contains(oContacts.ContactList, _C => _C.ListName == "Renamed " + oCar.Registration);
+
+            // Its last policy deleted, it leaves Insurers.
+            oPolicy.Delete();
+            oItems = new DataChanged.DCItems();
+            oItems.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.InsurancePolicy, oPolicy.ID, oPolicy, false, true));
+            frm.DataChanged(oItems);
+            Assert.Null(Listed());
+        }
+
+        [Fact]
+        public void The_Galleries_section_lists_a_gallery_added_elsewhere_and_drops_one_deleted_from_its_dialog()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            MainForm frm = Helpers.MainWindow();
+            frm.ShowFormSet(formSetTypes.Gallery);
+            BO.Galleries oGalleries = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Galleries>().Single().BOGalleries;
+            Helpers.WaitForFilter(oGalleries.Filter);
+            BO.Gallery oGallery = new BO.Gallery { ParentID = oCar.ID, ParentType = PARENT_TYPES.PARENT_TYPE_VEHICLE, Name = "Delete me " + oCar.Registration };
+            oGallery.Save();
+            DataChanged.DCItems oItems = new DataChanged.DCItems();
+            oItems.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Gallery, oGallery.ID, oGallery, true, false));
+            frm.DataChanged(oItems);
+            Assert.Contains(oGalleries, _G => _G.ID == oGallery.ID);
+            AnswerDelete();
+            frm.DataChanged(Common.DoObjectProperties(PARENT_TYPES.PARENT_TYPE_GALLERY, oGallery.ID));
+            Assert.DoesNotContain(oGalleries, _G => _G.ID == oGallery.ID);
         }
 
         [Fact]

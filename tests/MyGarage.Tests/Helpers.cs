@@ -117,6 +117,15 @@ namespace MyGarage.Tests
         }
 
         /// <summary>
+        /// Lets the reload a filter has pending (after a panel's first show) run.
+        /// </summary>
+        public static void WaitForFilter(BO.Filter.BaseFilter _Filter)
+        {
+            Timer o_Timer = (Timer)typeof(BO.Filter.BaseFilter).GetField("mo_Timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_Filter);
+            WaitFor(() => !o_Timer.Enabled);
+        }
+
+        /// <summary>
         /// The first control of type T inside _Parent.
         /// </summary>
         public static T OfType<T>(Control _Parent) where T : Control

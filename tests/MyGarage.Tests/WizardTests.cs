@@ -164,7 +164,7 @@ namespace MyGarage.Tests
             frm.ShowFormSet(Forms.formSetTypes.Tasks);
             BO.Tasks oTasks = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Tasks>().Single().TaskList;
             // The reload its filter starts on the first show is let run before the import.
-            Helpers.WaitFor(() => !((Timer)typeof(BO.Filter.BaseFilter).GetField("mo_Timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(oTasks.Filter)).Enabled);
+            Helpers.WaitForFilter(oTasks.Filter);
             frm.ShowFormSet(Forms.formSetTypes.Contact);
             // The lists the contact and fuel type picks show are cached before the import.
             Assert.DoesNotContain(CacheData.Instance.ROContacts, _C => _C.ListName == "Bob's Garage " + oCar.Registration);

@@ -175,6 +175,8 @@ namespace MyGarage.General
                         this.mobj_CarOwners = null;
                         break;
                     case DataChangeTypes.Contact:
+                    // A contact's policy count, read once, picks the insurers.
+                    case DataChangeTypes.InsurancePolicy:
                         this.mobj_ROContacts = null;
                         break;
                     case DataChangeTypes.Config:

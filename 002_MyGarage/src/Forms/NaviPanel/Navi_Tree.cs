@@ -86,6 +86,10 @@ namespace MyGarage.Forms.NaviPanel
 				TreeNode o_Next = null;
 				foreach (TreeNode n in o_Nodes)
 					if (KeyOf(n) == mo_Place[i]) { o_Next = n; break; }
+				// The last node, not under its old parent, may have moved to another of the same
+				// type (a guide to another source).
+				if (o_Next == null && o_Place != null && i == mo_Place.Count - 1)
+					o_Next = FindMoved(o_Place, mo_Place[i]);
 				if (o_Next == null) break;
 				o_Place = o_Next;
 				if (i < mo_Place.Count - 1) o_Place.Expand();
@@ -99,6 +103,25 @@ namespace MyGarage.Forms.NaviPanel
 			for (TreeNode n = o_Place; n != null; n = n.Parent)
 				if (OpenPanel(n as ViewNode)) return;
 			((RHS.Values)FormSet.DisplayRHS(formSet_RHS.Values)).Show(0);
+		}
+
+		/// <summary>
+		/// The node with the key under another node of the same type and parent as _Old, which
+		/// is expanded to it; null where there is none.
+		/// </summary>
+		private TreeNode FindMoved(TreeNode _Old, string s_Key)
+		{
+			ViewNode o_Old = _Old as ViewNode;
+			if (o_Old == null || _Old.Parent == null) return null;
+			foreach (TreeNode n in _Old.Parent.Nodes)
+			{
+				ViewNode o_Other = n as ViewNode;
+				if (o_Other == null || o_Other.Type != o_Old.Type) continue;
+				if (!o_Other.ChildrenLoaded) LoadChildren(o_Other);
+				foreach (TreeNode c in o_Other.Nodes)
+					if (KeyOf(c) == s_Key) { o_Other.Expand(); return c; }
+			}
+			return null;
 		}
 
 		/// <summary>
@@ -380,8 +403,11 @@ namespace MyGarage.Forms.NaviPanel
 				return General.Common.DoObjectProperties(_Node.ParentType, _Node.ID);
 			using (Forms.Dialogue.Insurer frm = new Forms.Dialogue.Insurer())
 			{
-				frm.ShowDialog(_Node.ID);
-				return frm.ChangedData;
+				// The dialog passes on nothing itself: a save or a delete is its contact's change.
+				if (frm.ShowDialog(_Node.ID) != DialogResult.OK) return null;
+				DCItems oItems = new DCItems();
+				oItems.Append(new DCItem(DataChangeTypes.Contact, _Node.ID, frm._Contact, false, frm._Contact.IsDeleted));
+				return oItems;
 			}
 		}
 

@@ -102,8 +102,14 @@ namespace MyGarage.Forms.RHS
 
 		public override void DataChanged(MyGarage.DataChanged.DCItems DCItems)
 		{
-			// Changes from elsewhere go straight to the list control without reloading the
-			// galleries.
+			// A new or deleted gallery reloads the galleries; other changes go straight to the
+			// list control.
+			foreach (MyGarage.DataChanged.DCItem oItem in DCItems)
+				if (oItem.ChangeType == MyGarage.DataChanged.DataChangeTypes.Gallery && (oItem.IsNew || oItem.IsDeleted))
+				{
+					LoadData();
+					return;
+				}
 			uc_GalleryList.UpdateFromDataChange(DCItems);
 		}
 	}
