@@ -114,6 +114,34 @@ namespace MyGarage.Tests
         }
 
         [Fact]
+        public void A_task_saved_unchanged_keeps_its_details_and_an_imported_tasks_category()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            string s_Category = "Service " + oCar.Registration;
+            new BO.LUT_Item { LUT_Type = LUT_TYPES.LUT_TYPE_CATEGORY, Description = s_Category }.Save();
+            CacheData.Instance.DataChanged(new DCItems { new DCItem(DataChangeTypes.Config) });
+            // The category as the import writes it.
+            BO.Task oTask = new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Fix wiper", Category = s_Category + ";" };
+            oTask.Save();
+            BO.Task oBack = new BO.Task();
+            foreach (string s_Details in new[] { "Blade split", null, null })
+            {
+                Helpers.Answer<TaskDetails>(_D =>
+                {
+                    if (s_Details != null) Helpers.OfType<CalvoVex.RTF.RTFEditor>(_D).Text = s_Details;
+                    _D.DoSave();
+                });
+                Common.DoObjectProperties(PARENT_TYPES.PARENT_TYPE_TASK, oTask.ID);
+                if (s_Details != null) oBack.Load(oTask.ID);
+            }
+            string s_Saved = oBack.Details;
+            oBack.Load(oTask.ID);
+            Assert.Equal(s_Saved, oBack.Details);
+            Assert.Equal(s_Category, oBack.Category);
+            Assert.DoesNotContain(new BO.Categories(LUT_TYPES.LUT_TYPE_CATEGORY), _C => _C.Description == s_Category + ";");
+        }
+
+        [Fact]
         public void A_cost_is_saved_and_one_without_its_item_is_refused()
         {
             BO.Vehicle oCar = Helpers.NewCar();

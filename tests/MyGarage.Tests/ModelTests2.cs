@@ -122,7 +122,7 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void The_activity_list_shows_a_cars_MOT_reminder_fuel_and_miles_left_on_its_policy()
+        public void The_activity_list_shows_a_cars_MOT_reminder_fuel_and_miles_left_on_its_policy_and_once_it_is_sold_only_its_sale()
         {
             BO.Vehicle oCar = Helpers.NewCar(5000);
             oCar.MOTDue = DateTime.Today.AddDays(10);
@@ -145,6 +145,14 @@ namespace MyGarage.Tests
             Assert.Contains(oMine, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_REMINDER && _E.ParentID == oReminder.ID);
             Assert.Contains(oMine, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING && _E.Subject == "Mileage Warning : Only 80 miles left on this insurance policy");
             Assert.Contains(oEntries, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_TODAY);
+
+            oCar.Sold = true;
+            oCar.DateSold = DateTime.Today;
+            oCar.Save();
+            CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_VEHICLE);
+            oEntries = new ActivityEntries();
+            oEntries.Load(new ActivityConfig(ACTIVITY_CONFIG_SETS.MAIN_TABLE));
+            Assert.Equal(ACTIVITY_TYPES.ACTIVITY_CAR_SOLD, oEntries.Single(_E => _E.CarID == oCar.ID).ActivityType);
         }
 
         [Fact]

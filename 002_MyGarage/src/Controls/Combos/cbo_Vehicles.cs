@@ -91,10 +91,12 @@ namespace MyGarage.Controls.Combos
 			{
 				foreach(ComboItem _Item in this.Items)
 				{
-					// There is no break, so if two items share an ID the last one wins.
+					// The first item with the ID wins: for an empty vehicle, the current group's
+					// heading, which steps on to the first current car.
 					if (_Item.ID == value.ID)
 					{
 						this.SelectedItem = _Item;
+						break;
 					}
 				}
 			}

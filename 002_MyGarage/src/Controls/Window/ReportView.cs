@@ -73,9 +73,9 @@ namespace MyGarage.Controls.Window
 			float[] a_Left = new float[grd.Columns.Count + 1];
 			a_Left[0] = r.Left;
 			for (int c = 0; c < grd.Columns.Count; c++) a_Left[c + 1] = a_Left[c] + r.Width * grd.Columns[c].Width / f_Grid;
-			using (Font oBold = new Font(Font, FontStyle.Bold))
-				for (int c = 0; c < grd.Columns.Count; c++)
-					e.Graphics.DrawString(grd.Columns[c].HeaderText, oBold, Brushes.Black, new RectangleF(a_Left[c], y, a_Left[c + 1] - a_Left[c], f_Line));
+			// The column names in the font the grid measured its widths in, so that they fit.
+			for (int c = 0; c < grd.Columns.Count; c++)
+				e.Graphics.DrawString(grd.Columns[c].HeaderText, Font, Brushes.Black, new RectangleF(a_Left[c], y, a_Left[c + 1] - a_Left[c], f_Line));
 			y += f_Line;
 			for (; mi_PrintRow < grd.Rows.Count && y + f_Line <= r.Bottom; mi_PrintRow++, y += f_Line)
 				for (int c = 0; c < grd.Columns.Count; c++)

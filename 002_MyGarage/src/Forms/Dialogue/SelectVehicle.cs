@@ -26,8 +26,8 @@ namespace MyGarage.Forms.Dialogue
         }
 
         /// <summary>
-        /// The chosen vehicle's ID, or 0 when none was chosen. b_CurrentOnly lists only the
-        /// vehicles that are neither sold nor deleted.
+        /// The chosen vehicle's ID, or 0 when none was chosen. b_CurrentOnly lists the cached
+        /// current vehicles: all but the deleted ones, the sold included.
         /// </summary>
         public int GetSelection(bool b_CurrentOnly)
         {

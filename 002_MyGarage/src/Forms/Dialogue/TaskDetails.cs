@@ -24,6 +24,7 @@ namespace MyGarage.Forms.Dialogue
         private CalvoVex.NumberBox.NumberBox txt_Mileage;
         private Controls.Component.ContactSelection uc_ActionBy;
         private CalvoVex.RTF.RTFEditor txt_Details;
+        private string ms_DetailsShown;
         private TextBox txt_NotesDone;
         private CheckBox chk_Summary;
         private TextBox txt_SummaryNotes;
@@ -66,7 +67,8 @@ namespace MyGarage.Forms.Dialogue
             cmb_Category = AddField("Category", new ComboBox());
             foreach (BO.LUT_Item oCategory in General.CacheData.Instance.TaskCategories)
                 cmb_Category.Items.Add(oCategory.Description);
-            cmb_Category.Text = _Task.Category;
+            // An imported task's category ends in ';', as the import writes it.
+            cmb_Category.Text = _Task.Category.TrimEnd(';');
             dt_Start = AddDate("Started", _Task.DateStamp);
             dt_DueBy = AddDate("Due by", _Task.DueBy);
             dt_Completed = AddDate("Completed", _Task.DateCompleted);
@@ -76,6 +78,8 @@ namespace MyGarage.Forms.Dialogue
             txt_Details = AddField("Details", new CalvoVex.RTF.RTFEditor());
             txt_Details.Height = 120;
             try { txt_Details.Rtf = _Task.Details; } catch { txt_Details.Text = _Task.Details; }
+            // The box gives back more than it was given, so only text the user changed is written.
+            ms_DetailsShown = txt_Details.Rtf;
             txt_NotesDone = AddNotes("Notes on what was done", _Task.NotesDone);
             chk_Summary = AddCheck("Summary of its steps", _Task.Summary);
             txt_SummaryNotes = AddNotes("Summary notes", _Task.SummaryNotes);
@@ -113,7 +117,7 @@ namespace MyGarage.Forms.Dialogue
             mobj_Task.ActionByContactID = uc_ActionBy.ContactID;
             RO.Contact oContact = General.CacheData.Instance.get_ROContact(uc_ActionBy.ContactID);
             mobj_Task.ActionBy = oContact == null || uc_ActionBy.ContactID <= 0 ? "" : oContact.ListName;
-            mobj_Task.Details = txt_Details.Rtf;
+            if (txt_Details.Rtf != ms_DetailsShown) mobj_Task.Details = txt_Details.Rtf;
             mobj_Task.NotesDone = txt_NotesDone.Text;
             mobj_Task.Summary = chk_Summary.Checked;
             mobj_Task.SummaryNotes = txt_SummaryNotes.Text;
