@@ -105,15 +105,13 @@ namespace MyGarage.Tests
             oTree.SelectedNode = oNode;
             Assert.IsType<Forms.RHS.Vehicle>(frm.ActiveFormSet.RHSForm);
 
-            oNavi.BuildMenu(oNode);
             bool b_ShowsRtf = true;
             Helpers.Answer<Forms.Dialogue.VehicleDetail>(_Dialog =>
             {
                 b_ShowsRtf = Helpers.All(_Dialog).Any(_C => _C is TextBox && _C.Text.Contains(@"\rtf1"));
                 _Dialog.DoSave();
             });
-            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
-            Application.DoEvents();
+            Properties(oNavi, oTree);
 
             Assert.False(b_ShowsRtf);
             Assert.Equal(oCar.ID, ((ViewNode)oTree.SelectedNode).ID);
@@ -141,14 +139,23 @@ namespace MyGarage.Tests
         }
 
         /// <summary>
-        /// Deletes the selected node's record from its Properties dialog, as the tree's menu runs it.
+        /// Opens the selected node's Properties dialog, as the tree's menu runs it; the caller has
+        /// set up the dialog's answer.
+        /// </summary>
+        private static void Properties(Navi_Tree oNavi, System.Windows.Forms.TreeView oTree)
+        {
+            oNavi.BuildMenu((ViewNode)oTree.SelectedNode);
+            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Deletes the selected node's record from its Properties dialog.
         /// </summary>
         private static void DeleteSelected(Navi_Tree oNavi, System.Windows.Forms.TreeView oTree)
         {
-            oNavi.BuildMenu((ViewNode)oTree.SelectedNode);
             AnswerDelete();
-            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
-            Application.DoEvents();
+            Properties(oNavi, oTree);
         }
 
         [Fact]
@@ -204,15 +211,13 @@ namespace MyGarage.Tests
             oTree.SelectedNode = oSourceNode.Nodes[0];
             Control uc_Table = Helpers.Find<Control>(frm.ActiveFormSet.RHSForm, "uc_ValuesTable");
             Assert.True(uc_Table.Visible);
-            oNavi.BuildMenu((ViewNode)oTree.SelectedNode);
             Helpers.Answer<Forms.Dialogue.PropsForm>(_Dialog =>
             {
                 ComboBox cmb_Source = Helpers.Field<ComboBox>(_Dialog, "Source");
                 cmb_Source.SelectedItem = cmb_Source.Items.Cast<object>().Single(_I => _I.ToString() == oOther.Name);
                 Helpers.Click(_Dialog, "cmd_Save");
             });
-            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
-            Application.DoEvents();
+            Properties(oNavi, oTree);
             Assert.Equal(new[] { oOther.ID, oGuide.ID }, new[] { ((ViewNode)oTree.SelectedNode.Parent).ID, ((ViewNode)oTree.SelectedNode).ID });
             Assert.True(uc_Table.Visible);
             DeleteSelected(oNavi, oTree);
@@ -249,13 +254,12 @@ namespace MyGarage.Tests
             oTree.SelectedNode = Listed();
 
             // Renamed in the Insurer dialog, from the tree's menu.
-            oNavi.BuildMenu((ViewNode)oTree.SelectedNode);
             Helpers.Answer<Forms.Dialogue.Insurer>(_D =>
             {
                 Helpers.Field<TextBox>(_D, "List name").Text = "Renamed " + oCar.Registration;
                 Helpers.Click(_D, "cmd_Save");
             });
-            oTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(_I => _I.Text == "Properties").PerformClick();
+            Properties(oNavi, oTree);
             Assert.StartsWith("Renamed", Listed().Text);
             Assert.Contains(oContacts.ContactList, _C => _C.ListName == "Renamed " + oCar.Registration);
 
