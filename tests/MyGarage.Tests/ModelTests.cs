@@ -169,5 +169,38 @@ namespace MyGarage.Tests
             oSteps.Reload();
             Assert.Equal(new[] { "Bleed", "Pads", "Discs" }, oSteps.Select(_T => _T.Subject));
         }
+
+        [Fact]
+        public void The_task_filter_finds_a_category_with_an_apostrophe_and_takes_its_dates_from_midnight()
+        {
+            BO.Vehicle oCar = Helpers.NewCar();
+            new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Door", Category = "Driver's door;", DateStamp = DateTime.Today.AddDays(-10) }.Save();
+            new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Old", Category = "Service;", DateStamp = DateTime.Today.AddDays(-40) }.Save();
+            new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Today", Category = "Service;", DateStamp = DateTime.Today.AddHours(9) }.Save();
+            Tasks oTasks = new Tasks();
+            BO.Filter.Filter oFilter = oTasks.Filter;
+            oFilter.FilterByVehicle = true;
+            oFilter.VehicleID = oCar.ID;
+            oFilter.FilterByTaskCategories = true;
+            oFilter.SelectedTaskCategories = "Driver's door;";
+            oTasks.Load();
+            Assert.Equal(new[] { "Door" }, oTasks.Select(_T => _T.Subject));
+
+            oFilter.FilterByTaskCategories = false;
+            oFilter.FilterByDates = true;
+            oFilter.ByLastInterval = true;
+            oFilter.LastInterval = 4;
+            oFilter.LastIntervalUnits = 52;
+            oTasks.Load();
+            Assert.Equal(new[] { "Today", "Door" }, oTasks.Select(_T => _T.Subject));
+
+            // Between two days, from the first's midnight to the last's.
+            oFilter.ByLastInterval = false;
+            oFilter.FilterByDateRange = true;
+            oFilter.DateRange_Start = DateTime.Today.AddDays(-40).AddHours(15);
+            oFilter.DateRange_End = DateTime.Today.AddHours(15);
+            oTasks.Load();
+            Assert.Equal(new[] { "Door", "Old" }, oTasks.Select(_T => _T.Subject));
+        }
     }
 }

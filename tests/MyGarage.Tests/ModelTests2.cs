@@ -119,6 +119,18 @@ namespace MyGarage.Tests
             Assert.Equal(0m, oSornBack.MonthlyCost);
             Assert.Equal(MyGCore.LabelText.SORN, oSornBack.TypeText);
             Assert.False(oSornBack.IsConnectedToCar);
+
+            // The Road Tax tab loads them through its chart filter: none saved yet, then by dates
+            // of validity.
+            BO.Filter.TaxChart oChart = new BO.Filter.TaxChart { FilterOwnerID = oCar.ID };
+            oRecords.Load(oChart);
+            Assert.Equal(2, oRecords.Count);
+            oChart.SavedData = true;
+            oChart.ByDateRange = true;
+            oChart.DateRangeStart = DateTime.Today.AddMonths(-6).AddHours(15);
+            oChart.DateRangeEnd = DateTime.Today.AddDays(-1);
+            oRecords.Load(oChart);
+            Assert.Equal(new[] { oTax.ID }, oRecords.Select(_R => _R.ID));
         }
 
         [Fact]

@@ -52,8 +52,7 @@ namespace MyGarage.DC
 			oCommand.Parameters.AddWithValue("@CarID", i_CarID);
 			oCommand.Parameters.AddWithValue("@Vehicle", (int)PARENT_TYPES.PARENT_TYPE_VEHICLE);
 			oCommand.Parameters.AddWithValue("@Task", (int)PARENT_TYPES.PARENT_TYPE_TASK);
-			DataSet oData = DBConnection.Instance.FetchData(oCommand);
-			return oData == null ? null : oData.Tables[0];
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		/// <summary>
@@ -61,13 +60,16 @@ namespace MyGarage.DC
 		/// </summary>
 		public int PolicyCount(int i_ID)
 		{
-			DataRow oRow = DBConnection.Instance.FetchDataRow("Select count(PolicyID) from InsurancePolicies where Deleted = 0 AND InsurerID = " + i_ID);
-			return oRow == null ? 0 : MyGCore.DBFunctions.GetField_Int32(oRow[0]);
+			SqlCommand oCommand = new SqlCommand("Select count(PolicyID) from InsurancePolicies where Deleted = 0 AND InsurerID = @InsurerID");
+			oCommand.Parameters.AddWithValue("@InsurerID", i_ID);
+			DataTable oTable = DBConnection.Instance.FetchDataTable(oCommand);
+			return oTable == null ? 0 : MyGCore.DBFunctions.GetField_Int32(oTable.Rows[0][0]);
 		}
 
 		public override int Update(BaseProps _Props)
 		{
-			return Write(UpdateSQL(_Props.ID, COLUMNS), BuildParameters((Props.Contact)_Props));
+			SqlCommand sComm = BuildParameters((Props.Contact)_Props);
+			return Write(UpdateSQL(sComm, _Props.ID, COLUMNS), sComm);
 		}
 
 		public override int AddNew(BaseProps _Props)

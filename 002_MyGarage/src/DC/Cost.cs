@@ -21,17 +21,23 @@ namespace MyGarage.DC
 
 		public DataTable FetchIDs(int ParentID, PARENT_TYPES ParentType)
 		{
-			return FetchDataTable("Select * from Costs where Deleted = 0 AND ParentID = " + ParentID + " and ParentType = " + (int)ParentType + " order by DateStamp asc");
+			SqlCommand oCommand = new SqlCommand("Select * from Costs where Deleted = 0 AND ParentID = @ParentID and ParentType = @ParentType order by DateStamp asc");
+			oCommand.Parameters.AddWithValue("@ParentID", ParentID);
+			oCommand.Parameters.AddWithValue("@ParentType", (int)ParentType);
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		public DataTable FetchIDs(PARENT_TYPES ParentType)
 		{
-			return FetchDataTable("Select * from Costs where Deleted = 0 AND ParentType = " + (int)ParentType + " order by DateStamp asc");
+			SqlCommand oCommand = new SqlCommand("Select * from Costs where Deleted = 0 AND ParentType = @ParentType order by DateStamp asc");
+			oCommand.Parameters.AddWithValue("@ParentType", (int)ParentType);
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		public override int Update(BaseProps _Props)
 		{
-			return Write(UpdateSQL(_Props.ID, COLUMNS), BuildParameters((Props.Cost)_Props));
+			SqlCommand sComm = BuildParameters((Props.Cost)_Props);
+			return Write(UpdateSQL(sComm, _Props.ID, COLUMNS), sComm);
 		}
 
 		public override int AddNew(BaseProps _Props)

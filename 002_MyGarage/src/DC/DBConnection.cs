@@ -83,7 +83,7 @@ namespace MyGarage.DC
         #endregion
 
         #region private functions
-        internal DataSet FetchData(SqlCommand oCommand)
+        private DataSet FetchData(SqlCommand oCommand)
         {
             // Errors raised here are only written to the console and turn into a null result;
             // LastSQLError is cleared here but is never set here.
@@ -254,6 +254,16 @@ namespace MyGarage.DC
                 oTable = null;
             }
             return oTable;
+        }
+
+        ///<summary>
+        /// The first table a command with its values as parameters returns, or null on an error.
+        ///</summary>
+        public DataTable FetchDataTable(SqlCommand oCommand)
+        {
+            if (this.mb_ConnectionClosed) return null;
+            DataSet oDataSet = FetchData(oCommand);
+            return oDataSet == null ? null : oDataSet.Tables[0];
         }
 
         ///<summary>

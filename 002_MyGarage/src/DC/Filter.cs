@@ -25,7 +25,11 @@ namespace MyGarage.DC
 		/// </summary>
 		public DataRow FetchFilter(FILTER_TYPES _FilterType, int i_OwnerID)
 		{
-			return DBConnection.Instance.FetchDataRow("Select TOP 1 * from Filters where Deleted = 0 AND FilterType = " + (int)_FilterType + " AND FilterOwnerID = " + i_OwnerID + " order by ID desc");
+			SqlCommand oCommand = new SqlCommand("Select TOP 1 * from Filters where Deleted = 0 AND FilterType = @FilterType AND FilterOwnerID = @FilterOwnerID order by ID desc");
+			oCommand.Parameters.AddWithValue("@FilterType", (int)_FilterType);
+			oCommand.Parameters.AddWithValue("@FilterOwnerID", i_OwnerID);
+			DataTable oTable = DBConnection.Instance.FetchDataTable(oCommand);
+			return oTable == null || oTable.Rows.Count == 0 ? null : oTable.Rows[0];
 		}
 
 		/// <summary>
@@ -33,12 +37,15 @@ namespace MyGarage.DC
 		/// </summary>
 		public DataTable FetchIDs(FILTER_TYPES _FilterType)
 		{
-			return FetchDataTable("Select * from Filters where Deleted = 0 AND FilterType = " + (int)_FilterType + " order by Name asc");
+			SqlCommand oCommand = new SqlCommand("Select * from Filters where Deleted = 0 AND FilterType = @FilterType order by Name asc");
+			oCommand.Parameters.AddWithValue("@FilterType", (int)_FilterType);
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		public override int Update(BaseProps _Props)
 		{
-			return Write(UpdateSQL(_Props.ID, COLUMNS), BuildParameters((Props.Filter)_Props));
+			SqlCommand sComm = BuildParameters((Props.Filter)_Props);
+			return Write(UpdateSQL(sComm, _Props.ID, COLUMNS), sComm);
 		}
 
 		public override int AddNew(BaseProps _Props)

@@ -24,20 +24,24 @@ namespace MyGarage.DC
 		/// </summary>
 		public DataTable FetchIDs(INSURANCE_POLICY_FILTER _Filter, int i_ID)
 		{
+			SqlCommand oCommand = new SqlCommand();
+			oCommand.Parameters.AddWithValue("@ID", i_ID);
 			string s_Where = "Deleted = 0";
 			switch (_Filter)
 			{
 				case INSURANCE_POLICY_FILTER.ACTIVE:
-					s_Where += " AND Expires >= CONVERT(DATETIME, '" + DateTime.Now.ToString("yyyy-MM-dd") + "', 102)";
+					s_Where += " AND Expires >= @Today";
+					oCommand.Parameters.AddWithValue("@Today", DateTime.Now.Date);
 					break;
 				case INSURANCE_POLICY_FILTER.INSURER:
-					s_Where += " AND InsurerID = " + i_ID;
+					s_Where += " AND InsurerID = @ID";
 					break;
 				case INSURANCE_POLICY_FILTER.SPECIFIC:
-					s_Where += " AND PolicyID = " + i_ID;
+					s_Where += " AND PolicyID = @ID";
 					break;
 			}
-			return FetchDataTable("Select PolicyID from InsurancePolicies where " + s_Where + " order by StartDate desc");
+			oCommand.CommandText = "Select PolicyID from InsurancePolicies where " + s_Where + " order by StartDate desc";
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		/// <summary>
@@ -47,11 +51,14 @@ namespace MyGarage.DC
 		{
 			StringBuilder sb = new StringBuilder("Select PolicyID from InsurancePolicies where Deleted = 0");
 			if (i_InsurerID != 0)
-				sb.Append(" AND InsurerID = " + i_InsurerID);
+				sb.Append(" AND InsurerID = @InsurerID");
 			if (i_CarID != 0)
-				sb.Append(" AND PolicyID IN (Select PolicyID from VehiclePolicies where Deleted = 0 AND CarID = " + i_CarID + ")");
+				sb.Append(" AND PolicyID IN (Select PolicyID from VehiclePolicies where Deleted = 0 AND CarID = @CarID)");
 			sb.Append(" order by StartDate desc");
-			return FetchDataTable(sb.ToString());
+			SqlCommand oCommand = new SqlCommand(sb.ToString());
+			oCommand.Parameters.AddWithValue("@InsurerID", i_InsurerID);
+			oCommand.Parameters.AddWithValue("@CarID", i_CarID);
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		/// <summary>
@@ -63,14 +70,17 @@ namespace MyGarage.DC
 			if (!_Filter.IncludeDeleted)
 				sb.Append(" AND Deleted = 0");
 			if (_Filter.FilterByVehicle && _Filter.VehicleID > 0)
-				sb.Append(" AND PolicyID IN (Select PolicyID from VehiclePolicies where Deleted = 0 AND CarID = " + _Filter.VehicleID + ")");
+				sb.Append(" AND PolicyID IN (Select PolicyID from VehiclePolicies where Deleted = 0 AND CarID = @CarID)");
 			sb.Append(" order by StartDate desc");
-			return FetchDataTable(sb.ToString());
+			SqlCommand oCommand = new SqlCommand(sb.ToString());
+			oCommand.Parameters.AddWithValue("@CarID", _Filter.VehicleID);
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		public override int Update(BaseProps _Props)
 		{
-			return Write(UpdateSQL(_Props.ID, COLUMNS), BuildParameters((Props.InsurancePolicy)_Props));
+			SqlCommand sComm = BuildParameters((Props.InsurancePolicy)_Props);
+			return Write(UpdateSQL(sComm, _Props.ID, COLUMNS), sComm);
 		}
 
 		public override int AddNew(BaseProps _Props)

@@ -22,7 +22,10 @@ namespace MyGarage.DC
 
 		public override DataRow Fetch(int i_ID)
 		{
-			return DBConnection.Instance.FetchDataRow(SELECT + "where Owners.OwnerID = " + i_ID);
+			SqlCommand oCommand = new SqlCommand(SELECT + "where Owners.OwnerID = @OwnerID");
+			oCommand.Parameters.AddWithValue("@OwnerID", i_ID);
+			DataTable oTable = DBConnection.Instance.FetchDataTable(oCommand);
+			return oTable == null || oTable.Rows.Count == 0 ? null : oTable.Rows[0];
 		}
 
 		/// <summary>
@@ -30,12 +33,15 @@ namespace MyGarage.DC
 		/// </summary>
 		public DataTable FetchIDs(int i_CarID)
 		{
-			return FetchDataTable(SELECT + "where Owners.Deleted = 0 AND Owners.CarID = " + i_CarID + " order by Owners.DateFrom asc");
+			SqlCommand oCommand = new SqlCommand(SELECT + "where Owners.Deleted = 0 AND Owners.CarID = @CarID order by Owners.DateFrom asc");
+			oCommand.Parameters.AddWithValue("@CarID", i_CarID);
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		public override int Update(BaseProps _Props)
 		{
-			return Write(UpdateSQL(_Props.ID, COLUMNS), BuildParameters((Props.Owner)_Props));
+			SqlCommand sComm = BuildParameters((Props.Owner)_Props);
+			return Write(UpdateSQL(sComm, _Props.ID, COLUMNS), sComm);
 		}
 
 		public override int AddNew(BaseProps _Props)

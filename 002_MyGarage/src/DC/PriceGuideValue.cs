@@ -24,12 +24,15 @@ namespace MyGarage.DC
 		/// </summary>
 		public DataTable FetchIDs(int i_PriceGuideID)
 		{
-			return FetchDataTable("Select PriceGuideValueID from PriceGuideValues where Deleted = 0 AND PriceGuideID = " + i_PriceGuideID + " order by DateStamp asc");
+			SqlCommand oCommand = new SqlCommand("Select PriceGuideValueID from PriceGuideValues where Deleted = 0 AND PriceGuideID = @PriceGuideID order by DateStamp asc");
+			oCommand.Parameters.AddWithValue("@PriceGuideID", i_PriceGuideID);
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		public override int Update(BaseProps _Props)
 		{
-			return Write(UpdateSQL(_Props.ID, COLUMNS), BuildParameters((Props.PriceGuideValue)_Props));
+			SqlCommand sComm = BuildParameters((Props.PriceGuideValue)_Props);
+			return Write(UpdateSQL(sComm, _Props.ID, COLUMNS), sComm);
 		}
 
 		public override int AddNew(BaseProps _Props)

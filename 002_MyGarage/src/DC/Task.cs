@@ -27,11 +27,14 @@ namespace MyGarage.DC
 				sb.Append("Deleted = 0 AND ");
 			if (ParentType == PARENT_TYPES.PARENT_TYPE_VEHICLE)
 				// A vehicle's own tasks, not the steps of its tasks.
-				sb.Append("CarID = " + ParentID + " AND ParentType = " + (int)PARENT_TYPES.PARENT_TYPE_VEHICLE);
+				sb.Append("CarID = @ParentID AND ParentType = " + (int)PARENT_TYPES.PARENT_TYPE_VEHICLE);
 			else
-				sb.Append("ParentID = " + ParentID + " AND ParentType = " + (int)ParentType);
+				sb.Append("ParentID = @ParentID AND ParentType = @ParentType");
 			sb.Append(" order by Sequence, DateStamp, TaskID");
-			return FetchDataTable(sb.ToString());
+			SqlCommand oCommand = new SqlCommand(sb.ToString());
+			oCommand.Parameters.AddWithValue("@ParentID", ParentID);
+			oCommand.Parameters.AddWithValue("@ParentType", (int)ParentType);
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		/// <summary>
@@ -40,14 +43,18 @@ namespace MyGarage.DC
 		public DataTable FetchIDs(MyGarage.BO.Filter.Filter _Filter)
 		{
 			StringBuilder sb = new StringBuilder("Select * from Tasks where 1 = 1");
+			SqlCommand oCommand = new SqlCommand();
+			oCommand.Parameters.AddWithValue("@CarID", _Filter.VehicleID);
+			oCommand.Parameters.AddWithValue("@Summary", _Filter.TaskSummary_In);
+			oCommand.Parameters.AddWithValue("@ActionByID", _Filter.ActionByID);
 			if (!_Filter.IncludeDeleted)
 				sb.Append(" AND Deleted = 0");
 			if (_Filter.FilterByVehicle && _Filter.VehicleID > 0)
-				sb.Append(" AND CarID = " + _Filter.VehicleID);
+				sb.Append(" AND CarID = @CarID");
 			if (_Filter.TaskLevel == 1)
 				sb.Append(" AND ParentType <> " + (int)PARENT_TYPES.PARENT_TYPE_TASK);
 			if (_Filter.ByTaskSummary)
-				sb.Append(" AND Summary = " + (_Filter.TaskSummary_In ? "1" : "0"));
+				sb.Append(" AND Summary = @Summary");
 			if (_Filter.FilterByStatus)
 			{
 				sb.Append(" AND Status IN (-1");
@@ -57,7 +64,7 @@ namespace MyGarage.DC
 				sb.Append(")");
 			}
 			if (_Filter.ByActionBy)
-				sb.Append(" AND ActionByContactID = " + _Filter.ActionByID);
+				sb.Append(" AND ActionByContactID = @ActionByID");
 			if (_Filter.FilterByTaskCategories)
 			{
 				StringBuilder sbCats = new StringBuilder();
@@ -65,7 +72,9 @@ namespace MyGarage.DC
 				{
 					if (s_Cat.Trim() == "") continue;
 					sbCats.Append(sbCats.Length == 0 ? "" : " OR ");
-					sbCats.Append("Category LIKE '%" + s_Cat.Trim().Replace("'", "''") + "%'");
+					string s_Name = "@Category" + oCommand.Parameters.Count;
+					sbCats.Append("Category LIKE '%' + " + s_Name + " + '%'");
+					oCommand.Parameters.AddWithValue(s_Name, s_Cat.Trim());
 				}
 				if (sbCats.Length > 0)
 					sb.Append(" AND (" + sbCats + ")");
@@ -73,12 +82,15 @@ namespace MyGarage.DC
 			if (_Filter.FilterByDates)
 			{
 				if (_Filter.ByLastInterval)
-					sb.Append(" AND DateStamp > CONVERT(DATETIME, '" + LastIntervalStart(_Filter).ToString("yyyy-MM-dd") + "', 102)");
+					sb.Append(" AND DateStamp > @From");
 				else if (_Filter.FilterByDateRange)
-					sb.Append(" AND DateStamp BETWEEN CONVERT(DATETIME, '" + _Filter.DateRange_Start.ToString("yyyy-MM-dd") + "', 102) AND CONVERT(DATETIME, '" + _Filter.DateRange_End.ToString("yyyy-MM-dd") + "', 102)");
+					sb.Append(" AND DateStamp BETWEEN @From AND @To");
+				oCommand.Parameters.AddWithValue("@From", (_Filter.ByLastInterval ? LastIntervalStart(_Filter) : _Filter.DateRange_Start).Date);
+				oCommand.Parameters.AddWithValue("@To", _Filter.DateRange_End.Date);
 			}
 			sb.Append(" order by DateStamp desc, TaskID desc");
-			return FetchDataTable(sb.ToString());
+			oCommand.CommandText = sb.ToString();
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		/// <summary>
@@ -97,7 +109,8 @@ namespace MyGarage.DC
 
 		public override int Update(BaseProps _Props)
 		{
-			return Write(UpdateSQL(_Props.ID, COLUMNS), BuildParameters((Props.Task)_Props));
+			SqlCommand sComm = BuildParameters((Props.Task)_Props);
+			return Write(UpdateSQL(sComm, _Props.ID, COLUMNS), sComm);
 		}
 
 		public override int AddNew(BaseProps _Props)

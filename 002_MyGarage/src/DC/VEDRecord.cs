@@ -33,9 +33,11 @@ namespace MyGarage.DC
 			if (!vbln_IncludeDeleted)
 				sb.Append(" AND Deleted = 0");
 			if (i_VehicleID != 0)
-				sb.Append(" AND CarID = " + i_VehicleID);
+				sb.Append(" AND CarID = @CarID");
 			sb.Append(" order by DateValidFrom desc");
-			return FetchDataTable(sb.ToString());
+			SqlCommand oCommand = new SqlCommand(sb.ToString());
+			oCommand.Parameters.AddWithValue("@CarID", i_VehicleID);
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		/// <summary>
@@ -44,20 +46,29 @@ namespace MyGarage.DC
 		/// </summary>
 		public DataTable FetchIDs(MyGarage.BO.Filter.TaxChart _Filter)
 		{
-			StringBuilder sb = new StringBuilder("Select * from VEDRecords where Deleted = 0 AND CarID = " + _Filter.FilterOwnerID);
-			string s_From = "CONVERT(DATETIME, '" + _Filter.DateRangeStart.ToString("yyyy-MM-dd") + "', 102)";
-			string s_To = "CONVERT(DATETIME, '" + _Filter.DateRangeEnd.ToString("yyyy-MM-dd") + "', 102)";
+			StringBuilder sb = new StringBuilder("Select * from VEDRecords where Deleted = 0 AND CarID = @CarID");
+			SqlCommand oCommand = new SqlCommand();
+			oCommand.Parameters.AddWithValue("@CarID", _Filter.FilterOwnerID);
+			// The range's dates are sent only when it is used: an unsaved filter's read as year 1,
+			// which a DATETIME parameter refuses.
+			if (_Filter.ByPurchaseDateRange || _Filter.ByDateRange)
+			{
+				oCommand.Parameters.AddWithValue("@From", _Filter.DateRangeStart.Date);
+				oCommand.Parameters.AddWithValue("@To", _Filter.DateRangeEnd.Date);
+			}
 			if (_Filter.ByPurchaseDateRange)
-				sb.Append(" AND DatePurchased BETWEEN " + s_From + " AND " + s_To);
+				sb.Append(" AND DatePurchased BETWEEN @From AND @To");
 			else if (_Filter.ByDateRange)
-				sb.Append(" AND DateValidTo >= " + s_From + " AND DateValidFrom <= " + s_To);
+				sb.Append(" AND DateValidTo >= @From AND DateValidFrom <= @To");
 			sb.Append(" order by DateValidFrom desc");
-			return FetchDataTable(sb.ToString());
+			oCommand.CommandText = sb.ToString();
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		public override int Update(BaseProps _Props)
 		{
-			return Write(UpdateSQL(_Props.ID, COLUMNS), BuildParameters((Props.VEDRecord)_Props));
+			SqlCommand sComm = BuildParameters((Props.VEDRecord)_Props);
+			return Write(UpdateSQL(sComm, _Props.ID, COLUMNS), sComm);
 		}
 
 		public override int AddNew(BaseProps _Props)

@@ -21,12 +21,15 @@ namespace MyGarage.DC
 
 		public DataTable FetchIDs(int i_PolicyID)
 		{
-			return FetchDataTable("Select * from VehiclePolicies where Deleted = 0 AND PolicyID = " + i_PolicyID + " order by ID asc");
+			SqlCommand oCommand = new SqlCommand("Select * from VehiclePolicies where Deleted = 0 AND PolicyID = @PolicyID order by ID asc");
+			oCommand.Parameters.AddWithValue("@PolicyID", i_PolicyID);
+			return DBConnection.Instance.FetchDataTable(oCommand);
 		}
 
 		public override int Update(BaseProps _Props)
 		{
-			return Write(UpdateSQL(_Props.ID, COLUMNS), BuildParameters((Props.VehiclePolicy)_Props));
+			SqlCommand sComm = BuildParameters((Props.VehiclePolicy)_Props);
+			return Write(UpdateSQL(sComm, _Props.ID, COLUMNS), sComm);
 		}
 
 		public override int AddNew(BaseProps _Props)

@@ -22,7 +22,11 @@ namespace MyGarage.DC
 		/// </summary>
 		public DataRow Fetch(PARENT_TYPES _ParentType, int i_ParentID)
 		{
-			return DBConnection.Instance.FetchDataRow("Select * from XMLStore where ParentType = " + (int)_ParentType + " AND ParentID = " + i_ParentID);
+			SqlCommand oCommand = new SqlCommand("Select * from XMLStore where ParentType = @ParentType AND ParentID = @ParentID");
+			oCommand.Parameters.AddWithValue("@ParentType", (int)_ParentType);
+			oCommand.Parameters.AddWithValue("@ParentID", i_ParentID);
+			DataTable oTable = DBConnection.Instance.FetchDataTable(oCommand);
+			return oTable == null || oTable.Rows.Count == 0 ? null : oTable.Rows[0];
 		}
 
 		/// <summary>
@@ -38,7 +42,8 @@ namespace MyGarage.DC
 		/// </summary>
 		public int Update(int i_ID, PARENT_TYPES _ParentType, int i_ParentID, XmlDocument _Doc)
 		{
-			Write(UpdateSQL(i_ID, "ParentType", "ParentID", "XMLData"), BuildParameters(_ParentType, i_ParentID, _Doc));
+			SqlCommand sComm = BuildParameters(_ParentType, i_ParentID, _Doc);
+			Write(UpdateSQL(sComm, i_ID, "ParentType", "ParentID", "XMLData"), sComm);
 			return i_ID;
 		}
 

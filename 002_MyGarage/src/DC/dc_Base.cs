@@ -106,14 +106,16 @@ namespace MyGarage.DC
 			return "INSERT into " + TABLE_NAME + " (" + string.Join(",", _Columns) + ") values (@" + string.Join(",@", _Columns) + ")";
 		}
 		/// <summary>
-		/// "update TABLE set a=@a,b=@b where KEY=id" for the columns given.
+		/// "update TABLE set a=@a,b=@b where KEY=@KEY" for the columns given; the record's key goes
+		/// into the command as @KEY.
 		/// </summary>
-		protected string UpdateSQL(int i_ID, params string[] _Columns)
+		protected string UpdateSQL(SqlCommand sComm, int i_ID, params string[] _Columns)
 		{
 			string[] sets = new string[_Columns.Length];
 			for (int i = 0; i < _Columns.Length; i++)
 				sets[i] = _Columns[i] + "=@" + _Columns[i];
-			return "update " + TABLE_NAME + " set " + string.Join(",", sets) + " where " + PRIMARY_KEY + "=" + i_ID.ToString();
+			AddParameter(sComm, "@" + PRIMARY_KEY, SqlDbType.Int, i_ID);
+			return "update " + TABLE_NAME + " set " + string.Join(",", sets) + " where " + PRIMARY_KEY + "=@" + PRIMARY_KEY;
 		}
 		protected int Write(string s_SQL, SqlCommand sComm)
 		{
