@@ -16,8 +16,11 @@ namespace MyGCore
         /// gives about 7.06 l/100km, and 7.06 l/100km gives about 40 mpg.
         /// </summary>
         const float MPGInLtrper100Km = (float)282.48;
-        const float mpgInkpl = (float)0.42514372;
-        const float mpgInmpl = (float)0.26417205;
+        /// <summary>
+        /// Imperial mpg into km and miles per litre: an Imperial gallon is 4.54609 litres.
+        /// </summary>
+        const float mpgInkpl = (float)(1.609344 / 4.54609);
+        const float mpgInmpl = (float)(1 / 4.54609);
         const float USGallonsInLitres = (float)0.26417205;
         const float mpgInmpgUS = (float)0.8326742;
         const float LbsPerKg = (float)2.2046225;

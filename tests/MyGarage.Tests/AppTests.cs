@@ -194,11 +194,12 @@ namespace MyGarage.Tests
             frm.ShowFormSet(formSetTypes.Home);
             Assert.True(oHome.RHSForm.Visible);
 
-            // A price guide moved to another source stays shown, under the new source; deleted,
-            // as its source has no panel, nor has any node above it, no guide is shown.
+            // A price guide moved to another source stays shown, under the new source and with its
+            // captions; deleted, as its source has no panel, nor has any node above it, no guide
+            // is shown.
             BO.PriceGuideSource oSource = new BO.PriceGuideSource { Name = "Temp guide" };
             oSource.Save();
-            BO.PriceGuideSource oOther = new BO.PriceGuideSource { Name = "Other guide " + oCar.ID };
+            BO.PriceGuideSource oOther = new BO.PriceGuideSource { Name = "Other guide " + oCar.ID, ValueCaption1 = "Mint" };
             oOther.Save();
             BO.PriceGuide oGuide = new BO.PriceGuide { MakeModel = "Vauxhall Corsa", PriceGuideSourceID = oSource.ID };
             oGuide.Save();
@@ -220,12 +221,13 @@ namespace MyGarage.Tests
             Properties(oNavi, oTree);
             Assert.Equal(new[] { oOther.ID, oGuide.ID }, new[] { ((ViewNode)oTree.SelectedNode.Parent).ID, ((ViewNode)oTree.SelectedNode).ID });
             Assert.True(uc_Table.Visible);
+            Assert.Equal("Mint", Helpers.OfType<DataGridView>(uc_Table).Columns["Value1"].HeaderText);
             DeleteSelected(oNavi, oTree);
             Assert.False(uc_Table.Visible);
         }
 
         [Fact]
-        public void The_Home_trees_insurers_follow_their_policies_and_an_insurer_renamed_in_its_dialog_is_renamed_everywhere()
+        public void The_Home_trees_insurers_follow_their_policies_none_for_a_policy_without_one_and_an_insurer_renamed_in_its_dialog_is_renamed_everywhere()
         {
             BO.Vehicle oCar = Helpers.NewCar();
             BO.Contact oInsurer = new BO.Contact { ListName = "Insurer " + oCar.Registration };
@@ -245,13 +247,16 @@ namespace MyGarage.Tests
             };
             Assert.Null(Listed());
 
-            // A first policy, as its dialog passes it on, puts the insurer under Insurers.
+            // A first policy, as its dialog passes it on, puts the insurer under Insurers; one with
+            // no insurer puts nothing there.
+            new BO.InsurancePolicy(0) { PolicyNumber = "None " + oCar.Registration, StartDate = System.DateTime.Today, Expires = System.DateTime.Today.AddYears(1) }.Save();
             BO.InsurancePolicy oPolicy = new BO.InsurancePolicy(0) { InsurerID = oInsurer.ID, PolicyNumber = oCar.Registration, StartDate = System.DateTime.Today, Expires = System.DateTime.Today.AddYears(1) };
             oPolicy.Save();
             DataChanged.DCItems oItems = new DataChanged.DCItems();
             oItems.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.InsurancePolicy, oPolicy.ID, oPolicy, true, false));
             frm.DataChanged(oItems);
             oTree.SelectedNode = Listed();
+            Assert.DoesNotContain(Listed().Parent.Nodes.OfType<ViewNode>(), _N => _N.ID == 0);
 
             // Renamed in the Insurer dialog, from the tree's menu.
             Helpers.Answer<Forms.Dialogue.Insurer>(_D =>
@@ -279,6 +284,8 @@ namespace MyGarage.Tests
             frm.ShowFormSet(formSetTypes.Gallery);
             BO.Galleries oGalleries = frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Galleries>().Single().BOGalleries;
             Helpers.WaitForFilter(oGalleries.Filter);
+            System.Func<int> Handlers = () => ((System.Delegate)Helpers.PrivateField(oGalleries, "On_FilterChanged")).GetInvocationList().Length;
+            int i_Handlers = Handlers();
             BO.Gallery oGallery = new BO.Gallery { ParentID = oCar.ID, ParentType = PARENT_TYPES.PARENT_TYPE_VEHICLE, Name = "Delete me " + oCar.Registration };
             oGallery.Save();
             DataChanged.DCItems oItems = new DataChanged.DCItems();
@@ -288,6 +295,8 @@ namespace MyGarage.Tests
             AnswerDelete();
             frm.DataChanged(Common.DoObjectProperties(PARENT_TYPES.PARENT_TYPE_GALLERY, oGallery.ID));
             Assert.DoesNotContain(oGalleries, _G => _G.ID == oGallery.ID);
+            // The list still rebuilds once on a change of filter.
+            Assert.Equal(i_Handlers, Handlers());
         }
 
         [Fact]

@@ -48,6 +48,9 @@ namespace MyGarage.Tests
 
             float l100 = FuelEfficiency.CalcEfficiency(400, 45.46f, (int)Enums.DISTANCE_TYPES.MILES, (int)Enums.FuelEfficiencyUnits.LitrePer100K);
             Assert.InRange(l100, 7.0f, 7.1f);
+            // Imperial mpg into km and miles per litre: 400 miles is 643.7 km.
+            Assert.InRange(FuelEfficiency.CalcEfficiency(400, 45.46f, (int)Enums.DISTANCE_TYPES.MILES, (int)Enums.FuelEfficiencyUnits.KPL), 14.15f, 14.17f);
+            Assert.InRange(FuelEfficiency.CalcEfficiency(400, 45.46f, (int)Enums.DISTANCE_TYPES.MILES, (int)Enums.FuelEfficiencyUnits.MPL), 8.79f, 8.81f);
 
             // No fuel, or an unknown distance unit, gives nothing rather than a division by zero.
             Assert.Equal(0, FuelEfficiency.CalcEfficiency(100, 0, (int)Enums.DISTANCE_TYPES.MILES, (int)Enums.FuelEfficiencyUnits.MPG));

@@ -134,7 +134,7 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void The_activity_list_shows_a_cars_MOT_reminder_fuel_and_miles_left_on_its_policy_and_once_it_is_sold_only_its_sale()
+        public void The_activity_list_shows_a_cars_MOT_reminder_fuel_and_miles_left_on_its_policy_and_once_it_is_sold_only_its_sale_and_nothing_of_a_deleted_car()
         {
             BO.Vehicle oCar = Helpers.NewCar(5000);
             oCar.MOTDue = DateTime.Today.AddDays(10);
@@ -146,7 +146,11 @@ namespace MyGarage.Tests
             // 100 miles driven since the policy's start, of its 180.
             BO.InsurancePolicy oPolicy = new BO.InsurancePolicy(0) { PolicyNumber = "M-1", StartDate = DateTime.Today.AddDays(-5), Expires = DateTime.Today.AddMonths(11) };
             oPolicy.CarPolicies.NewCarPolicy(oCar.ID).Mileage = 180;
+            // A deleted car on it leaves no row, though it has only 10 miles left.
+            BO.Vehicle oDeleted = Helpers.NewCar();
+            oPolicy.CarPolicies.NewCarPolicy(oDeleted.ID).Mileage = 10;
             oPolicy.Save();
+            oDeleted.Delete();
             CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_VEHICLE);
 
             ActivityEntries oEntries = new ActivityEntries();
@@ -157,6 +161,7 @@ namespace MyGarage.Tests
             Assert.Contains(oMine, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_REMINDER && _E.ParentID == oReminder.ID);
             Assert.Contains(oMine, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING && _E.Subject == "Mileage Warning : Only 80 miles left on this insurance policy");
             Assert.Contains(oEntries, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_TODAY);
+            Assert.DoesNotContain(oEntries, _E => _E.CarID == oDeleted.ID);
 
             oCar.Sold = true;
             oCar.DateSold = DateTime.Today;

@@ -123,7 +123,8 @@ namespace MyGarage.BO
                 if (o_Policy.Status != Enums.INSURANCE_STATUS.ONRISK) continue;
                 foreach (VehiclePolicy o_Car in o_Policy.CarPolicies)
                 {
-                    if (o_Car.Mileage <= 0 || CacheData.Instance.get_ROVehicle(o_Car.CarID).Sold) continue;
+                    RO.Vehicle o_Vehicle = CacheData.Instance.get_ROVehicle(o_Car.CarID);
+                    if (o_Car.Mileage <= 0 || o_Vehicle.Sold || o_Vehicle.IsDeleted) continue;
                     int i_Left = o_Car.MilesLeft;
                     if (i_Left < 0)
                         AddAlways(ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING_EXCEEDED, DateTime.Now.Date, PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY, o_Policy.ID, o_Car.CarID, "Mileage Warning : policy mileage exceeded");

@@ -130,14 +130,15 @@ namespace MyGarage.BO
         }
 
         /// <summary>
-        /// Number of insurance policies with this contact as insurer, counted once per load.
+        /// Number of insurance policies with this contact as insurer, counted once per load; a
+        /// contact not saved (such as the "-- Not Selected --" entry) holds none.
         /// </summary>
         public int InsurancePolicyCount
         {
             get
             {
                 if (MyProps.NumInsurancePolicies < 0)
-                    MyProps.NumInsurancePolicies = ((DC.Contact)objDC).PolicyCount(ID);
+                    MyProps.NumInsurancePolicies = ID == 0 ? 0 : ((DC.Contact)objDC).PolicyCount(ID);
                 return MyProps.NumInsurancePolicies;
             }
         }

@@ -58,7 +58,7 @@ namespace MyGarage.BO
 			get
 			{
 				// The source is loaded on first access using the ID current at that time, then
-				// kept.
+				// kept until the guide is loaded again.
 				if (mobj_Source == null)
 				{
 					mobj_Source = new PriceGuideSource();
@@ -155,6 +155,7 @@ namespace MyGarage.BO
 				MakeModel = obj_DR["MakeModel"].GetField_String();
 				Notes = obj_DR["Notes"].GetField_String();
 				PriceGuideSourceID = obj_DR["PriceGuideSource"].GetField_Int32();
+				mobj_Source = null;
 				DeleteOnSave = obj_DR["Deleted"].GetField_Bool();
 
 				BeginEdit();

@@ -102,12 +102,13 @@ namespace MyGarage.Forms.RHS
 
 		public override void DataChanged(MyGarage.DataChanged.DCItems DCItems)
 		{
-			// A new or deleted gallery reloads the galleries; other changes go straight to the
-			// list control.
+			// A new or deleted gallery reloads the galleries, and the list it already holds shows
+			// them again; other changes go straight to the list control.
 			foreach (MyGarage.DataChanged.DCItem oItem in DCItems)
 				if (oItem.ChangeType == MyGarage.DataChanged.DataChangeTypes.Gallery && (oItem.IsNew || oItem.IsDeleted))
 				{
-					LoadData();
+					mobj_Galleries.Load();
+					uc_GalleryList.Refresh();
 					return;
 				}
 			uc_GalleryList.UpdateFromDataChange(DCItems);
