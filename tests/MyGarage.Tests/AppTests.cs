@@ -290,11 +290,12 @@ namespace MyGarage.Tests
             oGallery.Save();
             DataChanged.DCItems oItems = new DataChanged.DCItems();
             oItems.Append(new DataChanged.DCItem(DataChanged.DataChangeTypes.Gallery, oGallery.ID, oGallery, true, false));
+            System.Func<bool> Shown = () => Helpers.All(frm).OfType<Controls.Gallery.GalleryRow>().Any(_R => _R.Gallery.ID == oGallery.ID);
             frm.DataChanged(oItems);
-            Assert.Contains(oGalleries, _G => _G.ID == oGallery.ID);
+            Assert.True(Shown());
             AnswerDelete();
             frm.DataChanged(Common.DoObjectProperties(PARENT_TYPES.PARENT_TYPE_GALLERY, oGallery.ID));
-            Assert.DoesNotContain(oGalleries, _G => _G.ID == oGallery.ID);
+            Assert.False(Shown());
             // The list still rebuilds once on a change of filter.
             Assert.Equal(i_Handlers, Handlers());
         }

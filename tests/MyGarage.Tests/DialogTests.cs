@@ -229,11 +229,26 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void A_contact_added_in_the_contact_pick_is_listed_returned_and_in_the_open_Contacts_section_and_the_vehicles_contacts_are_offered()
+        public void A_contact_added_in_the_contact_pick_is_listed_returned_and_in_the_open_Contacts_section_and_the_vehicles_live_contacts_are_offered()
         {
             BO.Vehicle oCar = Helpers.NewCar();
             BO.Contact oKeeper = new BO.Contact { ListName = "Keeper " + oCar.Registration };
             oKeeper.Save();
+            // A live policy's insurer is offered; a deleted policy's insurer and a deleted task's supplier are not.
+            BO.Contact oInsurer = new BO.Contact { ListName = "Insurer " + oCar.Registration }, oLapsed = new BO.Contact { ListName = "Lapsed " + oCar.Registration }, oSupplier = new BO.Contact { ListName = "Supplier " + oCar.Registration };
+            foreach (BO.Contact oContact in new[] { oInsurer, oLapsed, oSupplier })
+                oContact.Save();
+            foreach (BO.Contact oWith in new[] { oInsurer, oLapsed })
+            {
+                BO.InsurancePolicy oPolicy = new BO.InsurancePolicy(0) { InsurerID = oWith.ID };
+                oPolicy.CarPolicies.NewCarPolicy(oCar.ID);
+                oPolicy.Save();
+                if (oWith == oLapsed) oPolicy.Delete();
+            }
+            BO.Task oTask = new BO.Task(oCar.ID, PARENT_TYPES.PARENT_TYPE_VEHICLE) { Subject = "Scrapped" };
+            oTask.Save();
+            new BO.Cost(oTask.ID, PARENT_TYPES.PARENT_TYPE_TASK) { Item = "Part", Quantity = 1, Amount = 5, SupplierContactID = oSupplier.ID }.Save();
+            oTask.Delete();
             new BO.Owner { CarID = oCar.ID, ContactID = oKeeper.ID, OwnerNumber = 1, DateFrom = new DateTime(2001, 1, 1) }.Save();
             new BO.Filter.Filter(FILTER_TYPES.CONTACTS) { Name = "Garages " + oCar.Registration }.Save();
             CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_CONTACT);
@@ -256,7 +271,7 @@ namespace MyGarage.Tests
             Helpers.HideMainWindow();
             Assert.Contains(frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Contacts>().Single().ContactList, _C => _C.ID == i_Picked);
             Assert.Contains("Garages " + oCar.Registration, a_Filters);
-            Assert.Equal(new[] { oKeeper.ID }, a_ForCar.Select(_C => _C.ID));
+            Assert.Equal(new[] { oInsurer.ID, oKeeper.ID }, a_ForCar.Select(_C => _C.ID));
             Assert.Equal(s_New, CacheData.Instance.get_ROContact(i_Picked).ListName);
         }
 

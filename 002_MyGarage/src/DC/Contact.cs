@@ -46,8 +46,8 @@ namespace MyGarage.DC
 				+ " UNION Select ContactID from Owners where Deleted = 0 AND CarID = @CarID"
 				+ " UNION Select ActionByContactID from Tasks where Deleted = 0 AND CarID = @CarID"
 				+ " UNION Select SupplierContactID from Costs where Deleted = 0 AND ((ParentType = @Vehicle AND ParentID = @CarID)"
-				+ " OR (ParentType = @Task AND ParentID IN (Select TaskID from Tasks where CarID = @CarID)))"
-				+ " UNION Select InsurerID from InsurancePolicies where PolicyID IN (Select PolicyID from VehiclePolicies where Deleted = 0 AND CarID = @CarID)"
+				+ " OR (ParentType = @Task AND ParentID IN (Select TaskID from Tasks where Deleted = 0 AND CarID = @CarID)))"
+				+ " UNION Select InsurerID from InsurancePolicies where Deleted = 0 AND PolicyID IN (Select PolicyID from VehiclePolicies where Deleted = 0 AND CarID = @CarID)"
 				+ ") order by ListName asc");
 			oCommand.Parameters.AddWithValue("@CarID", i_CarID);
 			oCommand.Parameters.AddWithValue("@Vehicle", (int)PARENT_TYPES.PARENT_TYPE_VEHICLE);

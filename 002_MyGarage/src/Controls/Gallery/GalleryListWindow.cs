@@ -74,6 +74,15 @@ namespace MyGarage.Controls.Gallery
         }
 
         /// <summary>
+        /// Passed on to the list, whose Refresh rebuilds the rows.
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            uc_GalleryList.Refresh();
+        }
+
+        /// <summary>
         /// Changes made elsewhere are passed down so the list can reload matching galleries.
         /// </summary>
         public void UpdateFromDataChange(DataChanged.DCItems DCItems)

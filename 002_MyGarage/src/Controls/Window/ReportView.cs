@@ -159,6 +159,8 @@ namespace MyGarage.Controls.Window
 			foreach (BO.Task oTask in oTasks)
 			{
 				decimal d_Cost = oTask.Costs.Total;
+				foreach (BO.Task oStep in oTask.TaskSteps)
+					if (oStep.Costs.Total > 0) d_Cost += oStep.Costs.Total;
 				d_Total += d_Cost;
 				grd.Rows.Add(DateText(oTask.DateStamp), oTask.Subject, oTask.StatusText, oTask.Milage, d_Cost.ToString("C"));
 			}
