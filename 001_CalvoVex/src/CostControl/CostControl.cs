@@ -135,10 +135,11 @@ namespace CalvoVex.CostControl
             
             // The toggle outlasts the changeover to year end, so costs late in that year can still
             // be entered in £sd.
-            chk_LSD.Visible = this.CostDate.Ticks < mdt_ShowOptionUntil.Ticks && mb_OldMoneyEnabled == true && GeneralFuncs.IsBlankDate(this.CostDate) == false;
+            bool lb_ShowOption = this.CostDate.Ticks < mdt_ShowOptionUntil.Ticks && mb_OldMoneyEnabled == true && GeneralFuncs.IsBlankDate(this.CostDate) == false;
+            chk_LSD.Visible = lb_ShowOption;
             // Old money needs both a qualifying date and the toggle pressed; otherwise the decimal
             // box is shown.
-            if (this.IsOldMoney == true && chk_LSD.Checked == true)
+            if (lb_ShowOption == true && chk_LSD.Checked == true)
             {
                 pnl_NewMoney.Visible = false;
                 pnl_OldMoney.Visible = true;
