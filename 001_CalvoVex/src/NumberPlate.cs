@@ -166,9 +166,9 @@ namespace CalvoVex
         DestroyBackBuffer();
 
         // Focus moves forward, or backward when mb_ShiftPressed is set, so the plate gives up
-        // focus once editing ends.
+        // focus once editing ends, unless another control has already taken focus.
         Control nextControl = ParentForm != null ? ParentForm.GetNextControl(this, !mb_ShiftPressed) : null;
-        if (nextControl != null)
+        if (nextControl != null && (ParentForm.ActiveControl == null || ParentForm.ActiveControl == this || ParentForm.ActiveControl.Contains(this)))
         {
           nextControl.Focus();
         }
