@@ -88,9 +88,9 @@ namespace CalvoVex
 
 		public override void Refresh()
 		{
-			// The base refresh comes first, then the back buffer is rebuilt for the next paint.
-			base.Refresh();
+			// The back buffer is rebuilt first, then the base refresh paints from it.
 			BuildImage();
+			base.Refresh();
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
@@ -118,6 +118,10 @@ namespace CalvoVex
 
 		private void BuildImage()
 		{
+			if(_backBuffer!=null)
+			{
+				_backBuffer.Dispose();
+			}
 			_backBuffer=new Bitmap(this.ClientSize.Width,this.ClientSize.Height);
 			Graphics graphics=Graphics.FromImage(_backBuffer);
 			graphics.Clear(Color.Black);
