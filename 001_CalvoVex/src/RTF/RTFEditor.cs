@@ -107,7 +107,7 @@ namespace CalvoVex.RTF
 
 			lblDebug.Text += ":" + txt_RichText.Font.Size.ToString();
 
-			cbo_Size.Items.Add(txt_RichText.Font.Size);
+			cbo_Size.Items.Add(txt_RichText.Font.Size.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
 			// Items must be added before the indexes below are set, or those assignments throw.
 			cbo_Forecolour.Items.AddRange(m_colornames);
@@ -506,7 +506,14 @@ namespace CalvoVex.RTF
 			float txtSize = txt_RichText.SelectionFont.Size;
 
 			// Only the family changes; the size and style of the selection are kept.
-			txt_RichText.SelectionFont = new Font(cbo_Font.Items[cbo_Font.SelectedIndex].ToString(), txtSize, TempFstyle);
+			try
+			{
+				txt_RichText.SelectionFont = new Font(cbo_Font.Items[cbo_Font.SelectedIndex].ToString(), txtSize, TempFstyle);
+			}
+			catch (ArgumentException)
+			{
+				// The family does not offer this style, so the selection keeps its font.
+			}
 
 			txt_RichText.Focus();
 
@@ -531,7 +538,7 @@ namespace CalvoVex.RTF
 
 			// Only the size changes; the family and style are kept. Items are strings, so "8.25"
 			// parses to 8.25f.
-			txt_RichText.SelectionFont = new Font(familystr, Single.Parse(cbo_Size.Items[cbo_Size.SelectedIndex].ToString()), TempFstyle);
+			txt_RichText.SelectionFont = new Font(familystr, Single.Parse(cbo_Size.Items[cbo_Size.SelectedIndex].ToString(), System.Globalization.CultureInfo.InvariantCulture), TempFstyle);
 
 			txt_RichText.Focus();
 		}
@@ -631,18 +638,9 @@ namespace CalvoVex.RTF
 				// leaves the toolbar as it was.
 				lblDebug.Text = txt_RichText.SelectionFont.Size.ToString();
 
-				if (txt_RichText.SelectionAlignment == HorizontalAlignment.Center)
-				{
-					cmd_Centre.Checked = true;
-				}
-				if(txt_RichText.SelectionAlignment == HorizontalAlignment.Left)
-				{
-					cmd_Left.Checked = true;
-				}
-				if (txt_RichText.SelectionAlignment == HorizontalAlignment.Right)
-				{
-					cmd_Right.Checked = true;
-				}
+				cmd_Centre.Checked = (txt_RichText.SelectionAlignment == HorizontalAlignment.Center);
+				cmd_Left.Checked = (txt_RichText.SelectionAlignment == HorizontalAlignment.Left);
+				cmd_Right.Checked = (txt_RichText.SelectionAlignment == HorizontalAlignment.Right);
 		
 				if (txt_RichText.SelectionFont != null)
 				{
@@ -650,7 +648,7 @@ namespace CalvoVex.RTF
 					// IndexOf returns -1 for a size or family not in the list, which clears that
 					// combo. Setting an index fires the combo handler, which reapplies the font
 					// and focuses the box.
-					int i = cbo_Size.Items.IndexOf(txt_RichText.SelectionFont.Size.ToString());
+					int i = cbo_Size.Items.IndexOf(txt_RichText.SelectionFont.Size.ToString(System.Globalization.CultureInfo.InvariantCulture));
 					cbo_Size.SelectedIndex = i;
 		        
 					i = cbo_Font.Items.IndexOf(txt_RichText.SelectionFont.FontFamily.Name);
@@ -777,7 +775,14 @@ namespace CalvoVex.RTF
 
 		private void cmd_Paste_Click(object sender, EventArgs e)
 		{
-            txt_RichText.SelectedRtf = (string)Clipboard.GetData(DataFormats.Rtf);
+            if (Clipboard.ContainsData(DataFormats.Rtf))
+            {
+                txt_RichText.SelectedRtf = (string)Clipboard.GetData(DataFormats.Rtf);
+            }
+            else if (Clipboard.ContainsText())
+            {
+                txt_RichText.SelectedText = Clipboard.GetText();
+            }
 		}
 
 	}
