@@ -394,24 +394,22 @@ namespace CalvoVex.TrendChart
         /// <summary>
         /// The order matters. The buffer is dropped, Margin_Left is cleared so it is remeasured
         /// from the new Y_Max, the data min/max are reset, and only then are the paths rebuilt,
-        /// because BuildTrendPath reads Origin and the scale factors. Painting is marshalled to the
-        /// UI thread when called from another thread.
+        /// because BuildTrendPath reads Origin and the scale factors. The whole refresh is marshalled
+        /// to the UI thread when called from another thread.
         /// </summary>
         public override void Refresh()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(this.Refresh));
+                return;
+            }
             DestroyBackBuffer();
             mi_Margin_Left = 0;
             this.TrendDataSets.ResetMaxMin();
             BuildTrendPath();
 
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new MethodInvoker(base.Refresh));
-            }
-            else
-            {
-                base.Refresh();
-            }
+            base.Refresh();
         }
 
         private void PaintAxis(Graphics o_Graphics)
@@ -609,9 +607,10 @@ namespace CalvoVex.TrendChart
                         }
                         else
                         {
-                            CurrentPos = LeglSpace * i + LeglSpace;
-                            Legend.X = (LeftLine + (int)CurrentPos);
                             TrendDataSet tds = this.TrendDataSets[0];
+                            PointF p = tds[i].Point;
+                            AdjustPoint(ref p);
+                            Legend.X = (int)p.X;
                             LegendValue = tds[i].x_Value;
                         }
                         this.DrawLegend(o_Graphics, Legend, this.TrendDataSets.ToFormatString(LegendValue));
