@@ -429,7 +429,10 @@ namespace MyGarage.BO
             try
             {
                 fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-                returnImage = Image.FromStream(fs);
+                using (Image tmpImage = Image.FromStream(fs))
+                {
+                    returnImage = new Bitmap(tmpImage);
+                }
             }
             catch (Exception ex)
             {
