@@ -99,6 +99,10 @@ namespace MyGarage.Controls.Component
 			get
 			{
 				Vehicle_Header uc_Header = (Vehicle_Header)uc_ControlTable.SelectedControl;
+				if (uc_Header == null)
+				{
+					return "";
+				}
 				return uc_Header.Car.Registration;
 			}
 		}
