@@ -100,6 +100,7 @@ namespace MyGarage.Controls.Component
                 {
                     marr_CarControls[i].Visible = false;
                     this.Controls.Remove(marr_CarControls[i]);
+                    marr_CarControls[i].Dispose();
                 }
                 
             // AutoScrollPosition.Y is zero or negative, and row Top is relative to the visible
