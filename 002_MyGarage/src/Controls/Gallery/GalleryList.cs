@@ -31,6 +31,10 @@ namespace MyGarage.Controls.Gallery
             }
             set
             {
+                if (mobj_Galleries != null)
+                {
+                    mobj_Galleries.On_FilterChanged -= new MyGarage.BO.Filter.FilterChanged_EventHandler(FilterChanged);
+                }
                 mobj_Galleries = value;
                 if (value != null)
                 {
@@ -190,6 +194,10 @@ namespace MyGarage.Controls.Gallery
         {
             if (disposing)
             {
+                if (mobj_Galleries != null)
+                {
+                    mobj_Galleries.On_FilterChanged -= new MyGarage.BO.Filter.FilterChanged_EventHandler(FilterChanged);
+                }
                 if (components != null)
                 {
                     components.Dispose();
