@@ -197,6 +197,7 @@ namespace MyGarage.Controls.Gallery
             {
                 mobj_Picture = value;
                 o_Tool.SetToolTip(this, mobj_Picture.Caption);
+                DestroyBackBuffer();
                 this.Refresh();
             }
         }
@@ -255,8 +256,8 @@ namespace MyGarage.Controls.Gallery
 
         private void ThumbPicture_Paint(object sender, PaintEventArgs e)
         {
-            // The back buffer is drawn once and then reused on every paint. Only SetWindowArea
-            // discards it, so it is rebuilt only after a resize or a change of Active.
+            // The back buffer is drawn once and then reused on every paint. SetWindowArea and the
+            // Picture setter discard it, so it is rebuilt after a resize, a change of Active or a new Picture.
             if (_backBuffer == null)
             {
                 _backBuffer = new Bitmap(ClientSize.Width, ClientSize.Height);
