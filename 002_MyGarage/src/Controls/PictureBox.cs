@@ -135,9 +135,10 @@ namespace MyGarage.Controls {
 				mfrm_LargePicture = new LargePicture();
 				mfrm_LargePicture.PicScroll = PicScroll;
                 mfrm_LargePicture.ShowDialog(mobj_Picture.MainImage);
-				// The field still points at the disposed form after the dialog closes, so later
-				// picture changes and timer ticks still pass through the null checks.
+				// The field is cleared once the dialog closes, so later picture changes and timer
+				// ticks skip the disposed form.
 				mfrm_LargePicture.Dispose();
+				mfrm_LargePicture = null;
 			}
 		}
 		
