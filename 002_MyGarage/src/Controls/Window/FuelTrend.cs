@@ -150,6 +150,7 @@ namespace MyGarage.Controls.Window
 
             // Add points into it
             float ldlMinMPGLevel = 999999;
+            if (mobj_Fuels != null)
             foreach (MyGarage.BO.Fuel lobj_Fuel in mobj_Fuels)
             {
                 int liFuelTypeIndex = _FuelTypes.IndexOf( lobj_Fuel.FuelTypeID);
