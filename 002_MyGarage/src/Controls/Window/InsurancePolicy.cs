@@ -190,6 +190,7 @@ namespace MyGarage.Controls.Window
 						if (mobj_Policy.ID==D.ChangeID)
 						{
 							mobj_Policy.Load( mobj_Policy.ID );
+							UpdateDisplay();
 							Refresh();
 							done = true;
 						}
