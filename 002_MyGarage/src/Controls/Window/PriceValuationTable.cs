@@ -330,7 +330,7 @@ namespace MyGarage.Controls.Window
             {
                case DataChangeTypes.PriceGuide:
                case DataChangeTypes.PriceGuideValue:
-                  mobj_PriceGuide.Load(mobj_PriceGuide.ID);
+                  mobj_PriceGuide.LoadWithValues(mobj_PriceGuide.ID, true);
                   Refresh();
                   b_DoRefresh = true;
                   break;
