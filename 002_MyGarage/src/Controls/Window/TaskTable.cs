@@ -572,6 +572,7 @@ namespace MyGarage.Controls.Window
             }
             else
             {
+                grdTasks.Rows.Clear();
                 this.Caption = "No Tasks to display";
             }
 
@@ -763,7 +764,10 @@ namespace MyGarage.Controls.Window
         {
             // Records the clicked column so Refresh can reapply the sort after rebuilding the
             // rows.
-            mi_LastSortCol = grdTasks.SortedColumn.Index;
+            if (grdTasks.SortedColumn != null)
+            {
+                mi_LastSortCol = grdTasks.SortedColumn.Index;
+            }
         }
         #endregion
 
