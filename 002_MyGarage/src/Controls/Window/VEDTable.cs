@@ -372,6 +372,8 @@ namespace MyGarage.Controls.Window
         private void cmd_Settings_Click(object sender, EventArgs e)
         {
 
+            // mobj_VEDs is null until a vehicle is assigned, so settings are ignored before then.
+            if (mobj_VEDs == null) { return; }
             TaxChartFilter d = new TaxChartFilter();
 
             // The filter dialog is keyed by the loaded collection's vehicle, and data is reloaded
