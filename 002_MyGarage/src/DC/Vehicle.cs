@@ -48,16 +48,17 @@ namespace MyGarage.DC
 
 
         /// <summary>
-        /// Builds the where clause from the filter. If the filter is not valid, no conditions are
-        /// added and the clause is left as " where " followed directly by the order by.
+        /// Builds the where clause from the filter. If the filter is not valid, no where clause is
+        /// added and the query is followed directly by the order by.
         /// </summary>
         public DataTable FetchIDs(BO.Filter.Filter _Filter)
         {
-            StringBuilder sB = new StringBuilder(" where ");
+            StringBuilder sB = new StringBuilder();
 
 
             if (_Filter.IsValid)
             {
+                sB.Append(" where ");
                 if (_Filter.IncludeDeleted == false)
                 {
                     sB.Append("deleted = 0 ");
