@@ -157,7 +157,7 @@ namespace MyGarage.DataChanged
                     case DataChangeTypes.VED:
                         return PARENT_TYPES.PARENT_TYPE_VEHICLE;
                     case DataChangeTypes.Owner:
-                        return PARENT_TYPES.PARENT_TYPE_OWNER;
+                        return PARENT_TYPES.PARENT_TYPE_VEHICLE;
 
                     default:
                         return PARENT_TYPES.NONE;
