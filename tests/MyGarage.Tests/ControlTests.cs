@@ -300,19 +300,23 @@ namespace MyGarage.Tests
                 BO.Filter.Filter oFilter = oTable.Tasks.Filter;
                 oFilter.Name = "None " + oCar.Registration;
                 oFilter.FilterByTaskCategories = true;
-                oFilter.SelectedTaskCategories = "No such category";
+                // A category whose name holds the task's category is not that category.
+                oFilter.SelectedTaskCategories = s_Category + " and paint;";
                 oFilter.Save();
                 int i_Deleted = oFilter.ID;
                 new BO.Filter.Filter(FILTER_TYPES.VEHICLE_TASKS) { Name = "Kept " + oCar.Registration }.Save();
                 oTable.Tasks.Reload();
                 oTable.Refresh();
                 Assert.DoesNotContain("Brakes", Subjects());
+                string[] a_Ticked = null;
                 Helpers.Answer<Forms.Popup.VehicleTasksFilter>(_P =>
                 {
+                    a_Ticked = Helpers.Find<CheckedListBox>(_P, "cmbTaskCategories").CheckedItems.Cast<object>().Select(_I => _I.ToString()).ToArray();
                     Helpers.AnswerMessage(_Text => { }, DialogResult.Yes);
                     Helpers.Find<Button>(_P, "cmd_Delete").PerformClick();
                 });
                 Helpers.Private(oTable, "cmd_EditFilter_Click", null, EventArgs.Empty);
+                Assert.DoesNotContain(s_Category, a_Ticked);
                 Assert.True(Helpers.WaitFor(() => Subjects().Contains("Brakes")), "all tasks again");
                 Assert.Equal(0, (int)Helpers.Private(oTable, "GetLastFilterID", oCar.ID));
                 // With all tasks shown the box shows no filter chosen, not a saved one.

@@ -587,14 +587,6 @@ namespace MyGarage.Forms.Popup
             {
                 cmb_ActionBy.SelectedValue = 0;
             }
-            try
-            {
-                cmb_Owners.SelectedValue = mobj_Filter.OwnerID;
-            }
-            catch
-            {
-                cmb_Owners.SelectedValue = 0;
-            }
             // Same rule as in ExtractFieldData: a FilterOwnerID of 0 shows as All Cars.
             chk_AllCars.Checked = _Filter.FilterOwnerID == 0;
 
@@ -606,6 +598,14 @@ namespace MyGarage.Forms.Popup
             cmb_Owners.DisplayMember = "ContactName";
             cmb_Owners.ValueMember = "ID";
             cmb_Owners.DataSource = mobj_Owners;
+            try
+            {
+                cmb_Owners.SelectedValue = mobj_Filter.OwnerID;
+            }
+            catch
+            {
+                cmb_Owners.SelectedValue = 0;
+            }
 
             // The CheckedChanged handlers already fire while the values above are assigned. This
             // final call sets the enabled state once every control holds its loaded value.
@@ -771,8 +771,8 @@ namespace MyGarage.Forms.Popup
         }
 
         /// <summary>
-        /// Rebuilds the category list from the cache. A category is ticked when its text occurs in
-        /// the stored semicolon-separated string.
+        /// Rebuilds the category list from the cache. A category is ticked when its text is one of
+        /// the entries in the stored semicolon-separated string.
         /// </summary>
         private void LoadTaskCategories()
         {
@@ -783,7 +783,7 @@ namespace MyGarage.Forms.Popup
             {
                 cmbTaskCategories.Items.Add(
                     mobj_TaskCategories[i], 
-                    cats.Contains(mobj_TaskCategories[i].ToString()));
+                    (";" + cats).Contains(";" + mobj_TaskCategories[i].ToString() + ";"));
             }
         }
 
