@@ -256,7 +256,7 @@ namespace MyGarage.Tests
             frm.ShowFormSet(Forms.formSetTypes.Contact);
             string s_New = "Added " + oCar.Registration;
             string[] a_Filters = null;
-            RO.Contact[] a_ForCar = null;
+            RO.Contact[] a_ForCar = null, a_AfterAdd = null;
             Helpers.Answer<Forms.Popup.SelectContact>(_P =>
             {
                 ComboBox cmb = Helpers.Find<ComboBox>(_P, "cmb_Filter");
@@ -265,6 +265,7 @@ namespace MyGarage.Tests
                 a_ForCar = Helpers.Find<ListBox>(_P, "lst_Contacts").Items.Cast<RO.Contact>().ToArray();
                 Helpers.Answer<ContactDetails>(_D => { Text(_D, "List name", s_New); _D.DoSave(); });
                 Helpers.Private(_P, "cmd_Add_Click", null, EventArgs.Empty);
+                a_AfterAdd = Helpers.Find<ListBox>(_P, "lst_Contacts").Items.Cast<RO.Contact>().ToArray();
                 _P.DialogResult = DialogResult.OK;
             });
             int i_Picked = new Forms.Popup.SelectContact().GetSelection(0, oCar.ID);
@@ -272,6 +273,8 @@ namespace MyGarage.Tests
             Assert.Contains(frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Contacts>().Single().ContactList, _C => _C.ID == i_Picked);
             Assert.Contains("Garages " + oCar.Registration, a_Filters);
             Assert.Equal(new[] { oInsurer.ID, oKeeper.ID }, a_ForCar.Select(_C => _C.ID));
+            // The chosen filter still holds after the add, with the added contact shown beside it.
+            Assert.Equal(new[] { oInsurer.ID, oKeeper.ID, i_Picked }, a_AfterAdd.Select(_C => _C.ID));
             Assert.Equal(s_New, CacheData.Instance.get_ROContact(i_Picked).ListName);
         }
 

@@ -257,21 +257,14 @@ namespace MyGarage.Forms.Popup
                 foreach (MainForm frm_Main in Application.OpenForms.OfType<MainForm>().ToList())
                     frm_Main.DataChanged(_ChangedItems);
                 int iContactID = _ChangedItems[0].ChangeID;
-                if (this.cmb_Filter.SelectedValue != null)
+                if (this.cmb_Filter.SelectedItem != null)
                 {
-                    // A positive filter ID is reloaded from storage. Otherwise the full cached
-                    // list is used.
-                    if ((int)cmb_Filter.SelectedValue > 0)
-                    {
-                        RO.Contacts contacts = new RO.Contacts();
-                        contacts.Filter.Load((int)cmb_Filter.SelectedValue);
-                        contacts.Load();
-                        this.LoadListWithContacts(contacts, iContactID);
-                    }
-                    else
-                    {
-                        this.LoadListWithContacts(General.CacheData.Instance.ROContacts, iContactID);
-                    }
+                    // The selected filter is applied the same way as when it is chosen in the
+                    // combo.
+                    RO.Contacts contacts = new RO.Contacts();
+                    contacts.Filter = (BO.Filter.Filter)this.cmb_Filter.SelectedItem;
+                    contacts.Load();
+                    this.LoadListWithContacts(contacts, iContactID);
                 }
                 else
                 {
