@@ -84,7 +84,7 @@ namespace MyGarage.Forms.RHS
 			// Applies the saved gallery filter before binding; the list then shows filtered
 			// galleries from the first time the panel appears.
 			mobj_Galleries.Filter.Load(MyGarageProp.Settings.Default.Filter_Galleries);
-			uc_GalleryList.Galleries = mobj_Galleries;
+			LoadData();
 		}
 
 		private void LoadData()
