@@ -78,7 +78,7 @@ namespace MyGarage.General
 				if (dt_Date.Year == 1900)
 					return 9999;
 
-				return (dt_NextAnniversary - DateTime.Now).Days;
+				return (dt_NextAnniversary - DateTime.Now.Date).Days;
 			}
 		}
 
