@@ -278,12 +278,13 @@ namespace MyGarage.Reps
             {
                 if (mobj_Tasks == null)
                 {
-                    // Holds the same list object that TaskSteps returned, so the load and sort
-                    // below also change what that list holds.
+                    // Holds the same list object that TaskSteps returned, unless a summary is
+                    // requested, which is loaded and sorted in a separate list.
                     mobj_Tasks = mobj_Task.TaskSteps;
 
                     if (IncludeSummary)
                     {
+                        mobj_Tasks = new MyGarage.BO.Tasks();
                         mobj_Tasks.Load(mobj_Task.VehicleID, MyGarage.PARENT_TYPES.PARENT_TYPE_VEHICLE, false, true);
                         //Order By
                         mobj_Tasks.Sort(delegate(BO.Task Task1, BO.Task Task2)
