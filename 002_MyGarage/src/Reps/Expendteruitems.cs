@@ -137,8 +137,8 @@ namespace MyGarage.Reps
                 // The fuel amount is price times litres, so 40 litres at 1.50 gives 60.00.
                 SQL.Append("Select DateStamp, 1 as ExType, CAST(Litres as varchar) + ' Litres of fuel' as ExDescription, Registration as CarDescripton, [Price] * [Litres] as ExAmount, Milage as Mileage From Fuel inner join Cars on Cars.CarID = Fuel.CarID");
                 // The dates are written as yyyy-MM-dd and passed to CONVERT with style 102.
-                // BETWEEN includes both ends, so both EndDate itself and StartDate are kept.
-                SQL.Append(" Where Fuel.Deleted = 0 AND Cars.Deleted = 0 AND DateStamp between CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND CONVERT(DATETIME, '" + EndDate.ToString("yyyy-MM-dd") + "', 102)");
+                // The range runs up to the start of the day after EndDate, so both EndDate itself and StartDate are kept.
+                SQL.Append(" Where Fuel.Deleted = 0 AND Cars.Deleted = 0 AND DateStamp >= CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND DateStamp < CONVERT(DATETIME, '" + EndDate.AddDays(1).ToString("yyyy-MM-dd") + "', 102)");
                 if (!IncludePreviousOwners)
                 {
                     // Leaves out rows dated before the vehicle was bought, so only the current
@@ -165,7 +165,7 @@ namespace MyGarage.Reps
                     // Breakdown mode gives one row per cost line, labelled "[task subject] item".
                     SQL.Append("Select Costs.DateStamp as DateStamp , 2 as ExType, '[' + Tasks.Subject + '] ' + Costs.Item as ExDescription, Cars.Registration as CarDescripton, Amount as ExAmount, Tasks.Milage as Mileage ");
                     SQL.Append(" FROM Costs INNER JOIN Tasks ON Tasks.TaskID = Costs.ParentID INNER JOIN Cars ON Tasks.CarID = Cars.CarID");
-                    SQL.Append(" Where Costs.Deleted = 0 And Cars.Deleted = 0 and Tasks.Deleted = 0 AND Costs.ParentType = " + ((int)CostItemParentType.Task).ToString() + " AND Costs.DateStamp between CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND CONVERT(DATETIME, '" + EndDate.ToString("yyyy-MM-dd") + "', 102)");
+                    SQL.Append(" Where Costs.Deleted = 0 And Cars.Deleted = 0 and Tasks.Deleted = 0 AND Costs.ParentType = " + ((int)CostItemParentType.Task).ToString() + " AND Costs.DateStamp >= CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND Costs.DateStamp < CONVERT(DATETIME, '" + EndDate.AddDays(1).ToString("yyyy-MM-dd") + "', 102)");
                     if (!IncludePreviousOwners)
                     {
                         SQL.Append(" AND Costs.DateStamp >= Cars.DatePurchased");
@@ -184,7 +184,7 @@ namespace MyGarage.Reps
                     // task and day become a single row.
                     SQL.Append("Select Costs.DateStamp as DateStamp , 2 as ExType, Tasks.Subject as ExDescription, Cars.Registration as CarDescripton, sum(Amount) as ExAmount, Tasks.Milage as Mileage ");
                     SQL.Append(" FROM Costs INNER JOIN Tasks ON Tasks.TaskID = Costs.ParentID INNER JOIN Cars ON Tasks.CarID = Cars.CarID");
-                    SQL.Append(" Where Costs.Deleted = 0 And Cars.Deleted = 0 and Tasks.Deleted = 0 AND Costs.ParentType = " + ((int)CostItemParentType.Task).ToString() + " AND Costs.DateStamp between CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND CONVERT(DATETIME, '" + EndDate.ToString("yyyy-MM-dd") + "', 102)");
+                    SQL.Append(" Where Costs.Deleted = 0 And Cars.Deleted = 0 and Tasks.Deleted = 0 AND Costs.ParentType = " + ((int)CostItemParentType.Task).ToString() + " AND Costs.DateStamp >= CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND Costs.DateStamp < CONVERT(DATETIME, '" + EndDate.AddDays(1).ToString("yyyy-MM-dd") + "', 102)");
                     if (!IncludePreviousOwners)
                     {
                         SQL.Append(" AND Costs.DateStamp >= Cars.DatePurchased");
@@ -214,7 +214,7 @@ namespace MyGarage.Reps
                 // In this query Costs.ParentID is joined to a car, not to a task, because
                 // ParentType is restricted to Car below.
                 SQL.Append(" FROM Costs INNER JOIN Cars ON Cars.CarID = Costs.ParentID ");
-                SQL.Append(" Where Costs.Deleted = 0 And Cars.Deleted = 0 AND Costs.ParentType = " + ((int)CostItemParentType.Car).ToString() + " AND Costs.DateStamp between CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND CONVERT(DATETIME, '" + EndDate.ToString("yyyy-MM-dd") + "', 102)");
+                SQL.Append(" Where Costs.Deleted = 0 And Cars.Deleted = 0 AND Costs.ParentType = " + ((int)CostItemParentType.Car).ToString() + " AND Costs.DateStamp >= CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND Costs.DateStamp < CONVERT(DATETIME, '" + EndDate.AddDays(1).ToString("yyyy-MM-dd") + "', 102)");
                 
                 if (!IncludePreviousOwners)
                 {
@@ -238,7 +238,7 @@ namespace MyGarage.Reps
                 // selection filter is applied to them.
                 SQL.Append("Select Costs.DateStamp as DateStamp , " + ((int)ExpenItemTypes.NonVehicleCost).ToString() + " as ExType, Costs.Item as ExDescription, '' as CarDescripton, Amount as ExAmount, null as Mileage ");
                 SQL.Append(" FROM Costs ");
-                SQL.Append(" Where Costs.Deleted = 0  AND Costs.ParentType = " + ((int)CostItemParentType.NonVehicle).ToString() + " AND Costs.DateStamp between CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND CONVERT(DATETIME, '" + EndDate.ToString("yyyy-MM-dd") + "', 102)");
+                SQL.Append(" Where Costs.Deleted = 0  AND Costs.ParentType = " + ((int)CostItemParentType.NonVehicle).ToString() + " AND Costs.DateStamp >= CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND Costs.DateStamp < CONVERT(DATETIME, '" + EndDate.AddDays(1).ToString("yyyy-MM-dd") + "', 102)");
 
                 this.PopulateFromTable(Conn.FetchDataTable(SQL.ToString()));
             }
@@ -249,7 +249,7 @@ namespace MyGarage.Reps
                 // Only the policy IDs are read here. ProcessInsurancePolicies then loads each
                 // policy and applies the vehicle selection in code, not in SQL.
                 SQL.Append("Select PolicyID From InsurancePolicies");
-                SQL.Append(" Where StartDate between CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND CONVERT(DATETIME, '" + EndDate.ToString("yyyy-MM-dd") + "', 102)");
+                SQL.Append(" Where StartDate >= CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND StartDate < CONVERT(DATETIME, '" + EndDate.AddDays(1).ToString("yyyy-MM-dd") + "', 102)");
 
                 this.ProcessInsurancePolicies(Conn.FetchDataTable(SQL.ToString()));
             }
@@ -261,7 +261,7 @@ namespace MyGarage.Reps
                 // label would end the string literal early.
                 SQL.Append("Select VEDRecords.DatePurchased as DateStamp , " + ((int)ExpenItemTypes.VED).ToString() + " as ExType, '" + LabelText.Tax + " Purchase' as ExDescription, Cars.Registration as CarDescripton, VEDRecords.Cost as ExAmount, VEDRecords.OdometerAtPurchase as Mileage ");
                 SQL.Append(" FROM VEDRecords INNER JOIN Cars ON VEDRecords.CarID = Cars.CarID");
-                SQL.Append(" Where VEDRecords.Deleted = 0 And Cars.Deleted = 0 AND VEDRecords.DatePurchased between CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND CONVERT(DATETIME, '" + EndDate.ToString("yyyy-MM-dd") + "', 102)");
+                SQL.Append(" Where VEDRecords.Deleted = 0 And Cars.Deleted = 0 AND VEDRecords.DatePurchased >= CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND VEDRecords.DatePurchased < CONVERT(DATETIME, '" + EndDate.AddDays(1).ToString("yyyy-MM-dd") + "', 102)");
                 if (!IncludePreviousOwners)
                 {
                     SQL.Append(" AND VEDRecords.DatePurchased >= Cars.DatePurchased");
