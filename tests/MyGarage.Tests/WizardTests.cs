@@ -128,6 +128,19 @@ namespace MyGarage.Tests
             BO.Owners oOwners = new BO.Owners();
             oOwners.Load(i_NewID, PARENT_TYPES.PARENT_TYPE_VEHICLE);
             Assert.Equal(oContact.ID, oOwners.Single().ContactID);
+
+            // A cost the file holds wrongly rolls the whole import back, the car and its task too;
+            // each message the import shows is answered.
+            File.WriteAllText(s_File, File.ReadAllText(s_File).Replace("<Amount>120", "<Amount>none"));
+            System.Collections.Generic.List<Timer> a_Answers = new System.Collections.Generic.List<Timer>();
+            Action<string> _Answer = null;
+            _Answer = _Text => a_Answers.Add(Helpers.AnswerMessage(_Answer));
+            a_Answers.Add(Helpers.AnswerMessage(_Answer));
+            Assert.Equal(0, Import(s_File));
+            a_Answers.ForEach(_T => _T.Dispose());
+            System.Data.SqlClient.SqlCommand oCars = new System.Data.SqlClient.SqlCommand("select CarID from Cars where Registration = @Registration");
+            oCars.Parameters.AddWithValue("@Registration", oCar.Registration);
+            Assert.Equal(2, DC.DBConnection.Instance.FetchDataTable(oCars).Rows.Count);
         }
 
         [Fact]

@@ -413,7 +413,7 @@ namespace MyGarage.Wizards.Import
         /// <summary>
         /// ExtractCarTasks passes the car ID as both the parent and the vehicle ID for top-level
         /// tasks. An exception that escapes ImportTask stops the loop after a message naming its
-        /// 1-based position. It does not reach ProcessImport, so the import is not rolled back.
+        /// 1-based position. It is then passed on to ProcessImport, which rolls the import back.
         /// </summary>
         private void ExtractCarTasks(XmlNode xml_Car, Int32 _CarID)
         {
@@ -432,14 +432,15 @@ namespace MyGarage.Wizards.Import
             catch
             {
                 MessageBox.Show("Error saving task :" + task.ToString());
+                throw;
             }
         }
 
         /// <summary>
         /// ImportTask imports a task with its costs, galleries and child steps, recursing for the
         /// steps. _ParentID is the car for top-level tasks and the parent task for steps. _CarID
-        /// always carries the vehicle ID. Errors here are shown and swallowed, so the import
-        /// continues and may still be committed.
+        /// always carries the vehicle ID. Errors here are shown and then rethrown, so the whole
+        /// import is rolled back.
         /// </summary>
         private void ImportTask(XmlNode xml_Task, PARENT_TYPES _ParentType, Int32 _ParentID, Int32 _CarID)
         {
@@ -530,6 +531,7 @@ namespace MyGarage.Wizards.Import
             catch
             {
                 MessageBox.Show("Error saving task :" + obj_Task.Subject);
+                throw;
             }
             
         }
