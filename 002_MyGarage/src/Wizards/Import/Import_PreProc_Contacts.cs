@@ -199,6 +199,7 @@ namespace MyGarage.Wizards.Import
                 Object[] RowData = new Object[2] {oMapping.ImportDescription, 
                     oMapping.DBID };
                 Row.SetValues(RowData);
+                Row.Tag = oMapping;
                 this.grd_Contacts.Rows.Add(Row);
             }
             return;
@@ -222,9 +223,9 @@ namespace MyGarage.Wizards.Import
             //Change the DBID on the class for this item
             if (e.ColumnIndex == 1)
             {
-                // Relies on the grid rows being in the same order as mobj_Mappings; DisplayInGrid
-                // adds them in list order.
-                this.mobj_Mappings[e.RowIndex].DBID = getCell_Int(e.RowIndex, e.ColumnIndex);
+                // Each row carries its mapping in Tag, set by DisplayInGrid, so sorting does not
+                // affect which mapping is updated.
+                ((ContactMapping)this.grd_Contacts.Rows[e.RowIndex].Tag).DBID = getCell_Int(e.RowIndex, e.ColumnIndex);
             }
             return;
         }
