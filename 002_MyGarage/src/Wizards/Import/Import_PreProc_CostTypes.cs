@@ -252,9 +252,14 @@ namespace MyGarage.Wizards.Import
         {
             if (e.ColumnIndex == 1)
             {
-                // The row index is used straight as the mapping index. This relies on the grid
-                // order never changing, even though the column allows sorting.
-                mobj_Mappings[e.RowIndex].DBID = getCell_Int(e.RowIndex, 1);
+                // The mapping is found by the row's import text, so the grid order does not
+                // matter, even when the column is sorted.
+                string sImport = Convert.ToString(this.grd_CostTypes.Rows[e.RowIndex].Cells[0].Value);
+                foreach (CostTypeMapping oMapping in this.mobj_Mappings)
+                {
+                    if (oMapping.ImportDescription == sImport)
+                        oMapping.DBID = getCell_Int(e.RowIndex, 1);
+                }//foreach
             }//if
         }//grd_CostTypes_CellEndEdit
     }//class
