@@ -194,13 +194,13 @@ namespace MyGarage.Tests
             oTasks.Load();
             Assert.Equal(new[] { "Today", "Door" }, oTasks.Select(_T => _T.Subject));
 
-            // Between two days, from the first's midnight to the last's.
+            // Between two days, from the first's midnight to the end of the last.
             oFilter.ByLastInterval = false;
             oFilter.FilterByDateRange = true;
             oFilter.DateRange_Start = DateTime.Today.AddDays(-40).AddHours(15);
             oFilter.DateRange_End = DateTime.Today.AddHours(15);
             oTasks.Load();
-            Assert.Equal(new[] { "Door", "Old" }, oTasks.Select(_T => _T.Subject));
+            Assert.Equal(new[] { "Today", "Door", "Old" }, oTasks.Select(_T => _T.Subject));
         }
     }
 }

@@ -123,10 +123,10 @@ namespace MyGarage.DC
 
                     if (blnStartDateSupplied && blnEndDateSupplied)
                     {
-                        // The end date carries no time part, so BETWEEN includes only rows stamped
-                        // exactly at midnight on the end day, not later ones that day.
-                        sb.Append(" (DateStamp BETWEEN CONVERT(DATETIME, '" + vStart.ToString("yyyy-MM-dd") + "', 102) AND ");
-                        sb.Append("  CONVERT(DATETIME, '" + vEnd.ToString("yyyy-MM-dd") + "', 102)  ) AND ");
+                        // The range runs up to the start of the day after the end date, so rows
+                        // stamped later on the end day are kept.
+                        sb.Append(" (DateStamp >= CONVERT(DATETIME, '" + vStart.ToString("yyyy-MM-dd") + "', 102) AND ");
+                        sb.Append("  DateStamp < CONVERT(DATETIME, '" + vEnd.AddDays(1).ToString("yyyy-MM-dd") + "', 102)  ) AND ");
                     }
                     else if (blnStartDateSupplied && (!blnEndDateSupplied))
                     {
@@ -138,7 +138,7 @@ namespace MyGarage.DC
                         // only narrows by vehicle, category or fuel type.
                         if (blnEndDateSupplied)
                         {
-                            sb.Append(" (DateStamp <= CONVERT(DATETIME, '" + vEnd.ToString("yyyy-MM-dd") + "', 102)) AND ");
+                            sb.Append(" (DateStamp < CONVERT(DATETIME, '" + vEnd.AddDays(1).ToString("yyyy-MM-dd") + "', 102)) AND ");
                         }
                     }
                 }

@@ -84,9 +84,9 @@ namespace MyGarage.DC
 				if (_Filter.ByLastInterval)
 					sb.Append(" AND DateStamp > @From");
 				else if (_Filter.FilterByDateRange)
-					sb.Append(" AND DateStamp BETWEEN @From AND @To");
+					sb.Append(" AND DateStamp >= @From AND DateStamp < @To");
 				oCommand.Parameters.AddWithValue("@From", (_Filter.ByLastInterval ? LastIntervalStart(_Filter) : _Filter.DateRange_Start).Date);
-				oCommand.Parameters.AddWithValue("@To", _Filter.DateRange_End.Date);
+				oCommand.Parameters.AddWithValue("@To", _Filter.DateRange_End.Date.AddDays(1));
 			}
 			sb.Append(" order by DateStamp desc, TaskID desc");
 			oCommand.CommandText = sb.ToString();

@@ -54,12 +54,12 @@ namespace MyGarage.DC
 			if (_Filter.ByPurchaseDateRange || _Filter.ByDateRange)
 			{
 				oCommand.Parameters.AddWithValue("@From", _Filter.DateRangeStart.Date);
-				oCommand.Parameters.AddWithValue("@To", _Filter.DateRangeEnd.Date);
+				oCommand.Parameters.AddWithValue("@To", _Filter.DateRangeEnd.Date.AddDays(1));
 			}
 			if (_Filter.ByPurchaseDateRange)
-				sb.Append(" AND DatePurchased BETWEEN @From AND @To");
+				sb.Append(" AND DatePurchased >= @From AND DatePurchased < @To");
 			else if (_Filter.ByDateRange)
-				sb.Append(" AND DateValidTo >= @From AND DateValidFrom <= @To");
+				sb.Append(" AND DateValidTo >= @From AND DateValidFrom < @To");
 			sb.Append(" order by DateValidFrom desc");
 			oCommand.CommandText = sb.ToString();
 			return DBConnection.Instance.FetchDataTable(oCommand);
