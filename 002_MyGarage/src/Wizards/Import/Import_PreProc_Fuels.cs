@@ -88,7 +88,7 @@ namespace MyGarage.Wizards.Import
                         oMapping.DBDescription = oMatch.Description;
                     }
                     mobj_Mappings.Add(oMapping);
-                    grd_Fuels.Rows.Add(oMapping.ImportDescription, oMapping.DBID);
+                    grd_Fuels.Rows[grd_Fuels.Rows.Add(oMapping.ImportDescription, oMapping.DBID)].Tag = oMapping;
                 }
             }
             return true;
@@ -96,8 +96,8 @@ namespace MyGarage.Wizards.Import
 
         private void grd_Fuels_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.RowIndex < mobj_Mappings.Count && e.ColumnIndex == 1)
-                mobj_Mappings[e.RowIndex].DBID = (int)grd_Fuels.Rows[e.RowIndex].Cells[1].Value;
+            if (e.RowIndex >= 0 && grd_Fuels.Rows[e.RowIndex].Tag != null && e.ColumnIndex == 1)
+                ((CostTypeMapping)grd_Fuels.Rows[e.RowIndex].Tag).DBID = (int)grd_Fuels.Rows[e.RowIndex].Cells[1].Value;
         }
 
         /// <summary>

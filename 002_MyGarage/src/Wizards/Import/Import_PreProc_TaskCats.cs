@@ -214,8 +214,9 @@ namespace MyGarage.Wizards.Import
                     mapping.ImportDescription,
                     mapping.DBID);
 
-                // Row index equals list index; CellEndEdit depends on this and the grid does not
-                // allow adding or deleting rows.
+                // Each row carries its mapping in Tag, so sorting does not affect which mapping
+                // CellEndEdit updates.
+                dataGridViewRow.Tag = mapping;
                 grd_Cats.Rows.Add(dataGridViewRow);
 
             }
@@ -274,7 +275,7 @@ namespace MyGarage.Wizards.Import
         {
             if (e.ColumnIndex == 1)
             {
-                mobj_Mappings[e.RowIndex].DBID = getCell_Int(e.RowIndex, e.ColumnIndex);
+                ((TaskCatMapping)grd_Cats.Rows[e.RowIndex].Tag).DBID = getCell_Int(e.RowIndex, e.ColumnIndex);
             }
 
         }

@@ -240,6 +240,7 @@ namespace MyGarage.Wizards.Import
 				// The DBID becomes the combo value, so it must be 0, -1 or an ID present in the
 				// column's item list.
 				_Row.SetValues(new object[]  {_Mapping.ImportDescription,_Mapping.DBID});
+				_Row.Tag = _Mapping;
 				grd_Cats.Rows.Add(_Row);
 			}
 		}
@@ -297,7 +298,7 @@ namespace MyGarage.Wizards.Import
             if (e.ColumnIndex == 1)
             {
                 // DBID Column
-                this.mobj_Mappings[e.RowIndex].DBID = this.getCell_Int(e.RowIndex, e.ColumnIndex);
+                ((GalleryCatMapping)this.grd_Cats.Rows[e.RowIndex].Tag).DBID = this.getCell_Int(e.RowIndex, e.ColumnIndex);
             }
         }
         #endregion
