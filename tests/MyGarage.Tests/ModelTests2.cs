@@ -204,6 +204,14 @@ namespace MyGarage.Tests
             Assert.Equal(oFamily.ID.ToString(), oFuels.Filter.CarCategoryIDs);
             oFuels.Load();
             Assert.Equal(new[] { oFamily.ID }, oFuels.Select(_F => _F.CarID));
+
+            // A range that ends today keeps a fill made later today.
+            new BO.Fuel { CarID = oFamily.ID, DateStamp = DateTime.Today.AddHours(10), Litres = 20, Price = 1.5m, Milage = 1300, FuelTypeID = 1 }.Save();
+            oFuels.Filter.FilterByDates = true;
+            oFuels.Filter.DateRange_Start = DateTime.Today.AddDays(-1);
+            oFuels.Filter.DateRange_End = DateTime.Today;
+            oFuels.Load();
+            Assert.Equal(new[] { 1200, 1300 }, oFuels.Select(_F => _F.Milage));
         }
 
         [Fact]
