@@ -137,7 +137,8 @@ namespace MyGarage.Reps
                 // The fuel amount is price times litres, so 40 litres at 1.50 gives 60.00.
                 SQL.Append("Select DateStamp, 1 as ExType, CAST(Litres as varchar) + ' Litres of fuel' as ExDescription, Registration as CarDescripton, [Price] * [Litres] as ExAmount, Milage as Mileage From Fuel inner join Cars on Cars.CarID = Fuel.CarID");
                 // The dates are written as yyyy-MM-dd and passed to CONVERT with style 102.
-                // The range runs up to the start of the day after EndDate, so both EndDate itself and StartDate are kept.
+                // The range runs up to the start of the day after EndDate, so both EndDate itself
+                // and StartDate are kept.
                 SQL.Append(" Where Fuel.Deleted = 0 AND Cars.Deleted = 0 AND DateStamp >= CONVERT(DATETIME, '" + StartDate.ToString("yyyy-MM-dd") + "', 102) AND DateStamp < CONVERT(DATETIME, '" + EndDate.AddDays(1).ToString("yyyy-MM-dd") + "', 102)");
                 if (!IncludePreviousOwners)
                 {
