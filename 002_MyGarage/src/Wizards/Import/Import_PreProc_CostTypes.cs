@@ -207,6 +207,7 @@ namespace MyGarage.Wizards.Import
                 // Sets the values to match the grid's column order: the import text first, then
                 // the mapped ID.
                 oRow.SetValues(new object[] { oMapping.ImportDescription, oMapping.DBID });
+                oRow.Tag = oMapping;
 
                 grd_CostTypes.Rows.Add(oRow);
 
@@ -252,14 +253,9 @@ namespace MyGarage.Wizards.Import
         {
             if (e.ColumnIndex == 1)
             {
-                // The mapping is found by the row's import text, so the grid order does not
-                // matter, even when the column is sorted.
-                string sImport = Convert.ToString(this.grd_CostTypes.Rows[e.RowIndex].Cells[0].Value);
-                foreach (CostTypeMapping oMapping in this.mobj_Mappings)
-                {
-                    if (oMapping.ImportDescription == sImport)
-                        oMapping.DBID = getCell_Int(e.RowIndex, 1);
-                }//foreach
+                // Each row carries its mapping in Tag, set by DisplayInGrid, so sorting does not
+                // affect which mapping is updated.
+                ((CostTypeMapping)this.grd_CostTypes.Rows[e.RowIndex].Tag).DBID = getCell_Int(e.RowIndex, 1);
             }//if
         }//grd_CostTypes_CellEndEdit
     }//class
