@@ -301,12 +301,19 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void A_vehicle_restored_from_the_recycle_bin_is_back_in_the_Home_tree_and_the_options_name_the_activities()
+        public void A_deleted_vehicle_is_in_the_Home_tree_with_deleted_items_shown_and_once_restored_from_the_recycle_bin_and_the_options_name_the_activities()
         {
             BO.Vehicle oCar = Helpers.NewCar();
             oCar.Delete();
             MainForm frm = Helpers.MainWindow();
             frm.ShowFormSet(formSetTypes.Home);
+            // With no saved filter chosen, Show Deleted Items lists the deleted vehicle too.
+            Helpers.Find<ComboBox>(frm.ActiveFormSet.NaviPanel, "cmb_Filter").SelectedIndex = -1;
+            CheckBox chk_ShowDeleted = Helpers.Find<CheckBox>(frm.ActiveFormSet.NaviPanel, "chk_ShowDeleted");
+            chk_ShowDeleted.Checked = true;
+            Assert.Contains(((Navi_Home)frm.ActiveFormSet.NaviPanel).Cars, _C => _C.ID == oCar.ID);
+            chk_ShowDeleted.Checked = false;
+            Assert.DoesNotContain(((Navi_Home)frm.ActiveFormSet.NaviPanel).Cars, _C => _C.ID == oCar.ID);
             Helpers.Private(frm, "mnu_RecycleBin_Click", null, System.EventArgs.Empty);
             Controls.Window.RecycleBinGrid oBin = Helpers.OfType<Controls.Window.RecycleBinGrid>(frm.ActiveFormSet.RHSForm);
             BO.RecycleBin oItems = (BO.RecycleBin)Helpers.PrivateField(oBin, "mobj_RecycleBin");

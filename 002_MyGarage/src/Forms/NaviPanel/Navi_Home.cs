@@ -151,8 +151,8 @@ namespace MyGarage.Forms.NaviPanel
             {
                 int iValue = (int)cmb_Filter.SelectedValue;
                 mobj_Cars.Filter.Load(iValue);
-                mobj_Cars.Filter.IncludeDeleted = IncludeDeleted;
             }
+            mobj_Cars.Filter.IncludeDeleted = IncludeDeleted;
 
             mobj_Cars.Load();
             RefreshTree();
@@ -332,7 +332,7 @@ namespace MyGarage.Forms.NaviPanel
         public RO.Vehicles Cars { get => mobj_Cars; }
 
         /// <summary>
-        /// Refresh applies this flag only when a filter is selected.
+        /// Refresh applies this flag with or without a selected filter.
         /// </summary>
         private void chk_ShowDeleted_CheckedChanged(object sender, EventArgs e)
         {
