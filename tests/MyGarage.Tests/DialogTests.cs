@@ -232,7 +232,7 @@ namespace MyGarage.Tests
         public void A_contact_added_in_the_contact_pick_is_listed_returned_and_in_the_open_Contacts_section_and_the_vehicles_live_contacts_are_offered()
         {
             BO.Vehicle oCar = Helpers.NewCar();
-            BO.Contact oKeeper = new BO.Contact { ListName = "Keeper " + oCar.Registration };
+            BO.Contact oKeeper = new BO.Contact { ListName = "Keeper " + oCar.Registration, Categories = "Keeper" + oCar.Registration };
             oKeeper.Save();
             // A live policy's insurer is offered; a deleted policy's insurer and a deleted task's supplier are not.
             BO.Contact oInsurer = new BO.Contact { ListName = "Insurer " + oCar.Registration }, oLapsed = new BO.Contact { ListName = "Lapsed " + oCar.Registration }, oSupplier = new BO.Contact { ListName = "Supplier " + oCar.Registration };
@@ -250,16 +250,22 @@ namespace MyGarage.Tests
             new BO.Cost(oTask.ID, PARENT_TYPES.PARENT_TYPE_TASK) { Item = "Part", Quantity = 1, Amount = 5, SupplierContactID = oSupplier.ID }.Save();
             oTask.Delete();
             new BO.Owner { CarID = oCar.ID, ContactID = oKeeper.ID, OwnerNumber = 1, DateFrom = new DateTime(2001, 1, 1) }.Save();
-            new BO.Filter.Filter(FILTER_TYPES.CONTACTS) { Name = "Garages " + oCar.Registration }.Save();
+            BO.Filter.Filter oKeepers = new BO.Filter.Filter(FILTER_TYPES.CONTACTS) { Name = "Keepers " + oCar.Registration, FilterByCarCategories = true, SelectedCarCategories = oKeeper.Categories };
+            oKeepers.Save();
             CacheData.Instance.ResetCache(PARENT_TYPES.PARENT_TYPE_CONTACT);
             Forms.MainForm frm = Helpers.MainWindow();
             frm.ShowFormSet(Forms.formSetTypes.Contact);
             string s_New = "Added " + oCar.Registration;
+            // The Contacts section's saved filter is chosen, and the pick opens with it.
+            Properties.Settings.Default.Filter_Contacts = oKeepers.ID;
             string[] a_Filters = null;
-            RO.Contact[] a_ForCar = null, a_AfterAdd = null;
+            string s_Opened = null;
+            RO.Contact[] a_Opened = null, a_ForCar = null, a_AfterAdd = null;
             Helpers.Answer<Forms.Popup.SelectContact>(_P =>
             {
                 ComboBox cmb = Helpers.Find<ComboBox>(_P, "cmb_Filter");
+                s_Opened = cmb.Text;
+                a_Opened = Helpers.Find<ListBox>(_P, "lst_Contacts").Items.Cast<RO.Contact>().ToArray();
                 a_Filters = cmb.Items.Cast<object>().Select(_I => cmb.GetItemText(_I)).ToArray();
                 cmb.SelectedItem = cmb.Items.Cast<object>().Single(_I => cmb.GetItemText(_I) == "~Contacts for this vehicle~");
                 a_ForCar = Helpers.Find<ListBox>(_P, "lst_Contacts").Items.Cast<RO.Contact>().ToArray();
@@ -269,9 +275,12 @@ namespace MyGarage.Tests
                 _P.DialogResult = DialogResult.OK;
             });
             int i_Picked = new Forms.Popup.SelectContact().GetSelection(0, oCar.ID);
+            Properties.Settings.Default.Filter_Contacts = 0;
             Helpers.HideMainWindow();
+            Assert.Equal("Keepers " + oCar.Registration, s_Opened);
+            Assert.Equal(new[] { oKeeper.ID }, a_Opened.Select(_C => _C.ID));
             Assert.Contains(frm.ActiveFormSet.RHSForms.OfType<Forms.RHS.Contacts>().Single().ContactList, _C => _C.ID == i_Picked);
-            Assert.Contains("Garages " + oCar.Registration, a_Filters);
+            Assert.Contains("Keepers " + oCar.Registration, a_Filters);
             Assert.Equal(new[] { oInsurer.ID, oKeeper.ID }, a_ForCar.Select(_C => _C.ID));
             // The chosen filter still holds after the add, with the added contact shown beside it.
             Assert.Equal(new[] { oInsurer.ID, oKeeper.ID, i_Picked }, a_AfterAdd.Select(_C => _C.ID));

@@ -58,18 +58,26 @@ namespace MyGarage.Forms.Popup
             try
             {
                 // Any exception here is ignored and the combo is left with no filter selected.
-                this.cmb_Filter.SelectedValue = MyGarage.Properties.Settings.Default.Filter_Contacts;
+                this.cmb_Filter.SelectedItem = OFilters.Find(_F => _F.ID == MyGarage.Properties.Settings.Default.Filter_Contacts);
             }
             catch { }
         }
         
 		/// <summary>
-		/// Shows the dialog over the full cached contact list with rint_ID preselected. Returns the
-		/// selected ID on OK, 0 if OK is reached with nothing selected, and -1 on any other result.
+		/// Shows the dialog over the selected filter's contacts, or else the full cached contact
+		/// list, with rint_ID preselected. Returns the selected ID on OK, 0 if OK is reached with
+		/// nothing selected, and -1 on any other result.
 		/// </summary>
 		public int GetSelection(int rint_ID)
 		{
             RO.Contacts _Contacts = General.CacheData.Instance.ROContacts;
+            // The saved filter selected as the dialog opened gives the list, as a pick does.
+            if (this.cmb_Filter.SelectedItem != null)
+            {
+                _Contacts = new RO.Contacts();
+                _Contacts.Filter = (BO.Filter.Filter)this.cmb_Filter.SelectedItem;
+                _Contacts.Load();
+            }
             LoadListWithContacts(_Contacts, rint_ID);
             try
             {
