@@ -162,6 +162,10 @@ namespace MyGarage.Tests
             Assert.Contains(oMine, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING && _E.Subject == "Mileage Warning : Only 80 miles left on this insurance policy");
             Assert.Contains(oEntries, _E => _E.ActivityType == ACTIVITY_TYPES.ACTIVITY_TODAY);
             Assert.DoesNotContain(oEntries, _E => _E.CarID == oDeleted.ID);
+            // A warning whose text holds the miles-left placeholder shows the policy's miles left.
+            Controls.Window.ActivityEntries uc_List = new Controls.Window.ActivityEntries();
+            uc_List.Entries = new ActivityEntries { new ActivityEntry(ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING, DateTime.Today, PARENT_TYPES.PARENT_TYPE_INSURANCEPOLICY, oPolicy.ID, oCar.ID, "{MILES_LEFT}") };
+            Assert.Equal("Mileage Warning : Only 80 miles left on this insurance policy", Helpers.Find<System.Windows.Forms.DataGridView>(uc_List, "grd").Rows[0].Cells[5].Value);
 
             oCar.Sold = true;
             oCar.DateSold = DateTime.Today;

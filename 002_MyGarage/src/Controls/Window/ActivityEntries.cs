@@ -280,6 +280,8 @@ namespace MyGarage.Controls.Window
 					case ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING:
 					case ACTIVITY_TYPES.ACTIVITY_MILEAGE_WARNING_EXCEEDED:
 						_Car = GetCar(i_Entry.CarID);
+						// The entry's parent is the policy; its line for this car gives the miles left.
+						_CarPolicy = new MyGarage.BO.InsurancePolicy(i_Entry.ParentID).CarPolicies.Find(_P => _P.CarID == i_Entry.CarID) ?? _CarPolicy;
 						s_Reg = CarRegistration(_Car);
 						b_Add = true;
 						break;
