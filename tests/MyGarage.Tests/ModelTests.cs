@@ -66,6 +66,21 @@ namespace MyGarage.Tests
             Assert.Equal(2, oFuels.MPGTrendData(2, MyGCore.Enums.FuelEfficiencyUnits.MPG).Count);
             // A window wider than the purchases uses them all.
             Assert.Single(oFuels.MPGTrendData(5, MyGCore.Enums.FuelEfficiencyUnits.MPG));
+
+            // The last full fill and the litres since are worked out again for each car loaded.
+            BO.Vehicle oOther = Helpers.NewCar();
+            bool[] a_Full = { false, true, false };
+            for (int i = 0; i < 3; i++)
+                new BO.Fuel { CarID = oOther.ID, Milage = 400 + i * 100, Litres = 20, Price = 1.5m, DateStamp = new DateTime(2021, 1, 1 + i), IsFull = a_Full[i], FuelTypeID = 1 }.Save();
+            foreach (Action<int> _Load in new Action<int>[] { oFuels.LoadLast10, oFuels.Load })
+            {
+                Assert.Equal(0f, oFuels.LitresSinceLastFull);
+                Assert.Equal(2, oFuels.LastFullIndex);
+                _Load(oOther.ID);
+                Assert.Equal(20f, oFuels.LitresSinceLastFull);
+                Assert.Equal(1, oFuels.LastFullIndex);
+                oFuels.Load(oCar.ID);
+            }
         }
 
         [Fact]

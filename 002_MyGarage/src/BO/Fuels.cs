@@ -359,8 +359,10 @@ namespace MyGarage.BO
         /// <param name="CarID"></param>
         public void Load(int CarID, bool vbln_IncludeDeleted)
         {
-            // A car ID of 0 or less leaves the list empty.
+            // A car ID of 0 or less leaves the list empty. The cached values are reset with it.
             this.Clear();
+            this.mi_LastFullIndex = LastFullIndexNotCalculated;
+            this.ms_LitresSinceLastFill = -1;
 
             MyGarage.DC.Fuel l_DC = new MyGarage.DC.Fuel();
 
@@ -378,6 +380,8 @@ namespace MyGarage.BO
         public void LoadLast10(int CarID)
         {
             this.Clear();
+            this.mi_LastFullIndex = LastFullIndexNotCalculated;
+            this.ms_LitresSinceLastFill = -1;
 
             MyGarage.DC.Fuel l_DC = new MyGarage.DC.Fuel();
 
