@@ -558,6 +558,12 @@ namespace MyGarage.Tests
                 oTable.Controls.OfType<Controls.TimeLine.TableRow>().Where(_R => _R.RowType == Controls.TimeLine.TableRowTypes.CAR).Select(_R => _R.Car.ID).OrderBy(_I => _I));
             Assert.Contains(oPanel.CarsList, _C => _C.ID == oCar.ID);
             Assert.All(oTable.Controls.OfType<Controls.TimeLine.TableRow>().Where(_R => _R.RowType != Controls.TimeLine.TableRowTypes.CAR), _R => Assert.False(_R.Enabled));
+            // A row given its car again is repainted with the image drawn for it.
+            Controls.TimeLine.TableRow oRow = oTable.Controls.OfType<Controls.TimeLine.TableRow>().First(_R => _R.RowType == Controls.TimeLine.TableRowTypes.CAR && _R.Car.ID == oCar.ID);
+            object oPainted = null;
+            oRow.Paint += (_S, _E) => oPainted = Helpers.PrivateField(oRow, "_backBuffer");
+            oRow.Car = oRow.Car;
+            Assert.Same(Helpers.PrivateField(oRow, "_backBuffer"), oPainted);
         }
     }
 }

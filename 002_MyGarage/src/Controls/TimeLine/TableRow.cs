@@ -155,8 +155,6 @@ namespace MyGarage.Controls.TimeLine
         /// </summary>
         override public void Refresh()
         {
-            base.Refresh();
-
             if (_backBuffer != null)
             {
                 _backBuffer.Dispose();
@@ -164,6 +162,9 @@ namespace MyGarage.Controls.TimeLine
             }
 
             DrawControl();
+
+            // Repainted once the new buffer is built, so the new image shows at once.
+            base.Refresh();
         }
         
         /// <summary>
